@@ -1,0 +1,45 @@
+/// <summary>
+/// Asks with no fields under message id 27.
+/// </summary>
+public class C2GSQuitGameAsk : IRemoteSender, IRemoteStruct
+{
+	private object[] fieldList;
+	private int _msgId = 27;
+
+	public C2GSQuitGameAsk()
+	{
+	}
+	#region IRemoteObject implementation
+
+	public int msgId
+	{
+		get { return _msgId; }
+	}
+
+	public void InitializeStruct()
+	{
+		// Empty field list, so only the id is sent.
+		fieldList = new object[0];
+	}
+
+	public object[] getFieldList
+	{
+		get
+		{
+			if (fieldList == null)
+				InitializeStruct();
+			return fieldList;
+		}
+	}
+
+	public IRemoteStruct CreateListValueST(int propIdx)
+	{
+		switch (propIdx)
+		{
+		}
+		return null;
+	}
+
+	#endregion
+
+}

@@ -1,0 +1,39 @@
+/// <summary>
+/// Broadcast with no fields. Its arrival alone carries the meaning.
+/// </summary>
+public class GS2CGroupTeamDissolution : IRemoteStruct
+{
+    private object[] fieldList;
+    public GS2CGroupTeamDissolution()
+    {
+    }
+
+    public void InitializeStruct()
+    {
+        // A zero-length array keeps getFieldList non-null, and nothing gets decoded into it.
+        fieldList = new object[0];
+    }
+
+
+    public object[] getFieldList
+    {
+        get
+        {
+            if (fieldList == null)
+            {
+                InitializeStruct();
+            }
+            return fieldList;
+        }
+    }
+    
+    public IRemoteStruct CreateListValueST(int propIdx)
+    {
+        switch (propIdx) {
+        
+        }
+        return null;
+    }
+    
+    
+}

@@ -1,0 +1,37 @@
+/*
+ * 此文件为系统生成，请不要自己修改
+ * 于 12/1/15 3:28:33 PM 生成
+ */
+
+
+internal class RDUploadDiyBallSuccess : IRemoteMessage
+{
+    /// <summary>
+    /// Generated decoder for reply code 2202. Keep this value equal to the key it is registered
+    /// under in RemoteDecoders.
+    /// </summary>
+    private int _msgId;
+    public RDUploadDiyBallSuccess()
+    {
+        _msgId = 2202;
+    }
+    
+    public int msgId
+    {
+        get
+        {
+            return _msgId;
+        }
+    }
+
+    public IRemoteStruct CreatMsgStruct()
+    {
+        return new GS2CUploadDiyBallSuccess();
+    }
+
+    public string NotificationType {
+        get {
+            return "remote_notice_UploadDiyBallSuccess";
+        }
+    }
+}

@@ -1,0 +1,37 @@
+/*
+ * 此文件为系统生成，请不要自己修改
+ * 于 12/1/15 3:28:33 PM 生成
+ */
+
+
+internal class RDVHModeReward : IRemoteMessage
+{
+    /// <summary>
+    /// Generated decoder for reply code 1200. The value must match its key in the RemoteDecoders
+    /// table.
+    /// </summary>
+    private int _msgId;
+    public RDVHModeReward()
+    {
+        _msgId = 1200;
+    }
+    
+    public int msgId
+    {
+        get
+        {
+            return _msgId;
+        }
+    }
+
+    public IRemoteStruct CreatMsgStruct()
+    {
+        return new GS2CVHModeReward();
+    }
+
+    public string NotificationType {
+        get {
+            return "remote_notice_VHModeReward";
+        }
+    }
+}

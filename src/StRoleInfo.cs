@@ -1,0 +1,542 @@
+/// <summary>
+/// Role info with 35 slots. It has no item lists, adds a few fields after slot 26, and shifts every
+/// index relative to the other role record.
+/// </summary>
+public class StRoleInfo : IRemoteStruct
+{
+	private object[] fieldList;
+
+	public StRoleInfo(long roleid, string nickname, int picId, int lv, long exp, long coin, int rmb, int battleNum, int killMax, int topRank, int winCount, int maxWeight, int killNum, int currentEquipId, int state, long teamId, int teamState, int groupState, int ipState, string teamName, int power, int inVHRoom, int sex, int diyPicId, string cosDiyPicId, int jifen, int duanwei, int sporeId, int tailId, int fristflag, int teamExp, int teamCoin, int Flower, int radio, int pingbiState)
+	{
+		this.roleid = roleid;
+		this.nickname = nickname;
+		this.picId = picId;
+		this.lv = lv;
+		this.exp = exp;
+		this.coin = coin;
+		this.rmb = rmb;
+		this.battleNum = battleNum;
+		this.killMax = killMax;
+		this.topRank = topRank;
+		this.winCount = winCount;
+		this.maxWeight = maxWeight;
+		this.killNum = killNum;
+		this.currentEquipId = currentEquipId;
+		this.state = state;
+		this.teamId = teamId;
+		this.teamState = teamState;
+		this.groupState = groupState;
+		this.ipState = ipState;
+		this.teamName = teamName;
+		this.power = power;
+		this.inVHRoom = inVHRoom;
+		this.sex = sex;
+		this.diyPicId = diyPicId;
+		this.cosDiyPicId = cosDiyPicId;
+		this.jifen = jifen;
+		this.duanwei = duanwei;
+		this.sporeId = sporeId;
+		this.tailId = tailId;
+		this.fristflag = fristflag;
+		this.teamExp = teamExp;
+		this.teamCoin = teamCoin;
+		this.Flower = Flower;
+		this.radio = radio;
+		this.pingbiState = pingbiState;
+	}
+
+	public StRoleInfo()
+	{
+	}
+
+	/// <summary>
+	/// The same field names as the other role record sit at different indexes here, so do not copy
+	/// indexes between the two classes.
+	/// </summary>
+	public void InitializeStruct()
+	{
+		// Slots 0, 4, 5 and 15 are long, slots 1, 19 and 24 are string, and the rest are int.
+		fieldList = new object[35];
+		fieldList[0] = "long";
+		fieldList[1] = "string";
+		fieldList[2] = "int";
+		fieldList[3] = "int";
+		fieldList[4] = "long";
+		fieldList[5] = "long";
+		fieldList[6] = "int";
+		fieldList[7] = "int";
+		fieldList[8] = "int";
+		fieldList[9] = "int";
+		fieldList[10] = "int";
+		fieldList[11] = "int";
+		fieldList[12] = "int";
+		fieldList[13] = "int";
+		fieldList[14] = "int";
+		fieldList[15] = "long";
+		fieldList[16] = "int";
+		fieldList[17] = "int";
+		fieldList[18] = "int";
+		fieldList[19] = "string";
+		fieldList[20] = "int";
+		fieldList[21] = "int";
+		fieldList[22] = "int";
+		fieldList[23] = "int";
+		fieldList[24] = "string";
+		fieldList[25] = "int";
+		fieldList[26] = "int";
+		fieldList[27] = "int";
+		fieldList[28] = "int";
+		fieldList[29] = "int";
+		fieldList[30] = "int";
+		fieldList[31] = "int";
+		fieldList[32] = "int";
+		fieldList[33] = "int";
+		fieldList[34] = "int";
+	}
+
+	/// <summary>
+	/// The setters rely on this to allocate before writing.
+	/// </summary>
+	public object[] getFieldList
+	{
+		get
+		{
+			if (fieldList == null)
+			{
+				InitializeStruct();
+			}
+			return fieldList;
+		}
+	}
+
+	/// <summary>
+	/// No list slots, so there is nothing to create for any index.
+	/// </summary>
+	public IRemoteStruct CreateListValueST(int propIdx)
+	{
+		return null;
+	}
+
+	public long roleid
+	{
+		get
+		{
+			// Throws if read on a default-constructed instance before any setter has run.
+			return (long)fieldList[0];
+		}
+		set
+		{
+			getFieldList[0] = value;
+		}
+	}
+
+	public string nickname
+	{
+		get
+		{
+			return (string)fieldList[1];
+		}
+		set
+		{
+			getFieldList[1] = value;
+		}
+	}
+
+	public int picId
+	{
+		get
+		{
+			return (int)fieldList[2];
+		}
+		set
+		{
+			getFieldList[2] = value;
+		}
+	}
+
+	public int lv
+	{
+		get
+		{
+			return (int)fieldList[3];
+		}
+		set
+		{
+			getFieldList[3] = value;
+		}
+	}
+
+	public long exp
+	{
+		get
+		{
+			return (long)fieldList[4];
+		}
+		set
+		{
+			getFieldList[4] = value;
+		}
+	}
+
+	public long coin
+	{
+		get
+		{
+			return (long)fieldList[5];
+		}
+		set
+		{
+			getFieldList[5] = value;
+		}
+	}
+
+	public int rmb
+	{
+		get
+		{
+			return (int)fieldList[6];
+		}
+		set
+		{
+			getFieldList[6] = value;
+		}
+	}
+
+	public int battleNum
+	{
+		get
+		{
+			return (int)fieldList[7];
+		}
+		set
+		{
+			getFieldList[7] = value;
+		}
+	}
+
+	public int killMax
+	{
+		get
+		{
+			return (int)fieldList[8];
+		}
+		set
+		{
+			getFieldList[8] = value;
+		}
+	}
+
+	public int topRank
+	{
+		get
+		{
+			return (int)fieldList[9];
+		}
+		set
+		{
+			getFieldList[9] = value;
+		}
+	}
+
+	public int winCount
+	{
+		get
+		{
+			return (int)fieldList[10];
+		}
+		set
+		{
+			getFieldList[10] = value;
+		}
+	}
+
+	public int maxWeight
+	{
+		get
+		{
+			return (int)fieldList[11];
+		}
+		set
+		{
+			getFieldList[11] = value;
+		}
+	}
+
+	public int killNum
+	{
+		get
+		{
+			return (int)fieldList[12];
+		}
+		set
+		{
+			getFieldList[12] = value;
+		}
+	}
+
+	public int currentEquipId
+	{
+		get
+		{
+			return (int)fieldList[13];
+		}
+		set
+		{
+			getFieldList[13] = value;
+		}
+	}
+
+	public int state
+	{
+		get
+		{
+			return (int)fieldList[14];
+		}
+		set
+		{
+			getFieldList[14] = value;
+		}
+	}
+
+	public long teamId
+	{
+		get
+		{
+			return (long)fieldList[15];
+		}
+		set
+		{
+			getFieldList[15] = value;
+		}
+	}
+
+	public int teamState
+	{
+		get
+		{
+			return (int)fieldList[16];
+		}
+		set
+		{
+			getFieldList[16] = value;
+		}
+	}
+
+	public int groupState
+	{
+		get
+		{
+			return (int)fieldList[17];
+		}
+		set
+		{
+			getFieldList[17] = value;
+		}
+	}
+
+	public int ipState
+	{
+		get
+		{
+			return (int)fieldList[18];
+		}
+		set
+		{
+			getFieldList[18] = value;
+		}
+	}
+
+	public string teamName
+	{
+		get
+		{
+			return (string)fieldList[19];
+		}
+		set
+		{
+			getFieldList[19] = value;
+		}
+	}
+
+	public int power
+	{
+		get
+		{
+			return (int)fieldList[20];
+		}
+		set
+		{
+			getFieldList[20] = value;
+		}
+	}
+
+	public int inVHRoom
+	{
+		get
+		{
+			return (int)fieldList[21];
+		}
+		set
+		{
+			getFieldList[21] = value;
+		}
+	}
+
+	public int sex
+	{
+		get
+		{
+			return (int)fieldList[22];
+		}
+		set
+		{
+			getFieldList[22] = value;
+		}
+	}
+
+	public int diyPicId
+	{
+		get
+		{
+			return (int)fieldList[23];
+		}
+		set
+		{
+			getFieldList[23] = value;
+		}
+	}
+
+	public string cosDiyPicId
+	{
+		get
+		{
+			return (string)fieldList[24];
+		}
+		set
+		{
+			getFieldList[24] = value;
+		}
+	}
+
+	public int jifen
+	{
+		get
+		{
+			return (int)fieldList[25];
+		}
+		set
+		{
+			getFieldList[25] = value;
+		}
+	}
+
+	public int duanwei
+	{
+		get
+		{
+			return (int)fieldList[26];
+		}
+		set
+		{
+			getFieldList[26] = value;
+		}
+	}
+
+	public int sporeId
+	{
+		get
+		{
+			// This slot has no counterpart in the other role record, which is why the later fields
+			// shift by index.
+			return (int)fieldList[27];
+		}
+		set
+		{
+			getFieldList[27] = value;
+		}
+	}
+
+	public int tailId
+	{
+		get
+		{
+			return (int)fieldList[28];
+		}
+		set
+		{
+			getFieldList[28] = value;
+		}
+	}
+
+	public int fristflag
+	{
+		get
+		{
+			return (int)fieldList[29];
+		}
+		set
+		{
+			getFieldList[29] = value;
+		}
+	}
+
+	public int teamExp
+	{
+		get
+		{
+			return (int)fieldList[30];
+		}
+		set
+		{
+			getFieldList[30] = value;
+		}
+	}
+
+	public int teamCoin
+	{
+		get
+		{
+			return (int)fieldList[31];
+		}
+		set
+		{
+			getFieldList[31] = value;
+		}
+	}
+
+	public int Flower
+	{
+		get
+		{
+			return (int)fieldList[32];
+		}
+		set
+		{
+			getFieldList[32] = value;
+		}
+	}
+
+	public int radio
+	{
+		get
+		{
+			return (int)fieldList[33];
+		}
+		set
+		{
+			getFieldList[33] = value;
+		}
+	}
+
+	public int pingbiState
+	{
+		get
+		{
+			return (int)fieldList[34];
+		}
+		set
+		{
+			getFieldList[34] = value;
+		}
+	}
+}
