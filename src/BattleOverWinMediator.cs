@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using Game.FrameWork;
 using Game.FrameWork.Interfaces;
-using AssetsManager;
-using DatasMap;
 
 /**********
  * 游戏结束，列表窗口

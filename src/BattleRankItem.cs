@@ -1,6 +1,4 @@
 using UnityEngine;
-using DatasMap;
-using AssetsManager;
 
 
 /// <summary>

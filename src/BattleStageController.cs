@@ -1,6 +1,4 @@
 using UnityEngine;
-using DatasMap;
-using AssetsManager;
 
 /****
  * 战斗舞台控制器

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
-using DatasMap;
 using Game.FrameWork;
 using Game.FrameWork.Interfaces;
-using AssetsManager;
 
 //子弹
 

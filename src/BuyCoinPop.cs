@@ -1,5 +1,4 @@
 using Game.FrameWork.Interfaces;
-using Game.Net.Define;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

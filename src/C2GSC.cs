@@ -1,4 +1,3 @@
-using dataschema.tool;
 /// <summary>
 /// Client request with message id 2407 and one long slot. The slot array starts as type-name
 /// strings, and the setters replace them with real values.

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Game.FrameWork;
-using AssetsManager;
 
 /// <summary>
 /// Popup for choosing how to add a team member; a click on the window itself closes it.

@@ -1,6 +1,5 @@
 using UnityEngine;
 using WPPayment;
-using UnityEngine.SocialPlatforms;
 
 /// <summary>
 /// Global holder for managers and settings; GameInit fills the manager references in its Awake, so

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Game.Module;
 using Game.FrameWork.Core;
 using Game.FrameWork.Interfaces;
 

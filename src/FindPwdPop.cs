@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using Game.FrameWork.Interfaces;
 using System.Collections.Generic;
-using Wandao.Live.Client;
 
 public class FindPwdPop : GWindow, INoticeResponder
 {

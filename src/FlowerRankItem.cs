@@ -1,5 +1,4 @@
 using UnityEngine;
-using AssetsManager;
 
 public class FlowerRankItem : MonoBehaviour {
 	public UILabel m_txt_name;

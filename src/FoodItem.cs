@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using DatasMap;
-using AssetsManager;
 
 /// <summary>
 /// Food pellet with a random look; the three sprites are loaded once and shared by every pellet.

@@ -1,4 +1,3 @@
-using dataschema.tool;
 using System.Collections.Generic;
 /// <summary>
 /// Server reply with one int slot. Reply classes carry no msgId; only the request classes implement

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Engine;
 
 /// <summary>
 /// Reply carrying a reward list. Slot 0 holds the list and the network layer fills it by slot

@@ -1,4 +1,3 @@
-using Engine;
 
 /// <summary>
 /// Reply holding one chat count in slot 0.

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Engine;
 
 /// <summary>
 /// Reply with three parallel slots: records, ints and strings, in that fixed order.

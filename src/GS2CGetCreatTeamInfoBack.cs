@@ -1,4 +1,3 @@
-using Engine;
 
 /// <summary>
 /// Five slots, filled by position in the order 0 to 4. Reordering them changes which value each

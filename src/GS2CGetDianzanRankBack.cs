@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Engine;
 
 /// <summary>
 /// Same slot layout as the daily rank reply: one list of rank entries in slot 0.

@@ -1,4 +1,3 @@
-using Engine;
 
 /// <summary>
 /// Three slots in fixed order: one int, then two strings.

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Engine;
 
 /// <summary>
 /// Reply with a records list plus two primitive arrays in slots 1 and 2, in that order.

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Engine;
 
 /// <summary>
 /// Fans reply, with the same three-slot layout as the friend replies: records, ints, strings.

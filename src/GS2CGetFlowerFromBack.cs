@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Engine;
 
 /// <summary>
 /// Reply listing flower-sending entries in slot 0.

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Engine;
 
 /// <summary>
 /// Friend list reply: records in slot 0, ints in slot 1, strings in slot 2.

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Engine;
 
 /// <summary>
 /// Reply carrying a reward list in slot 0.

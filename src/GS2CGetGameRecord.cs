@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Engine;
 
 /// <summary>
 /// Reply with a records list in slot 0 and one int in slot 1.

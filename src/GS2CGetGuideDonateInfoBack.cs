@@ -1,4 +1,3 @@
-using Engine;
 
 /// <summary>
 /// Five int slots in fixed order. The network layer fills them by position, so reordering them

@@ -1,4 +1,3 @@
-using Engine;
 
 /// <summary>
 /// Reply carrying one nested item record in slot 0.

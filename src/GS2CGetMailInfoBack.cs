@@ -1,4 +1,3 @@
-using Engine;
 
 /// <summary>
 /// Reply carrying a single mail record in slot 0.

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Engine;
 
 /// <summary>
 /// Mail list reply: a records list in slot 0, then three ints in fixed order.

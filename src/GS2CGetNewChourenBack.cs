@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Engine;
 
 /// <summary>
 /// Reply with a records list in slot 0, then drawCount and draw as ints in slots 1 and 2.

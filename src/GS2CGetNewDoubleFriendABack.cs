@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Engine;
 
 /// <summary>
 /// Same layout as the other new-friend replies: records in slot 0, then drawCount and draw.

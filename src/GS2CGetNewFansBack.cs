@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Engine;
 
 /// <summary>
 /// Fans reply with records in slot 0, then two ints in fixed order.

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Engine;
 
 /// <summary>
 /// Friend reply with records in slot 0, then drawCount and draw in slots 1 and 2.

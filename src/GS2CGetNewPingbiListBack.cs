@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Engine;
 
 /// <summary>
 /// Block-list reply: records in slot 0, then drawCount and draw as ints.

@@ -4,7 +4,6 @@ using System.Collections;
 using UnityEngine;
 using Game.FrameWork;
 using Game.FrameWork.Interfaces;
-using AssetsManager;
 
 /// <summary>
 /// Death popup with stats, a revive for a fixed cost of 10 rmb, share, rejoin and quit.

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using  PureMVC.Patterns;
-using PureMVC.Interfaces;
-using  PureMVC.Core;
 
 using PokeSockets;
 /// <summary>

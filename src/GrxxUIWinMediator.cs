@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using Game.FrameWork.Interfaces;
 using System;
-using Wandao.Live.Client;
 
 public class GrxxUIWinMediator : GWindow, INoticeResponder
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using Game.FrameWork.Mediators;
 using Game.FrameWork.Interfaces;
 using System.Collections.Generic;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Wandao.Live.Client;
 using Game.FrameWork.Interfaces;
 
 public class InfoUIWinMediator : GWindow, INoticeResponder

@@ -1,15 +1,8 @@
 using UnityEngine;
 using System.Collections;
-using Game.FrameWork.ASSetBundle;
-using Game.Engine;
 using Game.FrameWork.Interfaces;
-using Game.UI.ComboBox;
 using System.Collections.Generic;
 using System;
-using Game.FrameWork.ASLoader;
-using Game.FrameWork.Data;
-using Game.FrameWork.Global;
-using Game.FrameWork.SimpleUIControls.XUIPackage;
 
 public class LoginWinMediator : GWindow, INoticeResponder
 {

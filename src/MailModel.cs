@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using Game.FrameWork.Interfaces;
-using Com.Game.Module;
 using Game.FrameWork.Core;
 
 /// <summary>

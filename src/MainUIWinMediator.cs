@@ -2,13 +2,8 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using Game.FrameWork.Interfaces;
-using Game.FrameWork.Notification;
-using Game.FrameWork.Utilities;
-using Spine.Unity;
 using Ionic.Zlib;
 using WandaoSDK;
-using Spine;
-using WPIAP;
 using UnityEngine.Advertisements;
 
 public class MainUIWinMediator : GWindow, INoticeResponder

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Game.UI.UIComponent;
 using System.Globalization;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using UI.UIComponent;
 using Game.FrameWork.Interfaces;
 using WandaoSDK;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Game.UI.UIComponent;
 
 /// <summary>
 /// One product row; the buy button is hidden when no payment method is enabled.

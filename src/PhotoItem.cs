@@ -1,5 +1,4 @@
 using UnityEngine;
-using AssetsManager;
 
 /// <summary>
 /// Thumbnail in the photo album; a null vo makes an empty slot that can show the add button.

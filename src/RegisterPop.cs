@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using Wandao.Live.Client;
 using System.Text.RegularExpressions;
 using Game.FrameWork.Interfaces;
 using System.Collections.Generic;

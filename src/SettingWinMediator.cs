@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using Game.FrameWork.Interfaces;
-using Game.UI.UIComponent;
 
 /// <summary>
 /// Settings popup that shows each option as an open/close pair of objects and writes most toggles

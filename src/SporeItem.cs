@@ -1,10 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Spine;
 using System;
-using Spine.Unity;
-using Spine.Unity.Modules;
 using Object = UnityEngine.Object;
 
 public class SporeItem : MonoBehaviour

@@ -1,5 +1,4 @@
 using System;
-using vscjavaclient;
 
 // Struct Properties
 // roleId=long

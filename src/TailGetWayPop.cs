@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using GfxModule;
 using System.Collections.Generic;
 using Game.FrameWork.Interfaces;
 

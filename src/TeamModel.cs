@@ -1,12 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using Module.Log;
 using System;
-using Lanraria.Net.VO;
-using Lanraria.Net;
-using Thrift.CGames;
-using GameFramework.Utils;
 public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.INoticeResponder
 {
     #region attr

@@ -3,7 +3,6 @@ using Game.FrameWork.Interfaces;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Game.UI.UIComponent;
 
 /// <summary>
 /// Team ranking window: shows the monthly or all-time team list and lets players without a team

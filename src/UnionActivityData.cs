@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Game.FrameWork.Core;
 using Game.FrameWork.Interfaces;
 using UnityEngine;
-using Game.FrameWork.Utils;
 
 public class ActivityModel : Model,
 INoticeResponder {
