@@ -414,7 +414,7 @@ public class AssetsManager : MonoBehaviour, INoticeResponder
 		{
 			//need to set render queue manually			
 			int renderQueue = 0;
-			if(parentWin.winType == GWindow.WindowType.GWT_NORMAL_WINDOW)
+			if(parentWin.winType == GWindow.GWinType.Win)
 			{
 				renderQueue =3500;				
 			}else

@@ -2,6 +2,7 @@ using UnityEngine;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using Game.FrameWork.Interfaces;
 
 /// <summary>
 /// Battle history popup for the selected role: profile stats plus one row per season record.

@@ -161,7 +161,7 @@ public class BattleOverWinMediator : GWindow , INoticeResponder
         // press.
         if (Common.res.isBattleTest)
         {
-            mBattleModel.DoBeginPlayAsk();
+            mBattleModel.DoBeginPlayAsk((int)mBattleModel.lastRoomType);
         }
 
         // Called directly so the badge reflects the current share-coin value even when no notice

@@ -7,6 +7,7 @@ using WPPayment;
 /// </summary>
 public class Common
 {
+	public enum GameType { SELF_GAME = 1 }	// BeginPlay room type: 1 is the expert room, ERoomType.gs
 
 	public static UIManager ui;
 	public static AppFacade facade;

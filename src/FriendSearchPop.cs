@@ -22,7 +22,7 @@ public class FriendSearchPop : GWindow,INoticeResponder {
 	private BattleModel mBattleModel;
 	
 	private IList<string> _noticeList = new string[] { 
-		NotiConst.MV_SELECT_ROLE_SUCC, 
+		FriendNote.MV_SELECT_ROLE_SUCC, 
 	};
 	
 	private void Awake()
@@ -57,7 +57,7 @@ public class FriendSearchPop : GWindow,INoticeResponder {
 	public void NotifyHandler(INotification note)
 	{
 		switch (note.Type) {
-		case NotiConst.MV_SELECT_ROLE_SUCC:
+		case FriendNote.MV_SELECT_ROLE_SUCC:
 			onRoleList();
 			break;
 		}

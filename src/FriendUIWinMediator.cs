@@ -41,15 +41,15 @@ public class FriendUIWinMediator : GWindow,INoticeResponder {
 	private EFriendType selectTabDef;
 
 	private IList<string> _noticeList = new string[] { 
-		NotiConst.MV_GET_CHOU_REN_SUCC, 
-		NotiConst.MV_GET_FANS_SUCC, 
-		NotiConst.MV_GET_FRIEND_SUCC, 
-		NotiConst.MV_FOLLOW_CHANGE_SUCC, 
-		NotiConst.GM_PLAYER_FRIEND_UPDATE, 
-		NotiConst.MV_GET_HUFEN_SUCC,
-		NotiConst.MV_GET_PINGBI_LIST_SUCC,
-		NotiConst.MV_PINGBI_LIST_OPTION_SUCC,
-		NotiConst.MV_FOLLOW_DEL_SUCC
+		FriendNote.MV_GET_CHOU_REN_SUCC, 
+		FriendNote.MV_GET_FANS_SUCC, 
+		FriendNote.MV_GET_FRIEND_SUCC, 
+		FriendNote.MV_FOLLOW_CHANGE_SUCC, 
+		GameNote.GM_PLAYER_FRIEND_UPDATE, 
+		FriendNote.MV_GET_HUFEN_SUCC,
+		FriendNote.MV_GET_PINGBI_LIST_SUCC,
+		FriendNote.MV_PINGBI_LIST_OPTION_SUCC,
+		FriendNote.MV_FOLLOW_DEL_SUCC
 	};
  
 	private void Awake()
@@ -167,26 +167,26 @@ public class FriendUIWinMediator : GWindow,INoticeResponder {
 	public void NotifyHandler(INotification note)
 	{
 		switch (note.Type) {
-		case NotiConst.MV_GET_CHOU_REN_SUCC:
-		case NotiConst.MV_GET_FANS_SUCC:
-		case NotiConst.MV_GET_FRIEND_SUCC:
-		case NotiConst.MV_GET_HUFEN_SUCC:
+		case FriendNote.MV_GET_CHOU_REN_SUCC:
+		case FriendNote.MV_GET_FANS_SUCC:
+		case FriendNote.MV_GET_FRIEND_SUCC:
+		case FriendNote.MV_GET_HUFEN_SUCC:
 			updateFriendList();
 			break;
-		case NotiConst.MV_FOLLOW_CHANGE_SUCC:
+		case FriendNote.MV_FOLLOW_CHANGE_SUCC:
 			// The note body must be a boxed long roleId, or the cast throws.
 			onFollowChange((long)note.Body);
 			break;
-		case NotiConst.GM_PLAYER_FRIEND_UPDATE:
+		case GameNote.GM_PLAYER_FRIEND_UPDATE:
 			onUpdateTip();
 			break;
-		case NotiConst.MV_GET_PINGBI_LIST_SUCC:
+		case FriendNote.MV_GET_PINGBI_LIST_SUCC:
 			onGetPingBiList();//获取平闭
 			break;
-		case NotiConst.MV_PINGBI_LIST_OPTION_SUCC:
+		case FriendNote.MV_PINGBI_LIST_OPTION_SUCC:
 			onPingbiChange();
 			break;
-		case NotiConst.MV_FOLLOW_DEL_SUCC:
+		case FriendNote.MV_FOLLOW_DEL_SUCC:
 			//刷新删除
 			onFollowDelSucc();
 			break;

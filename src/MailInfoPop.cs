@@ -56,15 +56,15 @@ public class MailInfoPop : GWindow,INoticeResponder {
 	/// </summary>
 	private MailInfoVO mvo;
 	IList<string> _noticeList = new string[] {
-		NotifyConst.MV_GET_MAIL_INFO_SUCC,
-		NotifyConst.MV_DELETE_MAIL_SUCC,
-		NotifyConst.MV_GET_ATTACHMENT_SUCC,
+		MailNote.MV_GET_MAIL_INFO_SUCC,
+		MailNote.MV_DELETE_MAIL_SUCC,
+		MailNote.MV_GET_ATTACHMENT_SUCC,
 	};
 	
 	MailModel mMailModel;
 	
 	void Awake(){
-		mMailModel = Common.facade.RetrieveModel(ModelConst.MAIL_MODEL) as MailModel;
+		mMailModel = Common.facade.RetrieveModel(MailModel.NAME) as MailModel;
 		UIEventListener.Get(m_btn_del).onClick = onDelClick;
 		UIEventListener.Get(m_btn_close).onClick = onCloseClick;
 		UIEventListener.Get(m_btn_top_close).onClick = onCloseClick;
@@ -130,13 +130,13 @@ public class MailInfoPop : GWindow,INoticeResponder {
 	public void NotifyHandler(INotification note){
 		
 		switch(note.Type){
-		case NotifyConst.MV_GET_MAIL_INFO_SUCC:
+		case MailNote.MV_GET_MAIL_INFO_SUCC:
 			onGetMailInfoSucc(note.Body as MailInfoVO);
 			break;
-		case NotifyConst.MV_DELETE_MAIL_SUCC:
+		case MailNote.MV_DELETE_MAIL_SUCC:
 			onDelClickSucc();
 			break;
-		case NotifyConst.MV_GET_ATTACHMENT_SUCC:
+		case MailNote.MV_GET_ATTACHMENT_SUCC:
 			ongetAttachmentSucc();
 			break;
 		}

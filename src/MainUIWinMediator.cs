@@ -9,31 +9,31 @@ using UnityEngine.Advertisements;
 public class MainUIWinMediator : GWindow, INoticeResponder
 {
     private IList<string> _noticeList = new string[]{
-        NoticeConsts.mv_role_info_succ,
-        NoticeConsts.mv_refresh_role_info_succ,
-        NoticeConsts.mv_change_picid_succ,
-        NoticeConsts.mv_change_equip_succ,
-        NoticeConsts.vv_close_sub_panel,
-        NoticeConsts.mv_complete_group_push,
-        NoticeConsts.mv_exit_group_succ,
-        NoticeConsts.gm_player_equip_update,
-        NoticeConsts.gm_player_head_update,
-        NoticeConsts.gm_player_friend_update,
-        NoticeConsts.gm_player_notice_update,
-        NoticeConsts.gm_player_team_update,
-        NoticeConsts.gm_player_achievement_update,
-        NoticeConsts.gm_player_gs_reward_update,
-        NoticeConsts.vv_need_hide_gameobject,
-        NoticeConsts.gm_player_talk_update,
-        NoticeConsts.vv_chat_panel_hide,
-        NoticeConsts.gm_player_mail_update,
-        NoticeConsts.mv_get_chat_list_succ,
-        NoticeConsts.gm_player_chest_update,
-        NoticeConsts.gm_player_sys_notice_update,
-        NoticeConsts.mv_send_system_notice_info_succ,
-        NoticeConsts.mv_ad_num_succ,
-        NoticeConsts.mv_ad_watch_succ,
-        NoticeConsts.mv_get_ad_sgin_succ,
+        InfoNote.MV_ROLE_INFO_SUCC,
+        InfoNote.MV_REFRESH_ROLE_INFO_SUCC,
+        InfoNote.MV_CHANGE_PICID_SUCC,
+        InfoNote.MV_CHANGE_EQUIP_SUCC,
+        BattleNote.VV_CLOSE_SUB_PANEL,
+        BattleNote.MV_COMPLETE_GROUP_PUSH,
+        BattleNote.MV_EXIT_GROUP_SUCC,
+        GameNote.GM_PLAYER_EQUIP_UPDATE,
+        GameNote.GM_PLAYER_HEAD_UPDATE,
+        GameNote.GM_PLAYER_FRIEND_UPDATE,
+        GameNote.GM_PLAYER_NOTICE_UPDATE,
+        GameNote.GM_PLAYER_TEAM_UPDATE,
+        GameNote.GM_PLAYER_ACHIEVEMENT_UPDATE,
+        GameNote.GM_PLAYER_GS_REWARD_UPDATE,
+        GameNote.VV_NEED_HIDE_GAMEOBJECT,
+        GameNote.GM_PLAYER_TALK_UPDATE,
+        ChatNote.VV_CHAT_PANEL_HIDE,
+        GameNote.GM_PLAYER_MAIL_UPDATE,
+        ChatNote.MV_GET_CHAT_LIST_SUCC,
+        GameNote.GM_PLAYER_CHEST_UPDATE,
+        GameNote.GM_PLAYER_SYS_NOTICE_UPDATE,
+        ChatNote.MV_SEND_SYSTEM_NOTICE_INFO_SUCC,
+        InfoNote.MV_AD_NUM_SUCC,
+        InfoNote.MV_AD_WATCH_SUCC,
+        InfoNote.MV_GET_AD_SGIN_SUCC,
     };
 
     public GameObject m_btn_xsf;
@@ -121,11 +121,11 @@ public class MainUIWinMediator : GWindow, INoticeResponder
     {
         skillAwakePos = m_t_skill.transform.localPosition;
 
-        mInfoModel = Common.facade.RetrieveModel(ModelConsts.InfoModel) as InfoModel;
-        mBattleModel = Common.facade.RetrieveModel(ModelConsts.BattleModel) as BattleModel;
-        mPaymentModel = Common.facade.RetrieveModel(ModelConsts.PaymentModel) as PaymentModel;
-        mChatModel = Common.facade.RetrieveModel(ModelConsts.ChatModel) as ChatModel;
-        mActivityModel = Common.facade.RetrieveModel(ModelConsts.ActivityModel) as ActivityModel;
+        mInfoModel = Common.facade.RetrieveModel(InfoModel.NAME) as InfoModel;
+        mBattleModel = Common.facade.RetrieveModel(BattleModel.NAME) as BattleModel;
+        mPaymentModel = Common.facade.RetrieveModel(PaymentModel.NAME) as PaymentModel;
+        mChatModel = Common.facade.RetrieveModel(ChatModel.NAME) as ChatModel;
+        mActivityModel = Common.facade.RetrieveModel(ActivityModel.NAME) as ActivityModel;
 
         UIEventListener.Get(m_btn_xsf).onClick = onXsfClick;
         UIEventListener.Get(m_btn_gsf).onClick = onGsfClick;
@@ -318,7 +318,7 @@ public class MainUIWinMediator : GWindow, INoticeResponder
 
     private void onChatClick(GameObject go)
     {
-        Common.facade.SendNotification(NoticeConsts.vv_open_chat_win);
+        Common.facade.SendNotification(ChatNote.VV_OPEN_CHAT_WIN);
     }
 
     private void onInClick(GameObject go)
@@ -469,7 +469,7 @@ public class MainUIWinMediator : GWindow, INoticeResponder
     {
         switch (note.Type)
         {
-            case NoticeConsts.mv_role_info_succ:
+            case InfoNote.MV_ROLE_INFO_SUCC:
                 {
                         if (Common.IsAutoReconnect)
                         {
@@ -504,80 +504,80 @@ public class MainUIWinMediator : GWindow, INoticeResponder
                     
                 }
                 break;
-            case NoticeConsts.mv_refresh_role_info_succ:
+            case InfoNote.MV_REFRESH_ROLE_INFO_SUCC:
                 if (isOpening == false)
                 {
                     refInfo();
                 }
                 break;
-            case NoticeConsts.mv_change_picid_succ:
+            case InfoNote.MV_CHANGE_PICID_SUCC:
                 onPicChangeSucc((int)note.Body);
                 break;
-            case NoticeConsts.mv_change_equip_succ:
+            case InfoNote.MV_CHANGE_EQUIP_SUCC:
                 onChangeEquipSucc((int)note.Body);
                 break;
-            case NoticeConsts.vv_close_sub_panel:
+            case BattleNote.VV_CLOSE_SUB_PANEL:
                 closeSubPanel();
                 break;
-            case NoticeConsts.mv_complete_group_push:
-            case NoticeConsts.mv_exit_group_succ:
+            case BattleNote.MV_COMPLETE_GROUP_PUSH:
+            case BattleNote.MV_EXIT_GROUP_SUCC:
                 onGroupChange();
                 break;
 
 
-            case NoticeConsts.gm_player_equip_update:
+            case GameNote.GM_PLAYER_EQUIP_UPDATE:
                 onEquipUpdate();
                 break;
-            case NoticeConsts.gm_player_head_update:
+            case GameNote.GM_PLAYER_HEAD_UPDATE:
                 onHeadUpdate();
                 break;
-            case NoticeConsts.gm_player_friend_update:
+            case GameNote.GM_PLAYER_FRIEND_UPDATE:
                 onFriendUpdate();
                 break;
-            case NoticeConsts.gm_player_notice_update:
+            case GameNote.GM_PLAYER_NOTICE_UPDATE:
                 onNoticeUpdate();
                 break;
-            case NoticeConsts.gm_player_team_update:
+            case GameNote.GM_PLAYER_TEAM_UPDATE:
                 onTeamUpdate();
                 break;
-            case NoticeConsts.gm_player_achievement_update:
+            case GameNote.GM_PLAYER_ACHIEVEMENT_UPDATE:
                 onInfoUpdate();
                 break;
-            case NoticeConsts.gm_player_gs_reward_update:
+            case GameNote.GM_PLAYER_GS_REWARD_UPDATE:
                 onGsRewardUpdate();
                 break;
-            case NoticeConsts.vv_need_hide_gameobject:
+            case GameNote.VV_NEED_HIDE_GAMEOBJECT:
                 onNeedHide();
                 break;
-            case NoticeConsts.gm_player_talk_update:
+            case GameNote.GM_PLAYER_TALK_UPDATE:
                 onTalkUpdate();
                 break;
-            case NoticeConsts.vv_chat_panel_hide:
+            case ChatNote.VV_CHAT_PANEL_HIDE:
                 onChatPanelChange((bool)note.Body);
                 break;
-            case NoticeConsts.gm_player_mail_update:
+            case GameNote.GM_PLAYER_MAIL_UPDATE:
                 onMailUpdate();
                 break;
-            case NoticeConsts.gm_player_chest_update:
+            case GameNote.GM_PLAYER_CHEST_UPDATE:
                 onChestUpdate();
                 break;
-            case NoticeConsts.mv_get_chat_list_succ:
+            case ChatNote.MV_GET_CHAT_LIST_SUCC:
                 onTalkUpdate();
                 break;
-            case NoticeConsts.gm_player_sys_notice_update:
+            case GameNote.GM_PLAYER_SYS_NOTICE_UPDATE:
                 onSysNoticeUpdate();
                 break;
-            case NoticeConsts.mv_send_system_notice_info_succ:
+            case ChatNote.MV_SEND_SYSTEM_NOTICE_INFO_SUCC:
                 onSendSysNoticeSucc((string)note.Body);
                 break;
-            case NoticeConsts.mv_ad_num_succ:
+            case InfoNote.MV_AD_NUM_SUCC:
 
                 onAdNumSucc();
                 break;
-            case NoticeConsts.mv_ad_watch_succ:
+            case InfoNote.MV_AD_WATCH_SUCC:
                 onAdWatchSucc();
                 break;
-            case NoticeConsts.mv_get_ad_sgin_succ:
+            case InfoNote.MV_GET_AD_SGIN_SUCC:
                 onGetAdSginSucc();
                 break;
 
@@ -792,7 +792,7 @@ public class MainUIWinMediator : GWindow, INoticeResponder
 
     private void onRoleInfoSucc()
     {
-        Common.facade.SendNotification(NoticeConsts.vv_info_get_wait_invit);
+        Common.facade.SendNotification(InfoNote.VV_INFO_GET_WAIT_INVIT);
 
         if (Common.res.isBattleTest)
         {
@@ -1023,7 +1023,7 @@ public class MainUIWinMediator : GWindow, INoticeResponder
 
         if (WandaoSDK.WPTool.isWchatShareSucc == true)
         {
-            Common.facade.SendNotification(NoticeConsts.vv_share_succ);
+            Common.facade.SendNotification(InfoNote.VV_SHARE_SUCC);
             WandaoSDK.WPTool.isWchatShareSucc = false;
         }
         m_btn_yaoqing.SetActive(Common.isOpenShare);

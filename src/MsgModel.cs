@@ -20,8 +20,8 @@ public class MsgModel : Game.FrameWork.Core.Model, INoticeResponder
 
 	private IList<string> _noticeList = new string[]
 	{
-		NoticeName.remote_notice_GetMessageBack,
-		NoticeName.remote_notice_DeletMessageBack
+		RemoteNotification.GetMessageBack,
+		RemoteNotification.DeletMessageBack
 	};
 
 	public List<MsgVO> msgList
@@ -39,11 +39,11 @@ public class MsgModel : Game.FrameWork.Core.Model, INoticeResponder
 	{
 		switch(note.Type)
 		{
-		case NoticeName.remote_notice_GetMessageBack:
+		case RemoteNotification.GetMessageBack:
 			onGetMessageBackSucc(note.Body as RemoteMessageVO);
 			break;
 
-		case NoticeName.remote_notice_DeletMessageBack:
+		case RemoteNotification.DeletMessageBack:
 			onDeletMessageBack(note.Body as RemoteMessageVO);
 			break;
 		}
@@ -57,7 +57,7 @@ public class MsgModel : Game.FrameWork.Core.Model, INoticeResponder
 		{
 			// A successful delete leaves mMsgList unchanged; listeners are expected to request the
 			// list again if they need it.
-			Common.facade.SendNotification(NoticeName.mv_delete_message_succ);
+			Common.facade.SendNotification(MsgNote.MV_DELETE_MESSAGE_SUCC);
 		}
  	}
 
@@ -84,7 +84,7 @@ public class MsgModel : Game.FrameWork.Core.Model, INoticeResponder
 				mMsgList.Add(vo);
 			}
 			// Sent only after the list is rebuilt, so listeners always read a complete list.
-			Common.facade.SendNotification(NoticeName.mv_get_message_list_succ);
+			Common.facade.SendNotification(MsgNote.MV_GET_MESSAGE_LIST_SUCC);
 		}
 	}
 	

@@ -24,11 +24,11 @@ public class PaymentModel : Game.FrameWork.Core.Model, INoticeResponder
 
 	private IList<string> _noticeList = new string[]
 	{
-		NoticeName.remote_notice_ProdutionListBack,					// 商品列表的推送信息~！
-		NoticeName.remote_notice_IAPVerifyOrderBack,
-		NoticeName.list_update_succ,
-		NoticeName.unfull_fill_receipt_back,
-		NoticeName.remote_notice_ThirdOrderBack,
+		RemoteNotification.ProdutionListBack,					// 商品列表的推送信息~！
+		RemoteNotification.IAPVerifyOrderBack,
+		PayMentNote.LIST_UPDATE_SUCC,
+		PayMentNote.UNFULL_FILL_RECEIPT_BACK,
+		RemoteNotification.ThirdOrderBack,
 		"ios_iap_verify_order_ask"
 	};
 
@@ -52,26 +52,26 @@ public class PaymentModel : Game.FrameWork.Core.Model, INoticeResponder
 	{
 		switch(note.Type)
 		{
-		case NoticeName.remote_notice_IAPVerifyOrderBack:
+		case RemoteNotification.IAPVerifyOrderBack:
 			onIAPVerifyOrderBack(note.Body as RemoteMessageVO);
 			break;
 
-		case NoticeName.remote_notice_ProdutionListBack:
+		case RemoteNotification.ProdutionListBack:
 			onProdutionListBack(note.Body as RemoteMessageVO);
 			break;
 
 			/*
 			 * ************ IAP基础 **************
 			 */
-		case NoticeName.list_update_succ:
+		case PayMentNote.LIST_UPDATE_SUCC:
 			onListingInfoBack(note.Body as List<IAPProductListing>);
 			break;					// 商品列表请求成功~
 
-		case NoticeName.unfull_fill_receipt_back:
+		case PayMentNote.UNFULL_FILL_RECEIPT_BACK:
 			onUnFulfillReceiptBack(note.Body as List<string>); 
 			break;					// 商品未完全购买返回 ~！
 
-		case NoticeName.remote_notice_ThirdOrderBack:
+		case RemoteNotification.ThirdOrderBack:
 			onThirdOrderBack(note.Body as RemoteMessageVO);
 			break;					// 商品第三方充值价格的，请求成功~！
 
@@ -87,7 +87,7 @@ public class PaymentModel : Game.FrameWork.Core.Model, INoticeResponder
 	{
 		if(data.ErrorCode == 0)
 		{
-			Common.facade.SendNotification(NoticeName.mv_pay_succ);					// 发送一个服务器成功的，给前端信息吧！~
+			Common.facade.SendNotification(PayMentNote.MV_PAY_SUCC);					// 发送一个服务器成功的，给前端信息吧！~
 			// The tip is skipped while a payment flow is active.
 			if(!Common.IsInPayment)
 			{
@@ -109,7 +109,7 @@ public class PaymentModel : Game.FrameWork.Core.Model, INoticeResponder
 				ProductionVO vo = ProductionVO.Parse(retData.productions[i]);
 				mProList.Add(vo);
 			}
-			Common.facade.SendNotification(NoticeName.mv_prodution_list_succ);
+			Common.facade.SendNotification(PayMentNote.MV_PRODUTION_LIST_SUCC);
 		}
 	}
 	
@@ -192,7 +192,7 @@ public class PaymentModel : Game.FrameWork.Core.Model, INoticeResponder
 			mProductList.Add(listings[i]);
 		}
  		mProductList.Sort(itemSortByPriceASC);
-		Common.facade.SendNotification(NoticeName.mv_list_info_succ);
+		Common.facade.SendNotification(PayMentNote.MV_LIST_INFO_SUCC);
 	}
 
 	//  按照价格顺序~

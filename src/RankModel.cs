@@ -17,7 +17,7 @@ public class RankModel : Game.FrameWork.Core.Model, INoticeResponder
 
 	private IList<string> _noticeList = new string[]
 	{
-		NoticeName.remote_notice_GetRankBack
+		RemoteNotification.GetRankBack
 	};
 	
 	public List<RankVO> rankList
@@ -35,7 +35,7 @@ public class RankModel : Game.FrameWork.Core.Model, INoticeResponder
 	{
 		switch(note.Type)
 		{
-		case NoticeName.remote_notice_GetRankBack:
+		case RemoteNotification.GetRankBack:
 			onGetRankBack(note.Body as RemoteMessageVO);
 			break;
 		}
@@ -57,7 +57,7 @@ public class RankModel : Game.FrameWork.Core.Model, INoticeResponder
 				RankVO vo = RankVO.Parse(retData.rank[i], retData.sex[i], retData.cosDiyList[i]);
 				mRankList.Add(vo);
 			}
-			Common.facade.SendNotification(NoticeName.mv_get_rank_succ);
+			Common.facade.SendNotification(RankNote.MV_GET_RANK_SUCC);
 		}
 	}
 	

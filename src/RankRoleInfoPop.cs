@@ -2,6 +2,7 @@ using UnityEngine;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using Game.FrameWork.Interfaces;
 
 /// <summary>
 /// Player card popup. Works off InfoModel.roleInfoVOSelect and refreshes only through the

@@ -2,6 +2,7 @@ using UnityEngine;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using Game.FrameWork.Interfaces;
 
 /// <summary>
 /// Leaderboard window: builds the category tabs and refills the list each time mv_get_rank_succ

@@ -56,10 +56,10 @@ public class RoleAndSkillWinMediator : GWindow,INoticeResponder
 	private Dictionary<int,EquipItem> equipDic = new Dictionary<int, EquipItem>();
 
 	private IList<string> _noticeList = new string[]{
-		NotifyConst.MV_CHANGE_PICID_SUCC, 
-		NotifyConst.MV_CHANGE_EQUIP_SUCC, 
-		NotifyConst.MV_REFRESH_CHARACTER_SUCC,
-		NotifyConst.MV_REFRESH_EQUIPS_SUCC,
+		InfoNote.MV_CHANGE_PICID_SUCC, 
+		InfoNote.MV_CHANGE_EQUIP_SUCC, 
+		InfoNote.MV_REFRESH_CHARACTER_SUCC,
+		InfoNote.MV_REFRESH_EQUIPS_SUCC,
 	};
 
 	public RoleAndSkillWinMediator():base(){
@@ -67,7 +67,7 @@ public class RoleAndSkillWinMediator : GWindow,INoticeResponder
 	}
 
 	void Awake(){
-		mInfoModel = Common.facade.RetrieveModel (ModelConst.INFO_MODEL) as InfoModel;
+		mInfoModel = Common.facade.RetrieveModel (InfoModel.NAME) as InfoModel;
 	}
 	#region INoticeResponder INoticeResponder
 	
@@ -79,16 +79,16 @@ public class RoleAndSkillWinMediator : GWindow,INoticeResponder
 	public void NotifyHandler(INotification note){
 		
 		switch(note.Type){
-		case NotifyConst.MV_CHANGE_PICID_SUCC:
+		case InfoNote.MV_CHANGE_PICID_SUCC:
 			onPicSucc(note.Body);
 			break;
-		case NotifyConst.MV_CHANGE_EQUIP_SUCC:
+		case InfoNote.MV_CHANGE_EQUIP_SUCC:
 			onEquipSucc(note.Body);
 			break;
-		case NotifyConst.MV_REFRESH_CHARACTER_SUCC:
+		case InfoNote.MV_REFRESH_CHARACTER_SUCC:
 			onRefrshSucc();
 			break;
-		case NotifyConst.MV_REFRESH_EQUIPS_SUCC:
+		case InfoNote.MV_REFRESH_EQUIPS_SUCC:
 			onRefrshSucc();
 			break;
 		}

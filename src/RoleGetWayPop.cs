@@ -38,8 +38,8 @@ public class RoleGetWayPop : GWindow, INoticeResponder
 	private BallSaticVO baseBallStaticVO;
 
 	private IList<string> _noticeList = new string[] {
-		NotiConst.MV_BUY_ROLE_SUCC,
-		NotiConst.MV_CHANGE_PICID_SUCC,
+		StoreNote.MV_BUY_ROLE_SUCC,
+		InfoNote.MV_CHANGE_PICID_SUCC,
 	};
 	
 	private void Awake(){
@@ -93,10 +93,10 @@ public class RoleGetWayPop : GWindow, INoticeResponder
 	public void NotifyHandler(INotification note)
 	{
 		switch (note.Type) {
-		case NotiConst.MV_BUY_ROLE_SUCC:
+		case StoreNote.MV_BUY_ROLE_SUCC:
 			onRoleSucc();
 			break;
-		case NotiConst.MV_CHANGE_PICID_SUCC:
+		case InfoNote.MV_CHANGE_PICID_SUCC:
 			onChangePicId();
 			break;
 		}

@@ -19,7 +19,7 @@ public class SharePop : GWindow,INoticeResponder {
 
 	#region MonoBehaviour
 	private void Awake(){
-		mInfoModel = Common.facade.RetrieveModel(ModelConst.INFO_MODEL) as InfoModel;
+		mInfoModel = Common.facade.RetrieveModel(InfoModel.NAME) as InfoModel;
 		UIEventListener.Get(m_btn_cancel).onClick = onCancelClick;
 		UIEventListener.Get(m_btn_ok).onClick = onShareClick;
 	}
@@ -66,7 +66,7 @@ public class SharePop : GWindow,INoticeResponder {
 	/// registered as a responder elsewhere, since it does not register itself.
 	/// </summary>
 	private IList<string> _noticeList = new string[]{
-		NotifyConst.MV_GET_SHARE_COIN_SUCC, 
+		InfoNote.MV_GET_SHARE_COIN_SUCC, 
 	};
 	#region INoticeResponder INoticeResponder
 	
@@ -77,7 +77,7 @@ public class SharePop : GWindow,INoticeResponder {
 	
 	public void NotifyHandler(INotification note){
 		switch (note.Type) {
-		case NotifyConst.MV_GET_SHARE_COIN_SUCC:
+		case InfoNote.MV_GET_SHARE_COIN_SUCC:
 			onShareCoinSucc();
 			break;
 		}

@@ -179,7 +179,7 @@ public class StaticDataModel : Game.FrameWork.Core.Model, INoticeResponder
 		parseItemShopCSV();
 
 		// Sent only after every table is parsed; consumers should wait for it.
-		Common.facade.SendNotification(NoticeName.csvs_load_succ);
+		Common.facade.SendNotification(GameNote.CSVS_LOAD_SUCC);
 	}
 
 	private void parseItemShopCSV()

@@ -34,43 +34,43 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
     /// NotifyHandler.
     /// </summary>
     System.Collections.Generic.IList<string> _noticeList = new string[] {
-        NoticeConst.remote_notice_CreateTeamBack,
-        NoticeConst.remote_notice_RandomTeamBack,
-        NoticeConst.remote_notice_ApplyTeamBack,
-        NoticeConst.remote_notice_CancelApplyTeamBack,
-        NoticeConst.remote_notice_ExitTeamBack,
-        NoticeConst.remote_notice_RemoveTeamBack,
-        NoticeConst.remote_notice_InviteTeamBack,
-        NoticeConst.remote_notice_InviteResultBack,
-        NoticeConst.remote_notice_SendInviteResult,
-        NoticeConst.remote_notice_GetTeamInterfaceBack,
-        NoticeConst.remote_notice_GetTeamShopBack,
-        NoticeConst.remote_notice_BuyTeamShopBack,
-        NoticeConst.remote_notice_GetTeamBattleGroupBack,
-        NoticeConst.remote_notice_ChangeNoticeBack,
-        NoticeConst.remote_notice_PushTeamMessageResult,
-        NoticeConst.remote_notice_GetTeamCode,
-        NoticeConst.remote_notice_TeamPicUploadSuccess,
-        NoticeConst.remote_notice_SetViceleaderBack,
-        NoticeConst.remote_notice_GetTeamMonthRankBack,
-        NoticeConst.remote_notice_GetTeamRoleRankBack,
-        NoticeConst.remote_notice_GetTeamTaskBack,
-        NoticeConst.remote_notice_GetTeamSumRankBack,
-        NoticeConst.remote_notice_GetTeamByNameBack,
-        NoticeConst.remote_notice_GetTeamTaskRewardBack,
-        NoticeConst.remote_notice_DeleteTeamPicBack,
-        NoticeConst.remote_notice_GetApplyListBack,
-        NoticeConst.remote_notice_DeleteTeamValidationBack,
-        NoticeConst.remote_notice_GetTeamDailyRankBack,
-        NoticeConst.remote_notice_ChangeTeamNameBack,
-        NoticeConst.remote_notice_GetTeamByIdBack,
-        NoticeConst.remote_notice_GetCreatTeamInfoBack,
-        NoticeConst.remote_notice_GuideDonateBack,
-        NoticeConst.remote_notice_GetGuideDonateInfoBack,
-        NoticeConst.remote_notice_ChangeTailAsk,
-        NoticeConst.remote_notice_SetGuideApplyStateBack,
-        NoticeConst.remote_notice_TransferTeamLeaderBack,
-        NoticeConst.remote_notice_GetTransferCodeBack,
+        RemoteNotification.CreateTeamBack,
+        RemoteNotification.RandomTeamBack,
+        RemoteNotification.ApplyTeamBack,
+        RemoteNotification.CancelApplyTeamBack,
+        RemoteNotification.ExitTeamBack,
+        RemoteNotification.RemoveTeamBack,
+        RemoteNotification.InviteTeamBack,
+        RemoteNotification.InviteResultBack,
+        RemoteNotification.SendInviteResult,
+        RemoteNotification.GetTeamInterfaceBack,
+        RemoteNotification.GetTeamShopBack,
+        RemoteNotification.BuyTeamShopBack,
+        RemoteNotification.GetTeamBattleGroupBack,
+        RemoteNotification.ChangeNoticeBack,
+        RemoteNotification.PushTeamMessageResult,
+        RemoteNotification.GetTeamCode,
+        RemoteNotification.TeamPicUploadSuccess,
+        RemoteNotification.SetViceleaderBack,
+        RemoteNotification.GetTeamMonthRankBack,
+        RemoteNotification.GetTeamRoleRankBack,
+        RemoteNotification.GetTeamTaskBack,
+        RemoteNotification.GetTeamSumRankBack,
+        RemoteNotification.GetTeamByNameBack,
+        RemoteNotification.GetTeamTaskRewardBack,
+        RemoteNotification.DeleteTeamPicBack,
+        RemoteNotification.GetApplyListBack,
+        RemoteNotification.DeleteTeamValidationBack,
+        RemoteNotification.GetTeamDailyRankBack,
+        RemoteNotification.ChangeTeamNameBack,
+        RemoteNotification.GetTeamByIdBack,
+        RemoteNotification.GetCreatTeamInfoBack,
+        RemoteNotification.GuideDonateBack,
+        RemoteNotification.GetGuideDonateInfoBack,
+        RemoteNotification.ChangeTailAsk,
+        RemoteNotification.SetGuideApplyStateBack,
+        RemoteNotification.TransferTeamLeaderBack,
+        RemoteNotification.GetTransferCodeBack,
 	};
     #endregion
 
@@ -171,116 +171,116 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
 	public void NotifyHandler(Game.FrameWork.Interfaces.INotification note)
 	{
 		switch (note.Type) {
-		case NoticeConst.remote_notice_CreateTeamBack:
+		case RemoteNotification.CreateTeamBack:
 			this.onCreateTeamBack (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_RandomTeamBack:
+		case RemoteNotification.RandomTeamBack:
 			this.onGetTeamListBack (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_ApplyTeamBack:
+		case RemoteNotification.ApplyTeamBack:
 			this.onApplyTeamBack (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_CancelApplyTeamBack:
+		case RemoteNotification.CancelApplyTeamBack:
 			this.onCancelApplyTeamBack (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_ExitTeamBack:
+		case RemoteNotification.ExitTeamBack:
 			this.onExitTeamBack (note.Body as RemoteMessageVO);
 			break;
 		
-		case NoticeConst.remote_notice_RemoveTeamBack:
+		case RemoteNotification.RemoveTeamBack:
 			this.onRemoveTeamBack (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_InviteTeamBack:
+		case RemoteNotification.InviteTeamBack:
 			this.onInviteTeamBack (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_InviteResultBack:
+		case RemoteNotification.InviteResultBack:
 			this.onInviteResultBack (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_SendInviteResult:
+		case RemoteNotification.SendInviteResult:
 			this.onSendInviteResult (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_GetTeamInterfaceBack:
+		case RemoteNotification.GetTeamInterfaceBack:
 			this.onGetTeamInterfaceBack (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_GetTeamShopBack:
+		case RemoteNotification.GetTeamShopBack:
 			this.onGetTeamShopBack (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_BuyTeamShopBack:
+		case RemoteNotification.BuyTeamShopBack:
 			this.onBuyTeamShopBack (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_GetTeamBattleGroupBack:
+		case RemoteNotification.GetTeamBattleGroupBack:
 			this.onGetTeamBattleGroupBack (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_ChangeNoticeBack:
+		case RemoteNotification.ChangeNoticeBack:
 			this.onChangeNoticeBack (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_PushTeamMessageResult:
+		case RemoteNotification.PushTeamMessageResult:
 			this.onPushTeamMessageResult (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_GetTeamCode:
+		case RemoteNotification.GetTeamCode:
 			this.omGetTeamCode (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_TeamPicUploadSuccess:
+		case RemoteNotification.TeamPicUploadSuccess:
 			this.onTeamPicUploadSuccess (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_SetViceleaderBack:
+		case RemoteNotification.SetViceleaderBack:
 			this.onSetViceleaderBack (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_GetTeamMonthRankBack:
+		case RemoteNotification.GetTeamMonthRankBack:
 			this.onGetTeamMonthRankBack (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_GetTeamRoleRankBack:
+		case RemoteNotification.GetTeamRoleRankBack:
 			this.onGetTeamRoleRankBack (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_GetTeamTaskBack:
+		case RemoteNotification.GetTeamTaskBack:
 			this.onGetTeamTaskBack (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_GetTeamSumRankBack:
+		case RemoteNotification.GetTeamSumRankBack:
 			this.onGetTeamSumRankBack (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_GetTeamByNameBack:
+		case RemoteNotification.GetTeamByNameBack:
 			this.onGetTeamByNameBack (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_GetTeamTaskRewardBack:
+		case RemoteNotification.GetTeamTaskRewardBack:
 			this.onGetTeamTaskRewardBack (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_DeleteTeamPicBack:
+		case RemoteNotification.DeleteTeamPicBack:
 			this.onDeleteTeamPicBack (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_GetApplyListBack:
+		case RemoteNotification.GetApplyListBack:
 			this.onGetApplyListBack (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_DeleteTeamValidationBack:
+		case RemoteNotification.DeleteTeamValidationBack:
 			this.onDeleteTeamValidationBack (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_GetTeamDailyRankBack:
+		case RemoteNotification.GetTeamDailyRankBack:
 			this.onGetTeamDailyRankBack (note.Body as RemoteMessageVO);
 			break;		
-		case NoticeConst.remote_notice_ChangeTeamNameBack:
+		case RemoteNotification.ChangeTeamNameBack:
 			this.onChangeTeamNameBack (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_GetTeamByIdBack:
+		case RemoteNotification.GetTeamByIdBack:
 			this.onGetTeamByIdBack (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_GetCreatTeamInfoBack:
+		case RemoteNotification.GetCreatTeamInfoBack:
 			this.onGetCreatTeamInfoBack (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_GuideDonateBack:
+		case RemoteNotification.GuideDonateBack:
 			this.onGuideDonateBack (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_GetGuideDonateInfoBack:
+		case RemoteNotification.GetGuideDonateInfoBack:
 			this.onGetGuideDonateInfoBack (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_ChangeTailAsk:
+		case RemoteNotification.ChangeTailAsk:
 			this.onChangeTailBack (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_SetGuideApplyStateBack:
+		case RemoteNotification.SetGuideApplyStateBack:
 			this.onSetGuideApplyStateBack (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_TransferTeamLeaderBack:
+		case RemoteNotification.TransferTeamLeaderBack:
 			this.onTransferTeamLeaderBack (note.Body as RemoteMessageVO);
 			break;
-		case NoticeConst.remote_notice_GetTransferCodeBack:
+		case RemoteNotification.GetTransferCodeBack:
 			this.onGetTransferCodeBack (note.Body as RemoteMessageVO);
 			break;
 		}	
@@ -293,7 +293,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
         GS2CGetTransferCodeBack body = data.MsgData as GS2CGetTransferCodeBack;
         if (data.ErrorCode == 0)
         {
-            Common.facade.SendNotification(NoticeConst.mv_transfer_team_leader_code_succ);
+            Common.facade.SendNotification(TeamNote.MV_TRANSFER_TEAM_LEADER_CODE_SUCC);
         }
     }
     /// <summary>
@@ -309,7 +309,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
     {
         if (data.ErrorCode == 0)
         {
-            Common.facade.SendNotification(NoticeConst.mv_transfer_team_leader_succ);
+            Common.facade.SendNotification(TeamNote.MV_TRANSFER_TEAM_LEADER_SUCC);
         }
     }
     /// <summary>
@@ -329,7 +329,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
             // Only the apply state field of the current team info is patched here, and only on
             // success.
             teamInfoVO.teamApplyState = body.state;
-            Common.facade.SendNotification(NoticeConst.mv_set_guide_apply_state_succ);
+            Common.facade.SendNotification(TeamNote.MV_SET_GUIDE_APPLY_STATE_SUCC);
         }
     }
     private void onChangeTailBack(RemoteMessageVO data)
@@ -337,7 +337,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
         GS2CChangeTailAsk body = data.MsgData as GS2CChangeTailAsk;
         if (data.ErrorCode == 0)
         {
-            Common.facade.SendNotification(NoticeConst.mv_change_tail_succ);
+            Common.facade.SendNotification(TeamNote.MV_CHANGE_TAIL_SUCC);
         }
     }
 
@@ -360,7 +360,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
             // the max.
             mTeamDonateGXZCur = body.dailyDonateCount;
             mTeamDonateGXZMax = body.teamExpCount;
-            Common.facade.SendNotification(NoticeConst.mv_get_guide_donate_info_succ);
+            Common.facade.SendNotification(TeamNote.MV_GET_GUIDE_DONATE_INFO_SUCC);
         }
     }
 
@@ -381,7 +381,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
             tempHash["gxb"] = body.teamCoin.ToString();
             tempHash["gxz"] = body.teamExp.ToString();
             
-            Common.facade.SendNotification(NoticeConst.mv_get_guide_donate_succ,tempHash);
+            Common.facade.SendNotification(TeamNote.MV_GET_GUIDE_DONATE_SUCC,tempHash);
         }
     }
 
@@ -405,7 +405,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
             tempHash["duanwei"] = body.duanwei;
 
 
-            Common.facade.SendNotification(NoticeConst.mv_get_creat_team_info_succ,tempHash);
+            Common.facade.SendNotification(TeamNote.MV_GET_CREAT_TEAM_INFO_SUCC,tempHash);
         }
     }
 
@@ -419,7 +419,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
         GS2CChangeTeamNameBack body = data.MsgData as GS2CChangeTeamNameBack;
         if (data.ErrorCode == 0)
         {
-            Common.facade.SendNotification(NoticeConst.mv_change_team_name_succ);
+            Common.facade.SendNotification(TeamNote.MV_CHANGE_TEAM_NAME_SUCC);
         }
     }
 
@@ -440,7 +440,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
             {
                 mTeamMumberList.Add(TeamMumberVO.Parse(body.teamExpRank[i]));
             }
-            Common.facade.SendNotification(NoticeConst.mv_get_team_daily_rank_succ);
+            Common.facade.SendNotification(TeamNote.MV_GET_TEAM_DAILY_RANK_SUCC);
         }
     }
 
@@ -455,11 +455,11 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
         // to a refusal. Most other replies notify only on success.
         if (data.ErrorCode == 0)
         {
-            Common.facade.SendNotification(NoticeConst.mv_delete_team_validation_succ);
+            Common.facade.SendNotification(TeamNote.MV_DELETE_TEAM_VALIDATION_SUCC);
         }
         else
         {
-            Common.facade.SendNotification(NoticeConst.mv_delete_team_validation_fail);
+            Common.facade.SendNotification(TeamNote.MV_DELETE_TEAM_VALIDATION_FAIL);
         }
     }
 
@@ -479,7 +479,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
                 ApplyInfoVO temp =  ApplyInfoVO.Parse(body.applyList[i]);
                 mApplyInfoList.Add(temp);
             }
-            Common.facade.SendNotification(NoticeConst.mv_get_apply_list_succ);
+            Common.facade.SendNotification(TeamNote.MV_GET_APPLY_LIST_SUCC);
         }
     }
 
@@ -493,7 +493,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
         GS2CDeleteTeamPicBack body = data.MsgData as GS2CDeleteTeamPicBack;
         if (data.ErrorCode == 0)
         {
-            Common.facade.SendNotification(NoticeConst.mv_delete_team_pic_succ);
+            Common.facade.SendNotification(TeamNote.MV_DELETE_TEAM_PIC_SUCC);
         }
     }
 
@@ -507,7 +507,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
         GS2CGetTeamTaskRewardBack body = data.MsgData as GS2CGetTeamTaskRewardBack;
         if (data.ErrorCode == 0)
         {
-            Common.facade.SendNotification(NoticeConst.mv_get_team_task_reward_succ);
+            Common.facade.SendNotification(TeamNote.MV_GET_TEAM_TASK_REWARD_SUCC);
         }
     }
 
@@ -529,7 +529,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
                 TeamVO temp =  TeamVO.Parse(body.teamInfo[i]);
                 mTeamSearchList.Add(temp);
             }
-            Common.facade.SendNotification(NoticeConst.mv_search_team_succ);
+            Common.facade.SendNotification(TeamNote.MV_SEARCH_TEAM_SUCC);
         }
     }
 
@@ -549,7 +549,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
                 TeamVO temp =  TeamVO.Parse(body.teamInfo[i]);
                 mTeamSearchList.Add(temp);
             }
-            Common.facade.SendNotification(NoticeConst.mv_search_team_succ);
+            Common.facade.SendNotification(TeamNote.MV_SEARCH_TEAM_SUCC);
         }
     }
    
@@ -581,7 +581,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
                 TeamVO temp = TeamVO.Parse(body.minesumRank [i]);
                 mTeamSelfList.Add(temp);
             }
-            Common.facade.SendNotification(NoticeConst.mv_get_all_team_list_succ);
+            Common.facade.SendNotification(TeamNote.MV_GET_ALL_TEAM_LIST_SUCC);
         }
     }
 
@@ -601,7 +601,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
                 TeamTaskVO temp = TeamTaskVO.Parse(body.teamTask [i]);
                 mTeamTaskList.Add(temp);
             }
-            Common.facade.SendNotification(NoticeConst.mv_get_team_task_succ);
+            Common.facade.SendNotification(TeamNote.MV_GET_TEAM_TASK_SUCC);
         }
     }
 
@@ -621,7 +621,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
                 TeamMumberVO temp = TeamMumberVO.Parse(body.roleRank[i]);
                 mTeamMumberList.Add(temp);
             }
-            Common.facade.SendNotification(NoticeConst.mv_team_role_rank_succ);
+            Common.facade.SendNotification(TeamNote.MV_TEAM_ROLE_RANK_SUCC);
         }
     }
 
@@ -647,7 +647,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
                 TeamVO temp = TeamVO.Parse(body.mineMonthRank [i]);
                 mTeamSelfList.Add(temp);
             }
-            Common.facade.SendNotification(NoticeConst.mv_get_month_team_list_succ);
+            Common.facade.SendNotification(TeamNote.MV_GET_MONTH_TEAM_LIST_SUCC);
         }
     }
 
@@ -686,7 +686,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
                 }
             }
             // If no member matches, temp is the last member scanned. On an empty list it is null.
-            Common.facade.SendNotification(NoticeConst.mv_set_viceleader_succ,temp);
+            Common.facade.SendNotification(TeamNote.MV_SET_VICELEADER_SUCC,temp);
         }
         // Both stored values are cleared after every reply, success or failure, so a late
         // duplicate reply finds no role to update.
@@ -705,7 +705,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
     {
         if (data.ErrorCode == 0)
         {
-            Common.facade.SendNotification(NoticeConst.mv_team_pic_upload_success_succ);
+            Common.facade.SendNotification(TeamNote.MV_TEAM_PIC_UPLOAD_SUCCESS_SUCC);
         }
     }
 
@@ -728,7 +728,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
             Common.AccessAppId = body.appId;
             Common.AccessKeySign = body.sign;
             // The notification body is the team id from the reply, not the stored team info.
-            Common.facade.SendNotification(NoticeConst.mv_team_get_change_piccode_succ,body.teamId);
+            Common.facade.SendNotification(TeamNote.MV_TEAM_GET_CHANGE_PICCODE_SUCC,body.teamId);
         }
     }
 
@@ -743,7 +743,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
         if (data.ErrorCode == 0)
         {
             // Server push, not a reply to a request. Its result is forwarded to views as is.
-            Common.facade.SendNotification(NoticeConst.mv_team_info_change,body.result);
+            Common.facade.SendNotification(TeamNote.MV_TEAM_INFO_CHANGE,body.result);
         }
     }
 
@@ -752,12 +752,12 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
         GS2CChangeNoticeBack body = data.MsgData as GS2CChangeNoticeBack;
         if (data.ErrorCode == 0)
         {
-            Common.facade.SendNotification(NoticeConst.mv_change_notice_succ);
+            Common.facade.SendNotification(TeamNote.MV_CHANGE_NOTICE_SUCC);
 
         }
         else
         {
-            Common.facade.SendNotification(NoticeConst.mv_change_notice_fail);
+            Common.facade.SendNotification(TeamNote.MV_CHANGE_NOTICE_FAIL);
         }
     }
 
@@ -771,7 +771,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
         GS2CGetTeamBattleGroupBack body = data.MsgData as GS2CGetTeamBattleGroupBack;
         if (data.ErrorCode == 0)
         {
-            Common.facade.SendNotification(NoticeConst.mv_get_team_battle_group_succ);
+            Common.facade.SendNotification(TeamNote.MV_GET_TEAM_BATTLE_GROUP_SUCC);
         }
     }
 
@@ -786,11 +786,11 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
         {
             // Sends the id stored by DoBuyTeamShopAsk, not one from the reply. Overlapping
             // purchases report the most recent id.
-            Common.facade.SendNotification(NoticeConst.mv_buy_team_shop_succ,lastbuyId);
+            Common.facade.SendNotification(TeamNote.MV_BUY_TEAM_SHOP_SUCC,lastbuyId);
         }
         else
         {
-            Common.facade.SendNotification(NoticeConst.mv_buy_team_shop_fail);
+            Common.facade.SendNotification(TeamNote.MV_BUY_TEAM_SHOP_FAIL);
         }
         // Cleared on both outcomes, so a later reply with no matching request reports id 0.
         lastbuyId = 0;
@@ -835,7 +835,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
                 }
                 mTeamStoreList.Add(role);
             }
-            Common.facade.SendNotification(NoticeConst.mv_get_team_shop_succ);
+            Common.facade.SendNotification(TeamNote.MV_GET_TEAM_SHOP_SUCC);
         }
     }
 
@@ -854,7 +854,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
             // teamInfoVO reference keeps stale data until it reads the property again. On failure
             // the previous object stays.
             mTeamInfoVO = TeamInfoVO.Parse(body.teamInterface);
-            Common.facade.SendNotification(NoticeConst.mv_get_team_interface_succ);
+            Common.facade.SendNotification(TeamNote.MV_GET_TEAM_INTERFACE_SUCC);
         }
     }
 
@@ -879,7 +879,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
         GS2CInviteResultBack body = data.MsgData as GS2CInviteResultBack;
         if (data.ErrorCode == 0)
         {
-            Common.facade.SendNotification(NoticeConst.mv_invite_result_succ);
+            Common.facade.SendNotification(TeamNote.MV_INVITE_RESULT_SUCC);
         }
     }
 
@@ -895,7 +895,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
         GS2CInviteTeamBack body = data.MsgData as GS2CInviteTeamBack;
         if (data.ErrorCode == 0)
         {
-            Common.facade.SendNotification(NoticeConst.mv_invite_team_succ);
+            Common.facade.SendNotification(TeamNote.MV_INVITE_TEAM_SUCC);
         }
     }
 
@@ -909,7 +909,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
         GS2CRemoveTeamBack body = data.MsgData as GS2CRemoveTeamBack;
         if (data.ErrorCode == 0)
         {
-            Common.facade.SendNotification(NoticeConst.mv_remote_team_succ);
+            Common.facade.SendNotification(TeamNote.MV_REMOTE_TEAM_SUCC);
         }
     }
 
@@ -923,7 +923,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
         GS2CExitTeamBack body = data.MsgData as GS2CExitTeamBack;
         if (data.ErrorCode == 0)
         {
-            Common.facade.SendNotification(NoticeConst.mv_exit_team_succ);
+            Common.facade.SendNotification(TeamNote.MV_EXIT_TEAM_SUCC);
         }
     }
 
@@ -942,7 +942,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
         {
             // Reports handleTeamId, the id of the latest apply or cancel call, whichever was made
             // last. It is not taken from the reply.
-            Common.facade.SendNotification(NoticeConst.mv_cancel_apply_team_succ, handleTeamId);
+            Common.facade.SendNotification(TeamNote.MV_CANCEL_APPLY_TEAM_SUCC, handleTeamId);
         }
     }
 
@@ -961,7 +961,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
         {
             // Apply and cancel share handleTeamId, so a cancel sent before this reply changes the
             // id reported here.
-            Common.facade.SendNotification(NoticeConst.mv_apply_team_back_succ, handleTeamId);
+            Common.facade.SendNotification(TeamNote.MV_APPLY_TEAM_BACK_SUCC, handleTeamId);
         }
     }
 
@@ -978,7 +978,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
         if (data.ErrorCode == 0)
         {
 
-            Common.facade.SendNotification(NoticeConst.mv_create_team_succ);
+            Common.facade.SendNotification(TeamNote.MV_CREATE_TEAM_SUCC);
         }
     }
 
@@ -999,7 +999,7 @@ public class TeamModel : Game.FrameWork.Core.Model, Game.FrameWork.Interfaces.IN
                 TeamVO temp =  TeamVO.Parse(body.teamInfo[i]);
                 mTeamList.Add(temp);
             }
-            Common.facade.SendNotification(NoticeConst.mv_get_team_list_succ);
+            Common.facade.SendNotification(TeamNote.MV_GET_TEAM_LIST_SUCC);
         }
     }
 

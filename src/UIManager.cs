@@ -1,4 +1,5 @@
 using UnityEngine;
+using Game.FrameWork.Interfaces;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -123,21 +123,21 @@ INoticeResponder {
 	#endregion
 
 	IList<string> _noticeList = new string[]{
-		PWNoticeType.remote_notice_BuyCoinBack,
-		PWNoticeType.remote_notice_GetMagicBoxBack,
-		PWNoticeType.remote_notice_BuyMagicBoxBack,
+		RemoteNotification.BuyCoinBack,
+		RemoteNotification.GetMagicBoxBack,
+		RemoteNotification.BuyMagicBoxBack,
 		//七日签到
-		PWNoticeType.remote_notice_GetSignBack,
-		PWNoticeType.remote_notice_GetSignRewardBack,
+		RemoteNotification.GetSignBack,
+		RemoteNotification.GetSignRewardBack,
 		//每日签到
-		PWNoticeType.remote_notice_GetNewSignBack,
-		PWNoticeType.remote_notice_GetNewSignRewardBack,
-		PWNoticeType.remote_notice_RetroactiveSignBack,
+		RemoteNotification.GetNewSignBack,
+		RemoteNotification.GetNewSignRewardBack,
+		RemoteNotification.RetroactiveSignBack,
 		//累计签到
-		PWNoticeType.remote_notice_GetSignCountInfoBack,
-		PWNoticeType.remote_notice_GetSignCountRewardBack,
+		RemoteNotification.GetSignCountInfoBack,
+		RemoteNotification.GetSignCountRewardBack,
 		//首次登陆结算奖励
-		PWNoticeType.remote_notice_GetFristRewardBack
+		RemoteNotification.GetFristRewardBack
 	};
 
 	public IList<string> NotificationList () {
@@ -150,37 +150,37 @@ INoticeResponder {
 	/// </summary>
 	public void NotifyHandler (INotification note) {
 		switch (note.Type) {
-		case PWNoticeType.remote_notice_BuyCoinBack:
+		case RemoteNotification.BuyCoinBack:
 			onBuyCoinBack(note.Body as RemoteMessageVO);
 			break;
-		case PWNoticeType.remote_notice_GetMagicBoxBack:
+		case RemoteNotification.GetMagicBoxBack:
 			onGetMagicBoxBack(note.Body as RemoteMessageVO);
 			break;
-		case PWNoticeType.remote_notice_BuyMagicBoxBack:
+		case RemoteNotification.BuyMagicBoxBack:
 			onBuyMagicBoxBack(note.Body as RemoteMessageVO);
 			break;
-		case PWNoticeType.remote_notice_GetSignBack:
+		case RemoteNotification.GetSignBack:
 			onGetSignBack(note.Body as RemoteMessageVO);
 			break;
-		case PWNoticeType.remote_notice_GetSignRewardBack:
+		case RemoteNotification.GetSignRewardBack:
 			onGetSignRewardBack(note.Body as RemoteMessageVO);
 			break;
-		case PWNoticeType.remote_notice_GetNewSignBack:
+		case RemoteNotification.GetNewSignBack:
 			onGetNewSignBack(note.Body as RemoteMessageVO);
 			break;
-		case PWNoticeType.remote_notice_GetNewSignRewardBack:
+		case RemoteNotification.GetNewSignRewardBack:
 			onGetNewSignRewardBack(note.Body as RemoteMessageVO);
 			break;
-		case PWNoticeType.remote_notice_RetroactiveSignBack:
+		case RemoteNotification.RetroactiveSignBack:
 			onRetroactiveSignBack(note.Body as RemoteMessageVO);
 			break;
-		case PWNoticeType.remote_notice_GetSignCountInfoBack:
+		case RemoteNotification.GetSignCountInfoBack:
 			onGetSignCountInfoBack(note.Body as RemoteMessageVO);
 			break;
-		case PWNoticeType.remote_notice_GetSignCountRewardBack:
+		case RemoteNotification.GetSignCountRewardBack:
 			onGetSignCountRewardBack(note.Body as RemoteMessageVO);
 			break;
-		case PWNoticeType.remote_notice_GetFristRewardBack:
+		case RemoteNotification.GetFristRewardBack:
 			onGetFristRewardBack(note.Body as RemoteMessageVO);
 			break;
 		}
@@ -200,7 +200,7 @@ INoticeResponder {
 			for (int i = 0; i < msg.reward.Count; i++) {
 				mFirstRewards.Add(RewardDropVO.Parse(msg.reward[i]));
 			}
-			Common.facade.SendNotification(PWNoticeType.mv_get_frist_reward_succ);
+			Common.facade.SendNotification(ActivityNote.MV_GET_FRIST_REWARD_SUCC);
 		}
 	}
 
@@ -243,7 +243,7 @@ INoticeResponder {
 				}	
 			}
 
-			Common.facade.SendNotification(PWNoticeType.mv_get_sign_count_reward_succ, msg.day);
+			Common.facade.SendNotification(ActivityNote.MV_GET_SIGN_COUNT_REWARD_SUCC, msg.day);
 		}
 	}
 
@@ -282,7 +282,7 @@ INoticeResponder {
 				}	
 			}
 
-			Common.facade.SendNotification(PWNoticeType.mv_get_sign_count_info_succ);
+			Common.facade.SendNotification(ActivityNote.MV_GET_SIGN_COUNT_INFO_SUCC);
 		}
 	}
 
@@ -308,7 +308,7 @@ INoticeResponder {
 				dailySignDic[msg.day].state = 1;
 				dailySignDic[msg.day].buQian = false;
 			}
-			Common.facade.SendNotification(PWNoticeType.mv_get_newsign_by_rmb_reward_succ, msg.day);
+			Common.facade.SendNotification(ActivityNote.MV_GET_NEWSIGN_BY_RMB_REWARD_SUCC, msg.day);
 		}
 	}
 
@@ -330,7 +330,7 @@ INoticeResponder {
 			if (dailySignDic.ContainsKey(msg.day)){
 				dailySignDic[msg.day].state = 1;
 			}
-			Common.facade.SendNotification(PWNoticeType.mv_get_newsign_reward_succ, msg.day);
+			Common.facade.SendNotification(ActivityNote.MV_GET_NEWSIGN_REWARD_SUCC, msg.day);
 		}
 	}
 
@@ -399,7 +399,7 @@ INoticeResponder {
 	void onGetSignRewardBack (RemoteMessageVO data){
 
 		if (data.ErrorCode == 0) {
-			Common.facade.SendNotification(PWNoticeType.mv_get_sign_reward_succ);
+			Common.facade.SendNotification(ActivityNote.MV_GET_SIGN_REWARD_SUCC);
 		}
 	}
 
@@ -431,7 +431,7 @@ INoticeResponder {
 				initSeven(msg, msg.day);
 			}
 
-            Common.facade.SendNotification(PWNoticeType.mv_get_sign_succ);
+            Common.facade.SendNotification(ActivityNote.MV_GET_SIGN_SUCC);
 
 			Common.ui.OpenPopUpWindow("UI/Activity/SevenDayPop", true,true);
 		}
@@ -503,9 +503,9 @@ INoticeResponder {
 				RewardDropVO vo = RewardDropVO.Parse(msg.items[i]);
 				mRewardList.Add(vo);
 			}
-			Common.facade.SendNotification(PWNoticeType.mv_buy_magic_box_succ);
+			Common.facade.SendNotification(ActivityNote.MV_BUY_MAGIC_BOX_SUCC);
 		}else
-			Common.facade.SendNotification(PWNoticeType.mv_buy_magic_box_fail);
+			Common.facade.SendNotification(ActivityNote.MV_BUY_MAGIC_BOX_FAIL);
 	}
 
 	public void DoBuyMagicBoxAsk (int id) {
@@ -520,7 +520,7 @@ INoticeResponder {
 			for (int i = 0; i < msg.buyInfo.Count; i++) {
 				mChestList.Add(ChestVO.Parse(msg.buyInfo[i]));
 			}
-            Common.facade.SendNotification(PWNoticeType.mv_get_magic_box_succ);
+            Common.facade.SendNotification(ActivityNote.MV_GET_MAGIC_BOX_SUCC);
 		}
 	}
 
@@ -533,7 +533,7 @@ INoticeResponder {
 	void onBuyCoinBack (RemoteMessageVO data){
 		GS2CBuyCoinBack msg = data.MsgData as GS2CBuyCoinBack;
 		if (data.ErrorCode == 0) {
-            Common.facade.SendNotification(PWNoticeType.mv_buy_coin_succ);
+            Common.facade.SendNotification(ActivityNote.MV_BUY_COIN_SUCC);
 		}
 	}
 

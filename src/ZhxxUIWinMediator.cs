@@ -98,13 +98,13 @@ public class ZhxxUIWinMediator : GWindow,INoticeResponder {
 	InfoModel mInfoModel;
 	
 	IList<string> _noticeList = new string[] {
-		NotifyConst.MV_BIND_ROLE_SUCC,
-		NotifyConst.MV_CHANGE_PWD_SUCC,
-		NotifyConst.MV_BIND_VALIDATION_SUCC,
+		InfoNote.MV_BIND_ROLE_SUCC,
+		InfoNote.MV_CHANGE_PWD_SUCC,
+		InfoNote.MV_BIND_VALIDATION_SUCC,
 	};
 	
 	void Awake(){
-		mInfoModel = Common.facade.RetrieveModel(ModelConst.INFO_MODEL) as InfoModel;
+		mInfoModel = Common.facade.RetrieveModel(InfoModel.NAME) as InfoModel;
 		UIEventListener.Get(m_btn_change).onClick = onChangeClick;
 		UIEventListener.Get(m_btn_save).onClick = onSaveClick;
 		UIEventListener.Get(m_btn_pwd).onClick = onPwdClick;
@@ -215,13 +215,13 @@ public class ZhxxUIWinMediator : GWindow,INoticeResponder {
 	public void NotifyHandler(INotification note){
 		
 		switch(note.Type){
-		case NotifyConst.MV_BIND_ROLE_SUCC:
+		case InfoNote.MV_BIND_ROLE_SUCC:
 			onBindRoleSucc();
 			break;
-		case NotifyConst.MV_CHANGE_PWD_SUCC:
+		case InfoNote.MV_CHANGE_PWD_SUCC:
 			onPwdSucc();
 			break;
-		case NotifyConst.MV_BIND_VALIDATION_SUCC:
+		case InfoNote.MV_BIND_VALIDATION_SUCC:
 			onGetCodeSucc();
 			break;
 		}

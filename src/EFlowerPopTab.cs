@@ -1,0 +1,8 @@
+/// <summary>
+/// Tabs of FlowerPop: send flowers to a player, and the flowers a player received.
+/// </summary>
+public enum EFlowerPopTab
+{
+    sendto,
+    sendfrom
+}

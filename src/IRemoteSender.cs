@@ -1,0 +1,7 @@
+/// <summary>
+/// A request: a struct sent with its message id.
+/// </summary>
+public interface IRemoteSender : IRemoteStruct
+{
+    int msgId { get; }
+}

@@ -1,0 +1,4 @@
+namespace PokeSockets
+{
+    public delegate void GameServerEventHandler(GameServerEvent e, object data);
+}

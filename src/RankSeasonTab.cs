@@ -1,0 +1,9 @@
+/// <summary>
+/// Tabs of RankSeasonWin.
+/// </summary>
+public enum RankSeasonTab
+{
+    all,
+    day,
+    week
+}

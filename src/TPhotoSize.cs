@@ -1,0 +1,7 @@
+/// <summary>
+/// Size of an image downloaded by AsyncImageDownload.SetAsyncImage.
+/// </summary>
+public enum TPhotoSize
+{
+    photo
+}

@@ -1,0 +1,10 @@
+/// <summary>
+/// Tabs of InfoUIWin.
+/// </summary>
+public enum infoType
+{
+    grxx,
+    bsxx,
+    zhxx,
+    cjxx
+}

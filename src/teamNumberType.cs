@@ -1,0 +1,8 @@
+/// <summary>
+/// Tabs of TeamMumberWin: all-time and daily member ranking.
+/// </summary>
+public enum teamNumberType
+{
+    all,
+    daily
+}

@@ -1,0 +1,5 @@
+// Stands in for NGUI's UIButtonColor: the base of UIButton.
+
+public class UIButtonColor : UIWidgetContainer
+{
+}
