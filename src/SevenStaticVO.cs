@@ -22,37 +22,9 @@ public class SevenStaticVO
 		vo.id = int.Parse(csv.GetTableValue(i, "id"));
 		int.TryParse(csv.GetTableValue(i, "day"), out vo.day);
 
-		vo.rewardList.Clear();
-		// "type,id,num" entries joined by ';', as in the achievement table's reward column.
-		string strRewardList = csv.GetTableValue(i, "rewardList");
-		foreach (string item in strRewardList.Split(';'))
-		{
-			if (item != string.Empty)
-			{
-				string[] subs = item.Split(',');
-				RewardDropVO rewardVO = new RewardDropVO();
-				rewardVO.type = int.Parse(subs[0]);
-				rewardVO.id = int.Parse(subs[1]);
-				rewardVO.num = int.Parse(subs[2]);
-				vo.rewardList.Add(rewardVO);
-			}
-		}
+		vo.rewardList = RewardDropVO.ParseList(csv.GetTableValue(i, "rewardList"));
 
-		vo.firstRewardList.Clear();
-		// "type,id,num" entries joined by ';', as in the achievement table's reward column.
-		string strFirstRewardList = csv.GetTableValue(i, "firstRewardList");
-		foreach (string item in strFirstRewardList.Split(';'))
-		{
-			if (item != string.Empty)
-			{
-				string[] subs = item.Split(',');
-				RewardDropVO rewardVO = new RewardDropVO();
-				rewardVO.type = int.Parse(subs[0]);
-				rewardVO.id = int.Parse(subs[1]);
-				rewardVO.num = int.Parse(subs[2]);
-				vo.firstRewardList.Add(rewardVO);
-			}
-		}
+		vo.firstRewardList = RewardDropVO.ParseList(csv.GetTableValue(i, "firstRewardList"));
 
 		return vo;
 	}

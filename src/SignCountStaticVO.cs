@@ -19,21 +19,7 @@ public class SignCountStaticVO
 		SignCountStaticVO vo = new SignCountStaticVO();
 		vo.day = int.Parse(csv.GetTableValue(i, "day"));
 
-		vo.rewards.Clear();
-		// "type,id,num" entries joined by ';', as in the achievement table's reward column.
-		string strRewards = csv.GetTableValue(i, "rewards");
-		foreach (string item in strRewards.Split(';'))
-		{
-			if (item != string.Empty)
-			{
-				string[] subs = item.Split(',');
-				RewardDropVO rewardVO = new RewardDropVO();
-				rewardVO.type = int.Parse(subs[0]);
-				rewardVO.id = int.Parse(subs[1]);
-				rewardVO.num = int.Parse(subs[2]);
-				vo.rewards.Add(rewardVO);
-			}
-		}
+		vo.rewards = RewardDropVO.ParseList(csv.GetTableValue(i, "rewards"));
 
 		return vo;
 	}
