@@ -1,0 +1,333 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Text;
+using System.Threading;
+using UnityEngine;
+
+/// <summary>
+/// Plays Unity's part for the game: what the main scene's inspector held, the boot object with its
+/// components in the scene's order, the frame loop, and a person's touches (click, type) and look
+/// at the screen (show). The console start (Program) and the job tests share it.
+/// </summary>
+public class GameHost
+{
+	/// <summary>
+	/// What the scene's inspector held on ClientInfo. The server stand-in answers the version file
+	/// clientver_android-&lt;channelId&gt;_&lt;mark&gt;.txt with this version as "ver".
+	/// </summary>
+	public string version = "1.0.0.0";
+	public string channelId = "default";
+	public int resVersion = 0;
+
+	/// <summary>
+	/// The boot object the main scene holds; built again on Application.LoadLevel.
+	/// </summary>
+	public GameObject root;
+
+	public void Boot(string resUrl)
+	{
+		// The setting: every address the start-up calls comes from here, none from the code.
+		Common.resTxtHost = resUrl;
+		Common.resHost = resUrl;
+		PlayerLoop.onLoadLevel = buildRoot;
+		buildRoot();
+	}
+
+	/// <summary>
+	/// Components in the scene's order, GameInit last: its Awake reads the others and starts the
+	/// preload.
+	/// </summary>
+	void buildRoot()
+	{
+		root = new GameObject("GameRoot");
+
+		GameVerStruct ver = new GameVerStruct(version);
+		ClientInfo info = root.AddComponent<ClientInfo>();
+		info.verpos1 = ver.verpos1;
+		info.verpos2 = ver.verpos2;
+		info.verpos3 = ver.verpos3;
+		info.verpos4 = ver.verpos4;
+		info.resVersion = resVersion;
+		info.channelId = channelId;
+
+		root.AddComponent<ErrorLogHandle>();
+		root.AddComponent<UIManager>();
+		AssetsManager res = root.AddComponent<AssetsManager>();
+		res.isBattleTest = false;
+		res.isEditorTest = false;
+		root.AddComponent<GameServer>();
+		root.AddComponent<AudioManager>();
+		root.AddComponent<GetIPInfo>();
+		root.AddComponent<LBSService>();
+		root.AddComponent<ShareTools>();
+		root.AddComponent<MicroPhoneTool>();
+		root.AddComponent<UdpClientManager>();
+		root.AddComponent<GameInit>();
+	}
+
+	#region frames
+
+	public void RunFrames(int n)
+	{
+		for (int i = 0; i < n; i++)
+		{
+			runFrame();
+		}
+	}
+
+	public void RunFor(float seconds)
+	{
+		Stopwatch watch = Stopwatch.StartNew();
+		while (watch.Elapsed.TotalSeconds < seconds)
+		{
+			runFrame();
+		}
+	}
+
+	/// <summary>
+	/// Runs frames until done() holds; false when the timeout passes first.
+	/// </summary>
+	public bool RunUntil(Func<bool> done, float timeoutSeconds)
+	{
+		Stopwatch watch = Stopwatch.StartNew();
+		while (!done())
+		{
+			if (watch.Elapsed.TotalSeconds >= timeoutSeconds)
+			{
+				return false;
+			}
+			runFrame();
+		}
+		return true;
+	}
+
+	/// <summary>
+	/// One frame, then a wait that holds Application.targetFrameRate (60 when unset).
+	/// </summary>
+	void runFrame()
+	{
+		Stopwatch watch = Stopwatch.StartNew();
+		PlayerLoop.RunFrame();
+		int rate = Application.targetFrameRate > 0 ? Application.targetFrameRate : 60;
+		int wait = (int)(1000.0 / rate - watch.Elapsed.TotalMilliseconds);
+		if (wait > 0)
+		{
+			Thread.Sleep(wait);
+		}
+	}
+
+	#endregion
+
+	#region touches
+
+	/// <summary>
+	/// Fires what a touch on the object fires, as NGUI does: nothing on a disabled UIButton, else a
+	/// UIToggle flip and the UIEventListener onClick. False when no active object has that name or
+	/// path.
+	/// </summary>
+	public bool Click(string nameOrPath)
+	{
+		GameObject go = Find(nameOrPath);
+		if (go == null)
+		{
+			return false;
+		}
+
+		UIButton button = go.GetComponent<UIButton>();
+		if (button != null && !button.isEnabled)
+		{
+			return true;
+		}
+
+		UIToggle toggle = go.GetComponent<UIToggle>();
+		if (toggle != null && toggle.enabled)
+		{
+			toggle.value = !toggle.value;
+		}
+
+		UIEventListener listener = go.GetComponent<UIEventListener>();
+		if (listener != null && listener.onClick != null)
+		{
+			listener.onClick(go);
+		}
+		return true;
+	}
+
+	/// <summary>
+	/// Sets the text of the UIInput on the object, as typing it would.
+	/// </summary>
+	public bool Type(string nameOrPath, string text)
+	{
+		GameObject go = Find(nameOrPath);
+		if (go == null)
+		{
+			return false;
+		}
+		UIInput input = go.GetComponent<UIInput>();
+		if (input == null)
+		{
+			return false;
+		}
+		input.value = text;
+		return true;
+	}
+
+	/// <summary>
+	/// The open windows and tips, each with its active labels and inputs by object name, and the
+	/// objects a click reaches.
+	/// </summary>
+	public string Show()
+	{
+		StringBuilder sb = new StringBuilder();
+		foreach (GameObject r in liveRoots())
+		{
+			showWindows(r.transform, sb);
+		}
+		return sb.ToString();
+	}
+
+	void showWindows(Transform t, StringBuilder sb)
+	{
+		if (!t.gameObject.activeInHierarchy)
+		{
+			return;
+		}
+		if (isWindow(t.gameObject))
+		{
+			GWindow win = t.GetComponent<GWindow>();
+			string title = win != null && win.winName != string.Empty ? win.winName : plainName(t.gameObject);
+			sb.Append("[").Append(title).Append("]\n");
+			showContent(t, sb);
+			return;
+		}
+		for (int i = 0; i < t.childCount; i++)
+		{
+			showWindows(t.GetChild(i), sb);
+		}
+	}
+
+	void showContent(Transform win, StringBuilder sb)
+	{
+		for (int i = 0; i < win.childCount; i++)
+		{
+			Transform t = win.GetChild(i);
+			if (!t.gameObject.activeInHierarchy)
+			{
+				continue;
+			}
+			// A window inside a window (a tip, a popup, a sub-page) gets its own heading.
+			if (isWindow(t.gameObject))
+			{
+				showWindows(t, sb);
+				continue;
+			}
+			UIInput input = t.GetComponent<UIInput>();
+			UILabel label = t.GetComponent<UILabel>();
+			if (input != null)
+			{
+				sb.Append("  ").Append(plainName(t.gameObject)).Append(" [input] ").Append(input.value).Append("\n");
+			}
+			else if (label != null && !string.IsNullOrEmpty(label.text))
+			{
+				sb.Append("  ").Append(plainName(t.gameObject)).Append(": ").Append(label.text).Append("\n");
+			}
+			if (isClickable(t.gameObject))
+			{
+				sb.Append("  ").Append(plainName(t.gameObject)).Append(" [button]\n");
+			}
+			showContent(t, sb);
+		}
+	}
+
+	static bool isWindow(GameObject go)
+	{
+		return go.GetComponent<GWindow>() != null || go.GetComponent<PreLoadWin>() != null;
+	}
+
+	static bool isClickable(GameObject go)
+	{
+		UIEventListener listener = go.GetComponent<UIEventListener>();
+		return (listener != null && listener.onClick != null) || go.GetComponent<UIButton>() != null || go.GetComponent<UIToggle>() != null;
+	}
+
+	/// <summary>
+	/// The first active object, depth first, whose name is the given name, or whose path ends with
+	/// the given slash path. "(Clone)" in names of instantiated prefabs is ignored.
+	/// </summary>
+	public GameObject Find(string nameOrPath)
+	{
+		string[] parts = nameOrPath.Trim('/').Split('/');
+		foreach (GameObject r in liveRoots())
+		{
+			GameObject go = find(r.transform, parts);
+			if (go != null)
+			{
+				return go;
+			}
+		}
+		return null;
+	}
+
+	static GameObject find(Transform t, string[] parts)
+	{
+		if (!t.gameObject.activeInHierarchy)
+		{
+			return null;
+		}
+		if (pathEndsWith(t, parts))
+		{
+			return t.gameObject;
+		}
+		for (int i = 0; i < t.childCount; i++)
+		{
+			GameObject go = find(t.GetChild(i), parts);
+			if (go != null)
+			{
+				return go;
+			}
+		}
+		return null;
+	}
+
+	static bool pathEndsWith(Transform t, string[] parts)
+	{
+		for (int i = parts.Length - 1; i >= 0; i--)
+		{
+			if (t == null || plainName(t.gameObject) != parts[i])
+			{
+				return false;
+			}
+			t = t.parent;
+		}
+		return true;
+	}
+
+	static string plainName(GameObject go)
+	{
+		return go.name.Replace("(Clone)", string.Empty);
+	}
+
+	/// <summary>
+	/// The boot object, which holds the UI root and layers UIManager works in.
+	/// </summary>
+	List<GameObject> liveRoots()
+	{
+		List<GameObject> roots = new List<GameObject>();
+		if (root != null)
+		{
+			roots.Add(root);
+		}
+		if (Common.ui != null && Common.ui.uiRoot != null)
+		{
+			GameObject uiTop = Common.ui.uiRoot.transform.root.gameObject;
+			if (!roots.Contains(uiTop))
+			{
+				roots.Add(uiTop);
+			}
+		}
+		return roots;
+	}
+
+	#endregion
+}

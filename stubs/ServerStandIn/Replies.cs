@@ -1,0 +1,181 @@
+// Stands in for the game server's logic: one answer per request id, from the request and a small in-memory state.
+using System.Collections.Generic;
+using SoyEngine;
+
+/// <summary>
+/// The reply id is the request id (protocol.md §3.1). Ids with a case below have their own
+/// handler; every other request gets its reply struct with error code 0, typed default values and
+/// the fields copied from the request where the names match. Called under a lock, one request at
+/// a time.
+/// </summary>
+public class Replies
+{
+    // errorCode.csv row 1: the server could not handle the request.
+    private const int ErrServer = 1;
+
+    private Dictionary<string, StandInRole> mRolesByAccount = new Dictionary<string, StandInRole>();
+    private Dictionary<string, StandInRole> mRolesByDevice = new Dictionary<string, StandInRole>();
+    private long mNextRoleId = 10001;
+    private int mNextNickname = 1001;
+
+    public void Answer(LobbyConnection conn, int msgId, IRemoteSender request)
+    {
+        switch (msgId)
+        {
+            case 1:
+                Login(conn, (C2GSLoginAsk)request);
+                break;
+            case 2:
+                CreateRole(conn, (C2GSCreateRoleAsk)request);
+                break;
+            case 5:
+                RoleInfo(conn, request);
+                break;
+            case 12:
+                GetNickname(conn, request);
+                break;
+            case 100:
+                SetAddr(conn, (C2GSSetAddrAsk)request);
+                break;
+            case 2501:
+                Advertisement(conn, request);
+                break;
+            default:
+                // 3000 GameInit, 3001 Version, 1009 ArrowFlag, 1101 GetItemPackage (no items yet) and the rest.
+                conn.Reply(msgId, 0, Back(msgId, request));
+                break;
+        }
+    }
+
+    /// <summary>The reply struct for msgId, every slot a typed value, fields copied from the request.</summary>
+    private static IRemoteStruct Back(int msgId, IRemoteStruct request)
+    {
+        IRemoteMessage decoder;
+        if (!RemoteDecoders.messageDic.TryGetValue(msgId, out decoder))
+        {
+            return null;
+        }
+        IRemoteStruct back = decoder.CreatMsgStruct();
+        StructValues.FillDefaults(back);
+        if (request != null)
+        {
+            StructValues.CopyByName(request, back);
+        }
+        return back;
+    }
+
+    /// <summary>
+    /// Type 0 logs in a device (accountId carries the device id): its account, or an empty
+    /// accountId for a device with no role, which sends the client to LoginWin. Type 1 logs in an
+    /// account with its password.
+    /// </summary>
+    private void Login(LobbyConnection conn, C2GSLoginAsk request)
+    {
+        StandInRole role;
+        if (request.type == 1)
+        {
+            if (!mRolesByAccount.TryGetValue(request.accountId, out role) || role.password != request.password)
+            {
+                conn.Reply(1, ErrServer, null);
+                return;
+            }
+        }
+        else
+        {
+            conn.devId = request.accountId;
+            mRolesByDevice.TryGetValue(request.accountId, out role);
+        }
+        conn.role = role;
+        GS2CLoginBack back = (GS2CLoginBack)Back(1, request);
+        back.accountId = role == null ? string.Empty : role.accountId;
+        back.ip = conn.ClientIp;
+        conn.Reply(1, 0, back);
+    }
+
+    /// <summary>
+    /// Makes the role with the nickname sent; a guest (type 0, no accountId) gets an account named
+    /// after its role id. The client only opens the main window on a login, so a guest's new role
+    /// is then logged in with a LoginBack push (a registered account logs in by itself).
+    /// </summary>
+    private void CreateRole(LobbyConnection conn, C2GSCreateRoleAsk request)
+    {
+        StandInRole role = new StandInRole();
+        role.roleId = mNextRoleId++;
+        role.accountId = request.accountId == string.Empty ? "acc" + role.roleId : request.accountId;
+        role.password = request.password;
+        role.devId = request.devId == string.Empty ? conn.devId : request.devId;
+        role.nickname = request.nickname;
+        mRolesByAccount[role.accountId] = role;
+        if (role.devId != string.Empty)
+        {
+            mRolesByDevice[role.devId] = role;
+        }
+        conn.role = role;
+
+        GS2CCreateRoleBack back = (GS2CCreateRoleBack)Back(2, request);
+        back.accountId = role.accountId;
+        conn.Reply(2, 0, back);
+
+        if (request.type == 0)
+        {
+            GS2CLoginBack login = (GS2CLoginBack)Back(1, null);
+            login.accountId = role.accountId;
+            login.ip = conn.ClientIp;
+            conn.Push(1, 0, login);
+        }
+    }
+
+    private void GetNickname(LobbyConnection conn, IRemoteSender request)
+    {
+        GS2CGetNicknameBack back = (GS2CGetNicknameBack)Back(12, request);
+        back.nickname = "Player" + mNextNickname++;
+        conn.Reply(12, 0, back);
+    }
+
+    private void SetAddr(LobbyConnection conn, C2GSSetAddrAsk request)
+    {
+        if (conn.role != null)
+        {
+            conn.role.country = request.country;
+            conn.role.addr = request.addr;
+        }
+        conn.Reply(100, 0, Back(100, request));
+    }
+
+    /// <summary>The logged-in role; without one the client would read ball id 0, so that is an error.</summary>
+    private void RoleInfo(LobbyConnection conn, IRemoteSender request)
+    {
+        StandInRole role = conn.role;
+        if (role == null)
+        {
+            conn.Reply(5, ErrServer, null);
+            return;
+        }
+        GS2CRoleInfoBack back = (GS2CRoleInfoBack)Back(5, request);
+        StRole st = back.role;
+        st.roleid = role.roleId;
+        st.nickname = role.nickname;
+        st.picId = role.picId;
+        st.diyPicId = role.diyPicId;
+        st.cosDiyPicId = role.cosDiyPicId;
+        st.sex = role.sex;
+        st.lv = role.lv;
+        st.exp = role.exp;
+        st.coin = role.coin;
+        st.rmb = role.rmb;
+        st.power = role.power;
+        st.currentEquipId = role.currentEquipId;
+        st.duanwei = role.duanwei;
+        st.state = role.password == string.Empty ? 0 : 1;
+        conn.Reply(5, 0, back);
+    }
+
+    private void Advertisement(LobbyConnection conn, IRemoteSender request)
+    {
+        GS2CAdvertisementBack back = (GS2CAdvertisementBack)Back(2501, request);
+        back.count = 0;
+        back.maxCount = 5;
+        back.reward = 10;
+        conn.Reply(2501, 0, back);
+    }
+}

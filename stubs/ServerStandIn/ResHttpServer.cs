@@ -1,0 +1,268 @@
+// Stands in for the game server's resource host: version file, registry and patch bundles, error-log sink.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Net;
+using System.Text;
+using System.Text.Json;
+using System.Threading;
+using System.Web;
+
+/// <summary>
+/// Answers by file name, whatever folder the client puts before it (Common.resTxtHost and
+/// Common.resHost both point at http://127.0.0.1:&lt;port&gt;/res/):
+/// clientver_android-&lt;channel&gt;_&lt;mark&gt;.txt, registry_android_&lt;mark&gt;_&lt;resVer&gt;.pkg,
+/// pkg_android_&lt;mark&gt;_&lt;resVer&gt;.pkg, and a POST to /bug (Common.errLogUrl) is printed.
+/// The version reported is the one the client's file name carries, unless --ver gave one.
+/// </summary>
+public class ResHttpServer
+{
+    // The resource version of every file in the patch folder; the client's ClientInfo.resVersion must be below it.
+    public const int PatchResVersion = 1;
+
+    private HttpListener mListener = new HttpListener();
+    private int mHttpPort;
+    private int mTcpPort;
+    private string mPatchFolder;
+    private string mVersion;
+
+    public ResHttpServer(int httpPort, int tcpPort, string patchFolder, string version)
+    {
+        mHttpPort = httpPort;
+        mTcpPort = tcpPort;
+        mPatchFolder = patchFolder;
+        mVersion = version;
+        mListener.Prefixes.Add("http://127.0.0.1:" + httpPort + "/");
+    }
+
+    public void Start()
+    {
+        mListener.Start();
+        new Thread(ServeLoop) { IsBackground = true }.Start();
+    }
+
+    private void ServeLoop()
+    {
+        while (true)
+        {
+            HttpListenerContext context = mListener.GetContext();
+            try
+            {
+                Serve(context);
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine("http error " + context.Request.Url + ": " + e.Message);
+                context.Response.StatusCode = 500;
+                context.Response.Close();
+            }
+        }
+    }
+
+    private void Serve(HttpListenerContext context)
+    {
+        HttpListenerRequest request = context.Request;
+        string path = request.Url.AbsolutePath;
+        string file = path.Substring(path.LastIndexOf('/') + 1);
+        Console.WriteLine("http " + request.HttpMethod + " " + path);
+
+        if (request.HttpMethod == "POST" && file == "bug")
+        {
+            PrintErrorLog(request);
+            Answer(context, 200, Encoding.UTF8.GetBytes("ok"));
+        }
+        else if (file.StartsWith("clientver_android-") && file.EndsWith(".txt"))
+        {
+            Answer(context, 200, Encoding.UTF8.GetBytes(VersionJson(LastNumber(file, 0))));
+        }
+        else if (file.StartsWith("registry_android_") && file.EndsWith(".pkg"))
+        {
+            Answer(context, 200, RegistryBundle(LastNumber(file, 1)));
+        }
+        else if (file.StartsWith("pkg_android_") && file.EndsWith(".pkg") && LastNumber(file, 0) == PatchResVersion && PatchFiles().Count > 0)
+        {
+            Answer(context, 200, PatchBundle());
+        }
+        else
+        {
+            Answer(context, 404, Encoding.UTF8.GetBytes("not found"));
+        }
+    }
+
+    private static void Answer(HttpListenerContext context, int status, byte[] data)
+    {
+        context.Response.StatusCode = status;
+        context.Response.ContentLength64 = data.Length;
+        context.Response.OutputStream.Write(data, 0, data.Length);
+        context.Response.Close();
+    }
+
+    /// <summary>
+    /// The number before the extension (back 0) or the one before it (back 1), "_" separated:
+    /// registry_android_10000_1.pkg gives 1 and 10000.
+    /// </summary>
+    private static int LastNumber(string file, int back)
+    {
+        string[] parts = file.Substring(0, file.LastIndexOf('.')).Split('_');
+        return int.Parse(parts[parts.Length - 1 - back]);
+    }
+
+    /// <summary>
+    /// The client names its version as GameVerStruct.ToMarkInt (v4 + v3*100 + v2*1000 + v1*10000);
+    /// read back the same way, e.g. 10000 gives "1.0.0.0".
+    /// </summary>
+    private string VersionOf(int mark)
+    {
+        if (mVersion != null)
+        {
+            return mVersion;
+        }
+        return (mark / 10000) + "." + (mark % 10000 / 1000) + "." + (mark % 1000 / 100) + "." + (mark % 100);
+    }
+
+    private int ResVersion()
+    {
+        return PatchFiles().Count > 0 ? PatchResVersion : 0;
+    }
+
+    /// <summary>Every key AssetsManager.setConfigsFromVerconfig reads, with the type it casts to.</summary>
+    private string VersionJson(int mark)
+    {
+        string self = "http://127.0.0.1:" + mHttpPort + "/";
+        Dictionary<string, object> json = new Dictionary<string, object>();
+        json["ver"] = VersionOf(mark);
+        json["resVer"] = ResVersion();
+        json["host"] = "127.0.0.1";
+        json["port"] = mTcpPort;
+        json["alipay_host"] = self + "pay?";
+        json["wpiap"] = 0;
+        json["iosiap"] = 0;
+        json["alipay"] = 0;
+        json["appurl"] = self;
+        json["update_tip"] = "";
+        json["open_share"] = 0;
+        json["open_star"] = 0;
+        json["force_update"] = 0;
+        json["open_notice"] = 0;
+        json["open_weibo"] = 0;
+        json["auditing"] = 0;
+        json["phote_quality"] = 100;
+        json["phote_w"] = 500;
+        json["phote_small_w"] = 60;
+        json["open_store_role"] = 0;
+        json["phote_team_w"] = 200;
+        json["download_name"] = "";
+        json["download_size"] = "";
+        json["access_appid"] = 0;
+        json["access_bucket"] = "";
+        json["speak_bucket"] = "";
+        json["errlog_url"] = self + "bug?";
+        json["freq"] = 5000;
+        return JsonSerializer.Serialize(json);
+    }
+
+    /// <summary>
+    /// A zip holding the entry "registry": ["a.b.c.d", resVer, [[clearPath, version, type], ...]],
+    /// as AssetsManager.ParseRegistry reads it; one line per patch file.
+    /// </summary>
+    private byte[] RegistryBundle(int mark)
+    {
+        List<object> reses = new List<object>();
+        foreach (string rel in PatchFiles())
+        {
+            string clearPath = "Assets/Resources/" + rel.Substring(0, rel.Length - Path.GetExtension(rel).Length);
+            reses.Add(new object[] { clearPath, PatchResVersion, AssetType(rel) });
+        }
+        string registry = JsonSerializer.Serialize(new object[] { VersionOf(mark), ResVersion(), reses });
+        Dictionary<string, byte[]> entries = new Dictionary<string, byte[]>();
+        entries["registry"] = Encoding.UTF8.GetBytes(registry);
+        return Zip(entries);
+    }
+
+    /// <summary>A zip with each patch file as an entry named Assets/Resources/&lt;relative path&gt;.</summary>
+    private byte[] PatchBundle()
+    {
+        Dictionary<string, byte[]> entries = new Dictionary<string, byte[]>();
+        foreach (string rel in PatchFiles())
+        {
+            entries["Assets/Resources/" + rel] = File.ReadAllBytes(Path.Combine(mPatchFolder, rel));
+        }
+        return Zip(entries);
+    }
+
+    /// <summary>Paths relative to the patch folder with "/" separators, sorted; empty without a folder.</summary>
+    private List<string> PatchFiles()
+    {
+        List<string> files = new List<string>();
+        if (mPatchFolder == null || !Directory.Exists(mPatchFolder))
+        {
+            return files;
+        }
+        foreach (string full in Directory.GetFiles(mPatchFolder, "*", SearchOption.AllDirectories))
+        {
+            files.Add(Path.GetRelativePath(mPatchFolder, full).Replace('\\', '/'));
+        }
+        files.Sort(StringComparer.Ordinal);
+        return files;
+    }
+
+    /// <summary>The type name AssetsManager._resLoad keys a resource by (System.Type.ToString()).</summary>
+    private static string AssetType(string rel)
+    {
+        switch (Path.GetExtension(rel).ToLowerInvariant())
+        {
+            case ".png":
+            case ".jpg":
+            case ".jpeg":
+            case ".tga":
+                return "UnityEngine.Texture2D";
+            case ".prefab":
+                return "UnityEngine.GameObject";
+            case ".mat":
+                return "UnityEngine.Material";
+            case ".wav":
+            case ".mp3":
+            case ".ogg":
+                return "UnityEngine.AudioClip";
+            default:
+                return "UnityEngine.TextAsset";
+        }
+    }
+
+    private static byte[] Zip(Dictionary<string, byte[]> entries)
+    {
+        MemoryStream stream = new MemoryStream();
+        using (ZipArchive zip = new ZipArchive(stream, ZipArchiveMode.Create, true))
+        {
+            foreach (KeyValuePair<string, byte[]> entry in entries)
+            {
+                using (Stream s = zip.CreateEntry(entry.Key).Open())
+                {
+                    s.Write(entry.Value, 0, entry.Value.Length);
+                }
+            }
+        }
+        return stream.ToArray();
+    }
+
+    /// <summary>ErrorLogHandle and GameManager post roleId, version, content and platfrom.</summary>
+    private static void PrintErrorLog(HttpListenerRequest request)
+    {
+        string body = new StreamReader(request.InputStream, Encoding.UTF8).ReadToEnd();
+        if (request.ContentType != null && request.ContentType.StartsWith("application/x-www-form-urlencoded"))
+        {
+            System.Collections.Specialized.NameValueCollection form = HttpUtility.ParseQueryString(body);
+            StringBuilder line = new StringBuilder("errlog");
+            foreach (string key in form.AllKeys)
+            {
+                line.Append(" " + key + "=" + form[key]);
+            }
+            Console.WriteLine(line.ToString());
+        }
+        else
+        {
+            Console.WriteLine("errlog " + body);
+        }
+    }
+}

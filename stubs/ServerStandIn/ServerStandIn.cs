@@ -1,0 +1,66 @@
+// Stands in for the game server: starts the resource host (HTTP) and the lobby (TCP) on 127.0.0.1.
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+
+/// <summary>
+/// dotnet run --project stubs/ServerStandIn -- &lt;tcpPort&gt; &lt;httpPort&gt; [patchFolder] [--ver a.b.c.d]
+/// A port of 0 picks a free one; the line printed once both listen names the ports taken.
+/// </summary>
+public class ServerStandIn
+{
+    public static int Main(string[] args)
+    {
+        int tcpPort = -1;
+        int httpPort = -1;
+        string patchFolder = null;
+        string version = null;
+        for (int i = 0; i < args.Length; i++)
+        {
+            if (args[i] == "--ver" && i + 1 < args.Length)
+            {
+                version = args[++i];
+            }
+            else if (tcpPort < 0)
+            {
+                tcpPort = int.Parse(args[i]);
+            }
+            else if (httpPort < 0)
+            {
+                httpPort = int.Parse(args[i]);
+            }
+            else
+            {
+                patchFolder = args[i];
+            }
+        }
+        if (tcpPort < 0 || httpPort < 0)
+        {
+            Console.Error.WriteLine("usage: ServerStandIn <tcpPort> <httpPort> [patchFolder] [--ver a.b.c.d]");
+            return 2;
+        }
+
+        TcpListener tcp = new TcpListener(IPAddress.Loopback, tcpPort);
+        tcp.Start();
+        tcpPort = ((IPEndPoint)tcp.LocalEndpoint).Port;
+
+        if (httpPort == 0)
+        {
+            // HttpListener cannot bind port 0, so a free port is found first.
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            httpPort = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+        }
+        ResHttpServer http = new ResHttpServer(httpPort, tcpPort, patchFolder, version);
+        http.Start();
+
+        LobbyServer lobby = new LobbyServer(tcp, new Replies());
+        new Thread(lobby.AcceptLoop) { IsBackground = true }.Start();
+
+        Console.WriteLine("ServerStandIn tcp 127.0.0.1:" + tcpPort + " http 127.0.0.1:" + httpPort);
+        Thread.Sleep(Timeout.Infinite);
+        return 0;
+    }
+}

@@ -1,0 +1,26 @@
+// Stands in for the game server's record of one role (kept in memory for the life of the process).
+/// <summary>
+/// What the stand-in remembers of a role; a new role starts at level 1 with ball 1 as its picture
+/// and equip 1 (ids the CSV tables hold).
+/// </summary>
+public class StandInRole
+{
+    public long roleId;
+    public string accountId;
+    public string password;
+    public string devId;
+    public string nickname;
+    public int picId = 1;
+    public int diyPicId = -1;
+    public string cosDiyPicId = string.Empty;
+    public int sex = 0;
+    public int lv = 1;
+    public long exp = 0;
+    public long coin = 1000;
+    public int rmb = 0;
+    public int power = 5;
+    public int currentEquipId = 1;
+    public int duanwei = 1;
+    public string country = string.Empty;
+    public string addr = string.Empty;
+}

@@ -1,0 +1,63 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Text.RegularExpressions;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The game booted once per test process, as example/ boots it, against the server stand-in
+    /// started as its own process on free loopback ports. Job tests run in order on it.
+    /// </summary>
+    public class GameFixture : IDisposable
+    {
+        public Process server;
+        public GameHost host;
+
+        public GameFixture()
+        {
+            ProcessStartInfo info = new ProcessStartInfo("dotnet");
+            info.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "ServerStandIn.dll"));
+            info.ArgumentList.Add("0");
+            info.ArgumentList.Add("0");
+            info.RedirectStandardOutput = true;
+            info.UseShellExecute = false;
+            server = Process.Start(info);
+            Match ports = null;
+            while (ports == null || !ports.Success)
+            {
+                string line = server.StandardOutput.ReadLine();
+                if (line == null)
+                {
+                    throw new InvalidOperationException("the server stand-in stopped before listening");
+                }
+                ports = Regex.Match(line, @"^ServerStandIn tcp 127\.0\.0\.1:\d+ http 127\.0\.0\.1:(\d+)");
+            }
+            // The stand-in logs every request; its pipe is drained so it never blocks.
+            new System.Threading.Thread(() => server.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
+
+            // A device the stand-in has not seen: no saved account.
+            PlayerPrefs.DeleteAll();
+            host = new GameHost();
+            host.Boot("http://127.0.0.1:" + ports.Groups[1].Value + "/res/");
+        }
+
+        public void Dispose()
+        {
+            if (!server.HasExited)
+            {
+                server.Kill(true);
+            }
+            server.Dispose();
+        }
+    }
+
+    [CollectionDefinition("Game")]
+    public class GameCollection : ICollectionFixture<GameFixture>
+    {
+    }
+}

@@ -1,0 +1,48 @@
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// Job: start-up, preload and version check, static data, login and create role on a new
+    /// device, through the touches a person uses.
+    /// </summary>
+    [Collection("Game")]
+    public class StartUpJobTests
+    {
+        private readonly GameHost host;
+
+        public StartUpJobTests(GameFixture game)
+        {
+            host = game.host;
+        }
+
+        string inputValue(string name)
+        {
+            GameObject go = host.Find(name);
+            return go == null ? null : go.GetComponent<UIInput>().value;
+        }
+
+        string labelText(string path)
+        {
+            GameObject go = host.Find(path);
+            return go == null ? null : go.GetComponent<UILabel>().text;
+        }
+
+        [Fact]
+        public void NewDeviceTypesNicknameAndReachesMainUIWin()
+        {
+            Assert.True(host.RunUntil(() => !string.IsNullOrEmpty(inputValue("LoginWin/m_input_nick")), 30), host.Show());
+            // Login presses within a second of the window showing are ignored.
+            host.RunFor(1.1f);
+
+            host.Type("LoginWin/m_input_nick", string.Empty);
+            host.Click("LoginWin/m_btn_login");
+            Assert.True(host.RunUntil(() => host.Show().Contains(Lang.Get("nick_none_tip")), 5), host.Show());
+
+            host.Type("LoginWin/m_input_nick", "Zed");
+            host.Click("LoginWin/m_btn_login");
+            Assert.True(host.RunUntil(() => labelText("MainUIWin/m_txt_nick") == "Zed", 20), host.Show());
+        }
+    }
+}
