@@ -1,11 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
+using Xunit.Abstractions;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: TestCollectionOrderer("Game.Tests.GameLastOrderer", "Game.Tests")]
 
 namespace Game.Tests
 {
@@ -53,6 +57,18 @@ namespace Game.Tests
                 server.Kill(true);
             }
             server.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// The booted game keeps running in every frame a test runs, so the rule tests, which drive
+    /// frames of their own, run before it boots.
+    /// </summary>
+    public class GameLastOrderer : ITestCollectionOrderer
+    {
+        public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> collections)
+        {
+            return collections.OrderBy(c => c.DisplayName == "Game" ? 1 : 0);
         }
     }
 
