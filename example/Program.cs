@@ -45,6 +45,11 @@ public class Program
 				}
 			}
 			host.RunFrames(1);
+			// The game asked to quit (Application.Quit), as the player would then close.
+			if (UnityEngine.PlayerLoop.quitRequested)
+			{
+				return 0;
+			}
 		}
 	}
 

@@ -8,7 +8,7 @@ using SoyEngine;
 /// the fields copied from the request where the names match. Called under a lock, one request at
 /// a time.
 /// </summary>
-public class Replies
+public partial class Replies
 {
     // errorCode.csv row 1: the server could not handle the request.
     private const int ErrServer = 1;
@@ -40,6 +40,14 @@ public class Replies
             case 2501:
                 Advertisement(conn, request);
                 break;
+            // info and settings
+            // roles, items and evolve
+            // store and payment
+            // friends and social
+            // ranks and mail
+            // team
+            // activities and ads
+            // battle
             default:
                 // 3000 GameInit, 3001 Version, 1009 ArrowFlag, 1101 GetItemPackage (no items yet) and the rest.
                 conn.Reply(msgId, 0, Back(msgId, request));

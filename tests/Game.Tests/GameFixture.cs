@@ -72,6 +72,17 @@ namespace Game.Tests
         }
     }
 
+    /// <summary>
+    /// Job tests run in the order of their method names.
+    /// </summary>
+    public class ByNameOrderer : Xunit.Sdk.ITestCaseOrderer
+    {
+        public IEnumerable<TTestCase> OrderTestCases<TTestCase>(IEnumerable<TTestCase> testCases) where TTestCase : ITestCase
+        {
+            return testCases.OrderBy(t => t.TestMethod.Method.Name, StringComparer.Ordinal);
+        }
+    }
+
     [CollectionDefinition("Game")]
     public class GameCollection : ICollectionFixture<GameFixture>
     {

@@ -4,15 +4,16 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// Job: start-up, preload and version check, static data, login and create role on a new
-    /// device, through the touches a person uses.
+    /// The jobs, each through the touches a person uses, run in the order of their names on the
+    /// one booted game: each starts and ends on MainUIWin. One file a job (partial class).
     /// </summary>
     [Collection("Game")]
-    public class StartUpJobTests
+    [TestCaseOrderer("Game.Tests.ByNameOrderer", "Game.Tests")]
+    public partial class JobTests
     {
         private readonly GameHost host;
 
-        public StartUpJobTests(GameFixture game)
+        public JobTests(GameFixture game)
         {
             host = game.host;
         }
@@ -29,8 +30,11 @@ namespace Game.Tests
             return go == null ? null : go.GetComponent<UILabel>().text;
         }
 
+        /// <summary>
+        /// Start-up, preload and version check, static data, login and create role on a new device.
+        /// </summary>
         [Fact]
-        public void NewDeviceTypesNicknameAndReachesMainUIWin()
+        public void Job01StartUpNewDeviceTypesNicknameAndReachesMainUIWin()
         {
             Assert.True(host.RunUntil(() => !string.IsNullOrEmpty(inputValue("LoginWin/m_input_nick")), 30), host.Show());
             // Login presses within a second of the window showing are ignored.
