@@ -133,7 +133,14 @@ public class GameHost
 		{
 			return false;
 		}
+		return Click(go);
+	}
 
+	/// <summary>
+	/// The same touch on an object found another way (e.g. one of several rows of one prefab).
+	/// </summary>
+	public bool Click(GameObject go)
+	{
 		UIButton button = go.GetComponent<UIButton>();
 		if (button != null && !button.isEnabled)
 		{

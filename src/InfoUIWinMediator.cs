@@ -68,7 +68,7 @@ public class InfoUIWinMediator : GWindow, INoticeResponder
 	{
 		MyTools.DestroyChildren (m_tab_grid.gameObject);
 		MyTools.DestroyChildren (m_win_panel);
-		infoType[] tabs = {infoType.grxx, infoType.zhxx};
+		infoType[] tabs = {infoType.grxx, infoType.zhxx, infoType.cjxx};
 		listContentWin.Clear ();
 		for (int i = 0; i < tabs.Length; i++) {
 			InfoTabItem tab = Common.res.AddChildLocal (m_tab_grid.gameObject, "UI/Info/InfoTabItem").GetComponent<InfoTabItem> ();

@@ -38,7 +38,8 @@ public class NavigationWin : GWindow, INoticeResponder
         "mv_buy_power_succ",
         "vv_share_succ",
         "mv_get_share_coin_succ",
-        "vv_open_chat_win"
+        "vv_open_chat_win",
+        "vv_hide_chat_win"
     };
 
     /// <summary>
@@ -193,6 +194,9 @@ public class NavigationWin : GWindow, INoticeResponder
             break;
         case "vv_open_chat_win":
             onOpenChatWin(note.Body);
+            break;
+        case "vv_hide_chat_win":
+            hideChatWin();
             break;
 		}
 	}

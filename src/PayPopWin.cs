@@ -82,7 +82,7 @@ public class PayPopWin : GWindow,INoticeResponder
 		// The buy button must be a direct child of the PaymentItem.
 		ProductionVO vo = go.transform.parent.GetComponent<PaymentItem>().vo;
 		if (!Common.isOpenALiPay && !Common.isOpenIOSIAP && !Common.isOpenWPIAP) {
-			Common.ui.ShowTips (Lang.Get("not_open"), null);
+			Common.ui.ShowTips ("UI/Common/ShowInfoTip", Lang.Get("not_open"));
 
 		} else if (Common.isOpenALiPay && !Common.isOpenIOSIAP && !Common.isOpenWPIAP) {
 			string host = Common.alipayHost;

@@ -589,12 +589,12 @@ public class StoreUIWinMediator : GWindow, INoticeResponder
         {
             m_txt_dj_choose_num.text = choosenum.ToString();
             string color = string.Empty;
-            // The total is quantity times unit price and is compared with premium currency, so 3
-            // units at a price of 20 show "x60", in blue when the balance is at least 60 and red
-            // otherwise.
+            // The total is quantity times unit price and is compared with the currency of the
+            // cost type (1 coins, else premium currency), so 3 units at a price of 20 show "x60",
+            // in blue when the balance is at least 60 and red otherwise.
             int cost = (choosenum * mSelectDJVO.local.price);
             // Colour tags in the NGUI "[rrggbb]" form tint the cost text that follows.
-            if (cost<=mInfoModel.selfRoleVO.rmb)
+            if (cost<=(mSelectDJVO.local.costType == 1 ? mInfoModel.selfRoleVO.coin : mInfoModel.selfRoleVO.rmb))
             {
                 color = "[0000ff]";
             }

@@ -47,6 +47,8 @@ public class UIGrid : UIWidgetContainer
 	}
 
 	/// <summary>
+	/// With needPlayAnim (the project's entry animation), first shows the first playAnimNum
+	/// children, which their builder hid to slide them in (the slide ends at once here), once.
 	/// Places the active children in order, from the top left: along a row (Horizontal) or down a
 	/// column (Vertical), starting a new line after maxPerLine cells (0: never). CellSnap rounds
 	/// each child's position to the nearest cell.
@@ -54,6 +56,12 @@ public class UIGrid : UIWidgetContainer
 	public void Reposition()
 	{
 		mReposition = false;
+		if (needPlayAnim)
+		{
+			needPlayAnim = false;
+			for (int i = 0; i < transform.childCount && i < playAnimNum; ++i)
+				transform.GetChild(i).gameObject.SetActive(true);
+		}
 		List<Transform> list = new List<Transform>();
 		for (int i = 0; i < transform.childCount; ++i)
 		{

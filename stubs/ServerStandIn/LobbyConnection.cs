@@ -38,6 +38,12 @@ public class LobbyConnection
         get { return ((IPEndPoint)mClient.Client.RemoteEndPoint).Address.ToString(); }
     }
 
+    /// <summary>The stand-in's own address on this connection (the room a PushRoomInfo names).</summary>
+    public IPEndPoint ServerEndPoint
+    {
+        get { return (IPEndPoint)mClient.Client.LocalEndPoint; }
+    }
+
     public void Run()
     {
         try

@@ -41,15 +41,165 @@ public partial class Replies
                 Advertisement(conn, request);
                 break;
             // info and settings
+            case 37:
+                ChangeNickname(conn, (C2GSChangeNickNameAsk)request);
+                break;
+            case 701:
+                GetAchievement(conn, request);
+                break;
             // roles, items and evolve
+            case 8:
+                ChangePic(conn, (C2GSChangePicAsk)request);
+                break;
+            case 30:
+                RefreshEquips(conn, request);
+                break;
+            case 31:
+                RefreshCharacter(conn, request);
+                break;
+            case 211:
+                ChangeEquip(conn, (C2GSChangeEquipAsk)request);
+                break;
+            case 1101:
+                GetItemPackage(conn, request);
+                break;
             // store and payment
+            case 997:
+                ProdutionList(conn, request);
+                break;
+            case 2302:
+                BuyItemShop(conn, (C2GSBuyItemShopAsk)request);
+                break;
             // friends and social
+            case 10:
+                GetOtherRole(conn, (C2GSGetOtherRoleAsk)request);
+                break;
+            case 40:
+                PingbiListOption(conn, (C2GSPingbiListOptionAsk)request);
+                break;
+            case 41:
+                GetNewPingbiList(conn, (C2GSGetNewPingbiListAsk)request);
+                break;
+            case 204:
+                Guanzhu(conn, (C2GSGuanzhuAsk)request);
+                break;
+            case 216:
+                GetNewDoubleFriend(conn, (C2GSGetNewDoubleFriendAsk)request);
+                break;
+            case 217:
+                GetNewFriend(conn, (C2GSGetNewFriendAsk)request);
+                break;
+            case 218:
+                GetNewFans(conn, (C2GSGetNewFansAsk)request);
+                break;
+            case 220:
+                DeleteGuanzhu(conn, (C2GSDeleteGuanzhuAsk)request);
+                break;
+            case 500:
+                SelectRole(conn, (C2GSSelectRoleAsk)request);
+                break;
+            case 1802:
+                Dianzan(conn, (C2GSDianzanAsk)request);
+                break;
             // ranks and mail
+            case 9:
+                GetRank(conn, (C2GSGetRankAsk)request);
+                break;
+            case 1701:
+                GetMailList(conn, request);
+                break;
+            case 1702:
+                GetMailInfo(conn, (C2GSGetMailInfoAsk)request);
+                break;
+            case 1703:
+                GetAttachment(conn, (C2GSGetAttachmentAsk)request);
+                break;
+            case 1704:
+                DeleteMail(conn, (C2GSDeleteMailAsk)request);
+                break;
+            case 2002:
+                GetSeasonRank(conn, request);
+                break;
+            case 2003:
+                GetDailyRank(conn, request);
+                break;
+            case 2004:
+                GetWeekRank(conn, request);
+                break;
+            case 2005:
+                GetDianzanRank(conn, request);
+                break;
             // team
+            case 14:
+                CreateTeam(conn, (C2GSCreateTeamAsk)request);
+                break;
+            case 19:
+                ExitTeam(conn, (C2GSExitTeamAsk)request);
+                break;
+            case 801:
+                GetTeamInterface(conn, request);
+                break;
+            case 805:
+                ChangeNotice(conn, (C2GSChangeNoticeAsk)request);
+                break;
+            case 810:
+                GetTeamMonthRank(conn, request);
+                break;
+            case 811:
+                GetTeamRoleRank(conn, request);
+                break;
+            case 821:
+                GetCreatTeamInfo(conn, request);
+                break;
             // activities and ads
+            case 1302:
+                GetMagicBox(conn, request);
+                break;
+            case 1305:
+                GetFristReward(conn, request);
+                break;
+            case 1503:
+                GetNewSign(conn, request);
+                break;
+            case 1504:
+                GetNewSignReward(conn, request);
+                break;
+            case 1505:
+                RetroactiveSign(conn, request);
+                break;
+            case 1506:
+                GetSignCountInfo(conn, request);
+                break;
+            case 1507:
+                GetSignCountReward(conn, (C2GSGetSignCountRewardAsk)request);
+                break;
+            case 2502:
+                AdvertisementWatched(conn, (C2GSAdvertisementWatchedAsk)request);
+                break;
+            case 2503:
+                GetAdvertisementSign(conn, request);
+                break;
             // battle
+            case 7:
+                BeginPlay(conn, (C2GSBeginPlayAsk)request);
+                break;
+            case 1001:
+                EnterRoom(conn, (C2GSEnterRoomAsk)request);
+                break;
+            case 101:
+                Move(conn, (C2GSMoveAsk)request);
+                break;
+            case 103:
+                Split(conn, request);
+                break;
+            case 104:
+                Shot(conn, request);
+                break;
+            case 27:
+                QuitGame(conn, request);
+                break;
             default:
-                // 3000 GameInit, 3001 Version, 1009 ArrowFlag, 1101 GetItemPackage (no items yet) and the rest.
+                // 3000 GameInit, 3001 Version, 1009 ArrowFlag and the rest.
                 conn.Reply(msgId, 0, Back(msgId, request));
                 break;
         }
@@ -175,15 +325,17 @@ public partial class Replies
         st.currentEquipId = role.currentEquipId;
         st.duanwei = role.duanwei;
         st.state = role.password == string.Empty ? 0 : 1;
+        OwnedOfRole(st, role);
+        TeamOfRole(st, role);
         conn.Reply(5, 0, back);
     }
 
     private void Advertisement(LobbyConnection conn, IRemoteSender request)
     {
         GS2CAdvertisementBack back = (GS2CAdvertisementBack)Back(2501, request);
-        back.count = 0;
-        back.maxCount = 5;
-        back.reward = 10;
+        back.count = AdsWatched(conn.role);
+        back.maxCount = AdMaxCount;
+        back.reward = AdReward;
         conn.Reply(2501, 0, back);
     }
 }

@@ -138,13 +138,13 @@ public class ResHttpServer
         json["alipay_host"] = self + "pay?";
         json["wpiap"] = 0;
         json["iosiap"] = 0;
-        json["alipay"] = 0;
+        json["alipay"] = 1;
         json["appurl"] = self;
         json["update_tip"] = "";
         json["open_share"] = 0;
         json["open_star"] = 0;
         json["force_update"] = 0;
-        json["open_notice"] = 0;
+        json["open_notice"] = 1;
         json["open_weibo"] = 0;
         json["auditing"] = 0;
         json["phote_quality"] = 100;

@@ -1,7 +1,7 @@
 // Stands in for the game server's record of one role (kept in memory for the life of the process).
 /// <summary>
-/// What the stand-in remembers of a role; a new role starts at level 1 with ball 1 as its picture
-/// and equip 1 (ids the CSV tables hold).
+/// What the stand-in remembers of a role; a new role starts at level 10 (teams open there) with
+/// 1000 diamonds, ball 1 as its picture and equip 1 (ids the CSV tables hold).
 /// </summary>
 public class StandInRole
 {
@@ -14,13 +14,14 @@ public class StandInRole
     public int diyPicId = -1;
     public string cosDiyPicId = string.Empty;
     public int sex = 0;
-    public int lv = 1;
+    public int lv = 10;
     public long exp = 0;
     public long coin = 1000;
-    public int rmb = 0;
+    public int rmb = 1000;
     public int power = 5;
     public int currentEquipId = 1;
     public int duanwei = 1;
     public string country = string.Empty;
     public string addr = string.Empty;
+    public int winCount = 0, maxWeight = 0, killNum = 0, jifen = 0;
 }

@@ -3,7 +3,8 @@ namespace UnityEngine
 {
 	public class Renderer : Component
 	{
-		public Material material;
+		// A renderer's material as its prefab holds it: the code only sets values on it.
+		public Material material = new Material(null);
 		public int sortingOrder;
 		public bool enabled = true;
 	}

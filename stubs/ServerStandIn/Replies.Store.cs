@@ -1,0 +1,71 @@
+// Stands in for the game server's store and payment: item shop purchases and the product list.
+using System.Collections.Generic;
+using SoyEngine;
+
+/// <summary>
+/// The item shop sells the rows of the game's own itemShop table at their price: cost type 1 in
+/// coins, any other in diamonds, as the store window shows them. A purchase the role cannot
+/// afford is refused with its errorCode.csv row; a bought one is paid, answered and followed by a
+/// 29 push of the whole role (PushTeamRoleInfo). Products are the stand-in's own price list; no
+/// payment is ever taken, so buying one never reaches the role.
+/// </summary>
+public partial class Replies
+{
+    // errorCode.csv rows for a purchase the role cannot pay for.
+    private const int ErrCoinLess = 10001;
+    private const int ErrRmbLess = 10002;
+
+    private Dictionary<int, ItemShopStaticVO> mItemShopTable;
+
+    private void BuyItemShop(LobbyConnection conn, C2GSBuyItemShopAsk request)
+    {
+        if (mItemShopTable == null)
+        {
+            mItemShopTable = new Dictionary<int, ItemShopStaticVO>();
+            CSVReader csv = ReadTable("itemShop");
+            for (int i = 1; i <= csv.GetNum(); i++)
+            {
+                ItemShopStaticVO vo = ItemShopStaticVO.Parse(csv, i);
+                mItemShopTable[vo.id] = vo;
+            }
+        }
+        ItemShopStaticVO row;
+        if (!mItemShopTable.TryGetValue(request.id, out row) || request.num <= 0)
+        {
+            conn.Reply(2302, ErrServer, null);
+            return;
+        }
+        StandInRole role = conn.role;
+        int cost = row.price * request.num;
+        if (row.costType == 1)
+        {
+            if (role.coin < cost)
+            {
+                conn.Reply(2302, ErrCoinLess, null);
+                return;
+            }
+            role.coin -= cost;
+        }
+        else
+        {
+            if (role.rmb < cost)
+            {
+                conn.Reply(2302, ErrRmbLess, null);
+                return;
+            }
+            role.rmb -= cost;
+        }
+        conn.Reply(2302, 0, Back(2302, request));
+        PushTeamRoleInfo(conn);
+    }
+
+    /// <summary>Diamond packs for money: title, price in yuan and its icon, one id for every channel.</summary>
+    private void ProdutionList(LobbyConnection conn, IRemoteSender request)
+    {
+        GS2CProdutionListBack back = (GS2CProdutionListBack)Back(997, request);
+        back.productions.Add(new StProduction(1, "rmb60", "rmb60", "rmb60", "60 diamonds", "A handful of diamonds", "6", 1));
+        back.productions.Add(new StProduction(2, "rmb300", "rmb300", "rmb300", "300 diamonds", "A bag of diamonds", "30", 2));
+        back.productions.Add(new StProduction(3, "rmb980", "rmb980", "rmb980", "980 diamonds", "A chest of diamonds", "98", 3));
+        conn.Reply(997, 0, back);
+    }
+}

@@ -1,0 +1,209 @@
+// Stands in for the game server's teams (guilds): create, interface, month rank, members, notice, exit.
+using System.Collections.Generic;
+using SoyEngine;
+
+/// <summary>
+/// Teams made by clients in this run. A role in no team has team id -1 (what the client reads as
+/// "no team"); the maker of a team is its leader (team state 1), others are members (0).
+/// </summary>
+public partial class Replies
+{
+    // What CreateTeamPop asks for: level 10, and type 1 costs 350 diamonds (its shown price).
+    private const int TeamLv = 10;
+    private const int TeamCost = 350;
+
+    private List<StandInTeam> mTeams = new List<StandInTeam>();
+    private Dictionary<StandInRole, StandInTeam> mTeamOfRole = new Dictionary<StandInRole, StandInTeam>();
+    private long mNextTeamId = 1;
+
+    /// <summary>The team fields of the role info (RoleInfo 5).</summary>
+    private void TeamOfRole(StRole st, StandInRole role)
+    {
+        StandInTeam team;
+        mTeamOfRole.TryGetValue(role, out team);
+        st.teamId = team == null ? -1 : team.teamId;
+        st.teamState = team == null ? -1 : (team.leader == role ? 1 : 0);
+        st.teamName = team == null ? string.Empty : team.name;
+    }
+
+    /// <summary>29 RefreshRoleInfo: the whole role as RoleInfo sends it, with its team, after a change to it.</summary>
+    private void PushTeamRoleInfo(LobbyConnection conn)
+    {
+        StandInRole role = conn.role;
+        GS2CRefreshRoleInfoBack back = (GS2CRefreshRoleInfoBack)Back(29, null);
+        StRoleInfo st = back.roleInfo;
+        st.roleid = role.roleId;
+        st.nickname = role.nickname;
+        st.picId = role.picId;
+        st.diyPicId = role.diyPicId;
+        st.cosDiyPicId = role.cosDiyPicId;
+        st.sex = role.sex;
+        st.lv = role.lv;
+        st.exp = role.exp;
+        st.coin = role.coin;
+        st.rmb = role.rmb;
+        st.power = role.power;
+        st.currentEquipId = role.currentEquipId;
+        st.duanwei = role.duanwei;
+        st.state = role.password == string.Empty ? 0 : 1;
+        StandInTeam team;
+        mTeamOfRole.TryGetValue(role, out team);
+        st.teamId = team == null ? -1 : team.teamId;
+        st.teamState = team == null ? -1 : (team.leader == role ? 1 : 0);
+        st.teamName = team == null ? string.Empty : team.name;
+        conn.Push(29, 0, back);
+    }
+
+    private void GetCreatTeamInfo(LobbyConnection conn, IRemoteSender request)
+    {
+        GS2CGetCreatTeamInfoBack back = (GS2CGetCreatTeamInfoBack)Back(821, request);
+        back.lvState = conn.role.lv >= TeamLv ? 1 : 0;
+        back.rankState = 1;
+        back.type = TeamCost;
+        back.lv = TeamLv;
+        back.duanwei = conn.role.duanwei.ToString();
+        conn.Reply(821, 0, back);
+    }
+
+    /// <summary>The role, in no team, with the level and the diamonds, makes the team it names and leads it.</summary>
+    private void CreateTeam(LobbyConnection conn, C2GSCreateTeamAsk request)
+    {
+        StandInRole role = conn.role;
+        if (mTeamOfRole.ContainsKey(role) || role.lv < TeamLv || role.rmb < TeamCost || request.teamname == string.Empty)
+        {
+            conn.Reply(14, ErrServer, null);
+            return;
+        }
+        StandInTeam team = new StandInTeam();
+        team.teamId = mNextTeamId++;
+        team.name = request.teamname;
+        team.notice = request.notice;
+        team.leader = role;
+        team.members.Add(role);
+        mTeams.Add(team);
+        mTeamOfRole[role] = team;
+        role.rmb -= TeamCost;
+        PushTeamRoleInfo(conn);
+        conn.Reply(14, 0, Back(14, request));
+    }
+
+    private void GetTeamInterface(LobbyConnection conn, IRemoteSender request)
+    {
+        StandInTeam team;
+        if (!mTeamOfRole.TryGetValue(conn.role, out team))
+        {
+            conn.Reply(801, ErrServer, null);
+            return;
+        }
+        GS2CGetTeamInterfaceBack back = (GS2CGetTeamInterfaceBack)Back(801, request);
+        StTeamInterface st = back.teamInterface;
+        st.teamLevel = 1;
+        st.teamId = team.teamId;
+        st.teamName = team.name;
+        st.teamRank = mTeams.IndexOf(team) + 1;
+        st.leaderName = team.leader.nickname;
+        st.teamNum = team.members.Count.ToString();
+        st.teamNotice = team.notice;
+        st.teamMonthRank = mTeams.IndexOf(team) + 1;
+        conn.Reply(801, 0, back);
+    }
+
+    /// <summary>Every team made in this run, in the order made; the role's own also in the second list.</summary>
+    private void GetTeamMonthRank(LobbyConnection conn, IRemoteSender request)
+    {
+        GS2CGetTeamMonthRankBack back = (GS2CGetTeamMonthRankBack)Back(810, request);
+        StandInTeam own;
+        mTeamOfRole.TryGetValue(conn.role, out own);
+        for (int i = 0; i < mTeams.Count; i++)
+        {
+            StandInTeam team = mTeams[i];
+            StTeamMonthRank st = new StTeamMonthRank();
+            StructValues.FillDefaults(st);
+            st.teamId = team.teamId;
+            st.teamname = team.name;
+            st.teamleader = team.leader.roleId;
+            st.leaderName = team.leader.nickname;
+            st.num = team.members.Count;
+            st.rank = i + 1;
+            st.teamLv = 1;
+            st.state = team == own ? 1 : 0;
+            back.monthRank.Add(st);
+            if (team == own)
+            {
+                back.mineMonthRank.Add(st);
+            }
+        }
+        conn.Reply(810, 0, back);
+    }
+
+    /// <summary>The members of the role's team, the leader (position 1) first.</summary>
+    private void GetTeamRoleRank(LobbyConnection conn, IRemoteSender request)
+    {
+        StandInTeam team;
+        if (!mTeamOfRole.TryGetValue(conn.role, out team))
+        {
+            conn.Reply(811, ErrServer, null);
+            return;
+        }
+        GS2CGetTeamRoleRankBack back = (GS2CGetTeamRoleRankBack)Back(811, request);
+        for (int i = 0; i < team.members.Count; i++)
+        {
+            StandInRole member = team.members[i];
+            StTeamRoleRank st = new StTeamRoleRank();
+            StructValues.FillDefaults(st);
+            st.roleId = member.roleId;
+            st.nickname = member.nickname;
+            st.diyPicId = member.diyPicId;
+            st.cosDiyPicId = member.cosDiyPicId;
+            st.rank = i + 1;
+            st.sex = member.sex;
+            st.position = team.leader == member ? 1 : 0;
+            st.lv = member.lv;
+            st.state = 1;
+            back.roleRank.Add(st);
+        }
+        conn.Reply(811, 0, back);
+    }
+
+    /// <summary>Only the leader changes the notice.</summary>
+    private void ChangeNotice(LobbyConnection conn, C2GSChangeNoticeAsk request)
+    {
+        StandInTeam team;
+        if (!mTeamOfRole.TryGetValue(conn.role, out team) || team.leader != conn.role)
+        {
+            conn.Reply(805, ErrServer, null);
+            return;
+        }
+        team.notice = request.notice;
+        conn.Reply(805, 0, Back(805, request));
+    }
+
+    /// <summary>
+    /// A member leaves; the leader, with the code QuitCodePop sends (the stand-in sends no code, so
+    /// any is taken), dissolves the team and every member is left with none.
+    /// </summary>
+    private void ExitTeam(LobbyConnection conn, C2GSExitTeamAsk request)
+    {
+        StandInTeam team;
+        if (!mTeamOfRole.TryGetValue(conn.role, out team) || (team.leader == conn.role && request.code == string.Empty))
+        {
+            conn.Reply(19, ErrServer, null);
+            return;
+        }
+        if (team.leader == conn.role)
+        {
+            foreach (StandInRole member in team.members)
+            {
+                mTeamOfRole.Remove(member);
+            }
+            mTeams.Remove(team);
+        }
+        else
+        {
+            team.members.Remove(conn.role);
+            mTeamOfRole.Remove(conn.role);
+        }
+        PushTeamRoleInfo(conn);
+        conn.Reply(19, 0, Back(19, request));
+    }
+}

@@ -1,0 +1,38 @@
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// InfoModel's nickname change reply, delivered as GameServer delivers it: ChangeNickPop
+    /// closes on the notice, so a refused change must post none.
+    /// </summary>
+    public class InfoRuleTests
+    {
+        [Fact]
+        public void RefusedNicknameChangePostsNothingAcceptedOnePostsTheNotice()
+        {
+            AppFacade before = Common.facade;
+            if (Common.facade == null)
+            {
+                Common.facade = AppFacade.Instance();
+            }
+            InfoModel model = new InfoModel();
+            NoticeLog log = new NoticeLog(InfoNote.MV_CHANGE_NICK_SUCC);
+            Common.facade.RegisterResponder(log);
+            try
+            {
+                Common.facade.SendNotification(RemoteNotification.ChangeNickNameBack, new RemoteMessageVO(37, 1, null));
+                Assert.Empty(log.notes);
+
+                Common.facade.SendNotification(RemoteNotification.ChangeNickNameBack, new RemoteMessageVO(37, 0, new GS2CChangeNickNameBack()));
+                Assert.Single(log.notes);
+            }
+            finally
+            {
+                Common.facade.RemoveResponder(log);
+                Common.facade.RemoveResponder(model);
+                Common.facade = before;
+            }
+        }
+    }
+}

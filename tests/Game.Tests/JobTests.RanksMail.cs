@@ -1,0 +1,66 @@
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    public partial class JobTests
+    {
+        /// <summary>The place (1 up) of the row of the grid whose m_txt_name is nick; 0 for none.</summary>
+        int rankPlace(string gridPath, string nick)
+        {
+            GameObject grid = host.Find(gridPath);
+            for (int i = 0; grid != null && i < grid.transform.childCount; i++)
+            {
+                if (grid.transform.GetChild(i).Find("m_txt_name").GetComponent<UILabel>().text == nick)
+                {
+                    return i + 1;
+                }
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Ranks: the own role in the season list and in the level list. Mail: the welcome mail
+        /// opened, its coins taken (NavigationWin's coins rise), deleted, the list left empty.
+        /// </summary>
+        [Fact]
+        public void Job06RanksListOwnRoleMailWelcomeTakenAndDeleted()
+        {
+            host.Click("MainUIWin/m_btn_phb");
+            Assert.True(host.RunUntil(() => rankPlace("RankSeasonWin/m_grid_list", "Zed") > 0, 5), host.Show());
+            Assert.Equal(Lang.Get("m_txt_rank_tip", rankPlace("RankSeasonWin/m_grid_list", "Zed")), labelText("RankSeasonWin/m_txt_self_rank"));
+
+            host.Click("RankSeasonWin/m_btn_other");
+            Assert.True(host.RunUntil(() => rankPlace("RankUIWin/m_rank_grid", "Zed") > 0, 5), host.Show());
+            // The level list counts levels as NavigationWin shows the own one.
+            Transform row = host.Find("RankUIWin/m_rank_grid").transform.GetChild(rankPlace("RankUIWin/m_rank_grid", "Zed") - 1);
+            Assert.Equal(labelText("NavigationWin/m_txt_lv"), row.Find("m_txt_count").GetComponent<UILabel>().text);
+            host.Click("RankUIWin/m_btn_back");
+            Assert.True(host.RunUntil(() => host.Find("RankSeasonWin") != null && host.Find("RankUIWin") == null, 5), host.Show());
+            host.Click("RankSeasonWin/m_btn_back");
+            Assert.True(host.RunUntil(() => host.Find("MainUIWin") != null && host.Find("RankSeasonWin") == null, 5), host.Show());
+
+            long coins = long.Parse(labelText("NavigationWin/m_txt_coin"));
+            host.Click("MainUIWin/m_btn_mail");
+            Assert.True(host.RunUntil(() => labelText("MailItem/m_txt_title") == "Welcome", 5), host.Show());
+            Assert.Equal("1/50", labelText("MailWin/m_txt_num"));
+
+            host.Click("MailWin/m_grid_list/MailItem");
+            Assert.True(host.RunUntil(() => labelText("MailInfoPop/m_txt_title") == "Welcome", 5), host.Show());
+            Assert.Equal("x500", labelText("m_fujin_list/RewardItem/m_txt_num_s"));
+            host.Click("MailInfoPop/m_btn_get");
+            Assert.True(host.RunUntil(() => labelText("NavigationWin/m_txt_coin") == (coins + 500).ToString() && host.Find("MailInfoPop") == null, 5), host.Show());
+
+            // Taken: the mail shows close instead of take, and deletes with no question.
+            host.Click("MailWin/m_grid_list/MailItem");
+            Assert.True(host.RunUntil(() => host.Find("MailInfoPop/m_btn_get") == null, 5), host.Show());
+            Assert.NotNull(host.Find("MailInfoPop/m_btn_close"));
+            host.Click("MailInfoPop/m_btn_del");
+            Assert.True(host.RunUntil(() => labelText("MailWin/m_txt_num") == "0/50" && host.Find("MailInfoPop") == null, 5), host.Show());
+            Assert.Null(host.Find("MailItem"));
+
+            host.Click("MailWin/m_btn_back");
+            Assert.True(host.RunUntil(() => host.Find("MainUIWin") != null && host.Find("MailWin") == null, 5), host.Show());
+        }
+    }
+}
