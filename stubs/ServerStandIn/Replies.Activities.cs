@@ -9,7 +9,7 @@ using SoyEngine;
 /// may be made up for diamonds, and the days taken this month count towards the cumulative
 /// rewards (day -1 of signCountReward stands for the whole month). Rewards come from the game's
 /// own tables (newSign, signCountReward) and go to the role's coins and diamonds, followed by a 29
-/// push of the whole role (PushTeamRoleInfo). Ads: 2503 hands out a sign, 2502 counts a watch
+/// push of the whole role (PushRoleInfo). Ads: 2503 hands out a sign, 2502 counts a watch
 /// whose MD5 matches it.
 /// </summary>
 public partial class Replies
@@ -30,11 +30,6 @@ public partial class Replies
     private Dictionary<int, DailySignStaticVO> mDailySignTable;
     private List<SignCountStaticVO> mSignCountTable;
     private List<ChestStaticVO> mChestTable;
-
-    private static CSVReader ReadTable(string name)
-    {
-        return new CSVReader(File.ReadAllBytes(Path.Combine(AppContext.BaseDirectory, "Resources", "CSV", name + ".csv")));
-    }
 
     private void LoadActivityTables()
     {
@@ -137,7 +132,7 @@ public partial class Replies
         GS2CGetNewSignRewardBack back = (GS2CGetNewSignRewardBack)Back(1504, request);
         back.day = today.Day;
         conn.Reply(1504, 0, back);
-        PushTeamRoleInfo(conn);
+        PushRoleInfo(conn);
     }
 
     /// <summary>Makes up the first day of this month before today not taken, for diamonds.</summary>
@@ -167,7 +162,7 @@ public partial class Replies
         back.price = RetroactiveSignPrice;
         back.day = day;
         conn.Reply(1505, 0, back);
-        PushTeamRoleInfo(conn);
+        PushRoleInfo(conn);
     }
 
     /// <summary>The milestones reached this month, in table order: taken (1) or not (0).</summary>
@@ -215,7 +210,7 @@ public partial class Replies
         GS2CGetSignCountRewardBack back = (GS2CGetSignCountRewardBack)Back(1507, request);
         back.countState = SignCountStates(conn.role, count);
         conn.Reply(1507, 0, back);
-        PushTeamRoleInfo(conn);
+        PushRoleInfo(conn);
     }
 
     /// <summary>Every magicBox chest, none owned and none bought yet.</summary>
@@ -275,6 +270,6 @@ public partial class Replies
         GS2CAdvertisementWatchedBack back = (GS2CAdvertisementWatchedBack)Back(2502, request);
         back.count = count;
         conn.Reply(2502, 0, back);
-        PushTeamRoleInfo(conn);
+        PushRoleInfo(conn);
     }
 }

@@ -21,7 +21,7 @@ public partial class Replies
         }
         conn.role.nickname = request.nickname;
         conn.Reply(37, 0, Back(37, request));
-        PushTeamRoleInfo(conn);
+        PushRoleInfo(conn);
     }
 
     /// <summary>

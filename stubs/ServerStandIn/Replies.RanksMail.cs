@@ -230,7 +230,7 @@ public partial class Replies
         }
         GS2CGetAttachmentBack back = (GS2CGetAttachmentBack)Back(1703, request);
         back.rewardList = info.attachment;
-        PushTeamRoleInfo(conn);
+        PushRoleInfo(conn);
         conn.Reply(1703, 0, back);
     }
 

@@ -6,7 +6,7 @@ using SoyEngine;
 /// The item shop sells the rows of the game's own itemShop table at their price: cost type 1 in
 /// coins, any other in diamonds, as the store window shows them. A purchase the role cannot
 /// afford is refused with its errorCode.csv row; a bought one is paid, answered and followed by a
-/// 29 push of the whole role (PushTeamRoleInfo). Products are the stand-in's own price list; no
+/// 29 push of the whole role (PushRoleInfo). Products are the stand-in's own price list; no
 /// payment is ever taken, so buying one never reaches the role.
 /// </summary>
 public partial class Replies
@@ -56,7 +56,7 @@ public partial class Replies
             role.rmb -= cost;
         }
         conn.Reply(2302, 0, Back(2302, request));
-        PushTeamRoleInfo(conn);
+        PushRoleInfo(conn);
     }
 
     /// <summary>Diamond packs for money: title, price in yuan and its icon, one id for every channel.</summary>

@@ -16,7 +16,7 @@ public partial class Replies
     private Dictionary<StandInRole, StandInTeam> mTeamOfRole = new Dictionary<StandInRole, StandInTeam>();
     private long mNextTeamId = 1;
 
-    /// <summary>The team fields of the role info (RoleInfo 5).</summary>
+    /// <summary>The team fields of the role info (RoleInfo 5, RefreshRoleInfo 29).</summary>
     private void TeamOfRole(StRole st, StandInRole role)
     {
         StandInTeam team;
@@ -24,34 +24,6 @@ public partial class Replies
         st.teamId = team == null ? -1 : team.teamId;
         st.teamState = team == null ? -1 : (team.leader == role ? 1 : 0);
         st.teamName = team == null ? string.Empty : team.name;
-    }
-
-    /// <summary>29 RefreshRoleInfo: the whole role as RoleInfo sends it, with its team, after a change to it.</summary>
-    private void PushTeamRoleInfo(LobbyConnection conn)
-    {
-        StandInRole role = conn.role;
-        GS2CRefreshRoleInfoBack back = (GS2CRefreshRoleInfoBack)Back(29, null);
-        StRoleInfo st = back.roleInfo;
-        st.roleid = role.roleId;
-        st.nickname = role.nickname;
-        st.picId = role.picId;
-        st.diyPicId = role.diyPicId;
-        st.cosDiyPicId = role.cosDiyPicId;
-        st.sex = role.sex;
-        st.lv = role.lv;
-        st.exp = role.exp;
-        st.coin = role.coin;
-        st.rmb = role.rmb;
-        st.power = role.power;
-        st.currentEquipId = role.currentEquipId;
-        st.duanwei = role.duanwei;
-        st.state = role.password == string.Empty ? 0 : 1;
-        StandInTeam team;
-        mTeamOfRole.TryGetValue(role, out team);
-        st.teamId = team == null ? -1 : team.teamId;
-        st.teamState = team == null ? -1 : (team.leader == role ? 1 : 0);
-        st.teamName = team == null ? string.Empty : team.name;
-        conn.Push(29, 0, back);
     }
 
     private void GetCreatTeamInfo(LobbyConnection conn, IRemoteSender request)
@@ -83,7 +55,7 @@ public partial class Replies
         mTeams.Add(team);
         mTeamOfRole[role] = team;
         role.rmb -= TeamCost;
-        PushTeamRoleInfo(conn);
+        PushRoleInfo(conn);
         conn.Reply(14, 0, Back(14, request));
     }
 
@@ -203,7 +175,7 @@ public partial class Replies
             team.members.Remove(conn.role);
             mTeamOfRole.Remove(conn.role);
         }
-        PushTeamRoleInfo(conn);
+        PushRoleInfo(conn);
         conn.Reply(19, 0, Back(19, request));
     }
 }

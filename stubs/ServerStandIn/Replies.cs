@@ -1,5 +1,7 @@
 // Stands in for the game server's logic: one answer per request id, from the request and a small in-memory state.
+using System;
 using System.Collections.Generic;
+using System.IO;
 using SoyEngine;
 
 /// <summary>
@@ -180,6 +182,12 @@ public partial class Replies
                 GetAdvertisementSign(conn, request);
                 break;
             // battle
+            // chat
+            case 600: Chat(conn, (C2GSChatAsk)request); break;
+            case 601: ChatList(conn, (C2GSChatListAsk)request); break;
+            case 602: GetChatCount(conn, (C2GSGetChatCountAsk)request); break;
+            case 603: SendPrivateChat(conn, (C2GSSendPrivateChatAsk)request); break;
+            case 1602: BuyRadio(conn, (C2GSBuyRadioAsk)request); break;
             case 7:
                 BeginPlay(conn, (C2GSBeginPlayAsk)request);
                 break;
@@ -310,7 +318,24 @@ public partial class Replies
             return;
         }
         GS2CRoleInfoBack back = (GS2CRoleInfoBack)Back(5, request);
-        StRole st = back.role;
+        FillRole(back.role, role);
+        conn.Reply(5, 0, back);
+    }
+
+    /// <summary>29 RefreshRoleInfo: the whole role as RoleInfo sends it, after a change to it.</summary>
+    private void PushRoleInfo(LobbyConnection conn)
+    {
+        GS2CRefreshRoleInfoBack back = (GS2CRefreshRoleInfoBack)Back(29, null);
+        StRole st = new StRole();
+        StructValues.FillDefaults(st);
+        FillRole(st, conn.role);
+        StructValues.CopyByName(st, back.roleInfo);
+        conn.Push(29, 0, back);
+    }
+
+    /// <summary>The role's record, the balls and equips it owns, and its team.</summary>
+    private void FillRole(StRole st, StandInRole role)
+    {
         st.roleid = role.roleId;
         st.nickname = role.nickname;
         st.picId = role.picId;
@@ -327,7 +352,12 @@ public partial class Replies
         st.state = role.password == string.Empty ? 0 : 1;
         OwnedOfRole(st, role);
         TeamOfRole(st, role);
-        conn.Reply(5, 0, back);
+    }
+
+    /// <summary>One of the game's own CSV tables, as shipped beside this program.</summary>
+    private static CSVReader ReadTable(string name)
+    {
+        return new CSVReader(File.ReadAllBytes(Path.Combine(AppContext.BaseDirectory, "Resources", "CSV", name + ".csv")));
     }
 
     private void Advertisement(LobbyConnection conn, IRemoteSender request)
