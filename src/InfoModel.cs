@@ -1550,6 +1550,7 @@ public class InfoModel : Game.FrameWork.Core.Model,Game.FrameWork.Interfaces.INo
             else
             {
                 IsGameEndLogin = false;
+                Common.IsAutoReconnect = false;
             }
 
             DoArrowFlagAsk(1);

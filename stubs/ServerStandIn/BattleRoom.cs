@@ -14,6 +14,10 @@ public class BattleRoom
     public const int ScreenLength = 600;
     // Seconds from BeginPlay to GameEnd.
     public const int Seconds = 60;
+    // Lives in the expert room, as BattleBeginPop shows them (x2).
+    public const short VHLives = 2;
+    // The role's team in the team room (2): name 0 of teamNameGroup.csv's group 1.
+    private const short TeamKey = 0;
     private const int StartRadius = 50;
     private const int FoodCount = 40;
     private const float Speed = 30f;
@@ -75,6 +79,14 @@ public class BattleRoom
         List<StPlayer> players = new List<StPlayer>();
         players.Add(new StPlayer(role.roleId, role.nickname, ballIds, string.Empty, role.country, role.addr, string.Empty, equipId, role.picId));
         return new GS2CNewUserPush(players, new List<int>(), new List<int>());
+    }
+
+    /// <summary>The team room's one team (109), its size the members in it; the ranks name it by TeamKey.</summary>
+    public GS2CTeamInfoList Teams()
+    {
+        List<StGameRankInfo> teams = new List<StGameRankInfo>();
+        teams.Add(new StGameRankInfo(1, TeamKey));
+        return new GS2CTeamInfoList(teams);
     }
 
     /// <summary>Move asks carry hundredths of a room unit.</summary>
@@ -140,7 +152,7 @@ public class BattleRoom
         List<StBulletNew> bullets = new List<StBulletNew>(mNewBullets);
         mNewBullets.Clear();
         List<long> ranks = new List<long>();
-        ranks.Add(role.roleId);
+        ranks.Add(roomType == (int)ERoomType.tz ? TeamKey : role.roleId);
         float sumX = 0;
         float sumY = 0;
         for (int i = 0; i < mBalls.Count; i++)
@@ -207,6 +219,16 @@ public class BattleRoom
         List<string> cosDiyPics = new List<string>();
         cosDiyPics.Add(role.cosDiyPicId);
         return new GS2CGameEnd(ranks, mine, sex, new List<string>(), role.sex, string.Empty, role.cosDiyPicId, cosDiyPics);
+    }
+
+    /// <summary>
+    /// The expert room's result (1200): seconds played, no kills, first place, exp and coin one
+    /// per food eaten; type 0, the time is over (the run ends on quit or time, never by death here).
+    /// </summary>
+    public GS2CVHModeReward VHResult()
+    {
+        int time = Seconds - (int)Math.Max(0, (endAt - DateTime.UtcNow).TotalSeconds);
+        return new GS2CVHModeReward(new List<StMagicBoxInfo>(), time, 0, 1, mEat, mEat, 0);
     }
 
     /// <summary>Foods eaten, which the result pays in exp and coin.</summary>

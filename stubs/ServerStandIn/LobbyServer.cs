@@ -16,6 +16,8 @@ public class LobbyServer
     private TcpListener mListener;
     private Replies mReplies;
     private Dictionary<int, Type> mRequestTypes = new Dictionary<int, Type>();
+    // The clients accepted since the last DropAll.
+    private List<TcpClient> mClients = new List<TcpClient>();
 
     public LobbyServer(TcpListener listener, Replies replies)
     {
@@ -30,8 +32,28 @@ public class LobbyServer
         {
             TcpClient client = mListener.AcceptTcpClient();
             Console.WriteLine("tcp client connected " + client.Client.RemoteEndPoint);
+            lock (mClients)
+            {
+                mClients.Add(client);
+            }
             LobbyConnection connection = new LobbyConnection(client, this, mReplies);
             new Thread(connection.Run) { IsBackground = true }.Start();
+        }
+    }
+
+    /// <summary>
+    /// Closes every client connection, as a network loss would: each client sees its connection end.
+    /// </summary>
+    public void DropAll()
+    {
+        lock (mClients)
+        {
+            foreach (TcpClient client in mClients)
+            {
+                client.Close();
+            }
+            Console.WriteLine("tcp dropped " + mClients.Count + " client connections");
+            mClients.Clear();
         }
     }
 

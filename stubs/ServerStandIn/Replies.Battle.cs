@@ -10,13 +10,19 @@ using SoyEngine;
 /// The room lives in this process on the same TCP port: BeginPlay (7) at the lobby makes it and
 /// pushes its address (1000 PushRoomInfo); the client reconnects and enters it (1001); the room
 /// then sends NewUserPush (3) and a frame (102) every BattleFrameMs until the time is up or the
-/// player quits, and ends with GameEnd (107).
+/// player quits, and ends with GameEnd (107), or VHModeReward (1200) in the expert room, which
+/// also tells the player's lives (1201) on entering, as the team room tells its teams (109).
 /// </summary>
 public partial class Replies
 {
     private const int BattleFrameMs = 100;
     // errorCode.csv: the room has ended (BattleModel.onEnterRoomBack).
     private const int ErrRoomEnded = 304;
+
+    // Diamonds for one energy (BattleBeginPop checks the same price).
+    private const int EnergyPrice = 20;
+    // errorCode.csv: not enough diamonds.
+    private const int ErrNoDiamonds = 10002;
 
     private Dictionary<int, BattleRoom> mRooms = new Dictionary<int, BattleRoom>();
     private int mNextRoomId = 1;
@@ -27,6 +33,11 @@ public partial class Replies
         {
             conn.Reply(7, ErrServer, null);
             return;
+        }
+        if (request.roomType == (int)ERoomType.gs)
+        {
+            // The expert room costs one energy (BattleBeginPop: x1).
+            conn.role.power--;
         }
         BattleRoom room = new BattleRoom(mNextRoomId++, conn.role, request.roomType);
         mRooms[room.roomId] = room;
@@ -40,6 +51,26 @@ public partial class Replies
         conn.Reply(7, 0, back);
         IPEndPoint self = conn.ServerEndPoint;
         conn.Push(1000, 0, new GS2CPushRoomInfo(self.Address.ToString(), self.Port, room.roomId, conn.role.roleId));
+    }
+
+    /// <summary>1202: one energy for EnergyPrice diamonds.</summary>
+    private void BuyPower(LobbyConnection conn, IRemoteSender request)
+    {
+        if (conn.role == null || conn.role.rmb < EnergyPrice)
+        {
+            conn.Reply(1202, ErrNoDiamonds, null);
+            return;
+        }
+        conn.role.rmb -= EnergyPrice;
+        conn.role.power++;
+        conn.Reply(1202, 0, Back(1202, request));
+        PushRoleInfo(conn);
+    }
+
+    /// <summary>1203: energy does not refill by itself here, so there is no next point (-1 stops the client asking).</summary>
+    private void GetPowerTime(LobbyConnection conn, IRemoteSender request)
+    {
+        conn.Reply(1203, 0, new GS2CGetPowerTimeBack(-1));
     }
 
     /// <summary>The room pushed to this role; the frames start on the first enter.</summary>
@@ -56,6 +87,14 @@ public partial class Replies
         conn.role = room.role;
         conn.Reply(1001, 0, Back(1001, request));
         conn.Push(3, 0, room.Players());
+        if (room.roomType == (int)ERoomType.gs)
+        {
+            conn.Push(1201, 0, new GS2CVHModeLifeInfo(BattleRoom.VHLives));
+        }
+        if (room.roomType == (int)ERoomType.tz)
+        {
+            conn.Push(109, 0, room.Teams());
+        }
         if (first)
         {
             new Thread(() => RunRoom(room)) { IsBackground = true }.Start();
@@ -86,7 +125,7 @@ public partial class Replies
         conn.Reply(104, 0, new GS2CShotBack(changed.Count > 0 ? changed[0].id : 0, changed));
     }
 
-    /// <summary>Quitting in a room ends the battle: the answer is its GameEnd.</summary>
+    /// <summary>Quitting in a room ends the battle: the answer is its result.</summary>
     private void QuitGame(LobbyConnection conn, IRemoteSender request)
     {
         BattleRoom room = RoomOf(conn);
@@ -95,7 +134,7 @@ public partial class Replies
             conn.Reply(27, 0, Back(27, request));
             return;
         }
-        conn.Reply(107, 0, EndBattle(room));
+        EndBattle(room);
     }
 
     private BattleRoom RoomOf(LobbyConnection conn)
@@ -110,14 +149,24 @@ public partial class Replies
         return null;
     }
 
-    /// <summary>Closes the room and pays the role what the result shows.</summary>
-    private GS2CGameEnd EndBattle(BattleRoom room)
+    /// <summary>
+    /// Closes the room, pays the role what the result shows and sends it: VHModeReward (1200) from
+    /// the expert room, GameEnd (107) from the others.
+    /// </summary>
+    private void EndBattle(BattleRoom room)
     {
         room.ended = true;
         mRooms.Remove(room.roomId);
         room.role.exp += room.eat;
         room.role.coin += room.eat;
-        return room.Result();
+        if (room.roomType == (int)ERoomType.gs)
+        {
+            room.conn.Push(1200, 0, room.VHResult());
+        }
+        else
+        {
+            room.conn.Push(107, 0, room.Result());
+        }
     }
 
     /// <summary>A frame every BattleFrameMs, GameEnd when the time is up; stops when the room ends or its client is gone.</summary>
@@ -136,7 +185,7 @@ public partial class Replies
                 {
                     if (DateTime.UtcNow >= room.endAt)
                     {
-                        room.conn.Push(107, 0, EndBattle(room));
+                        EndBattle(room);
                         return;
                     }
                     room.conn.Push(102, 0, room.Step());

@@ -206,6 +206,23 @@ public partial class Replies
             case 27:
                 QuitGame(conn, request);
                 break;
+            // account
+            case 4: BindRole(conn, (C2GSBindRoleAsk)request); break;
+            case 16: ChangePassword(conn, (C2GSChangePassword)request); break;
+            case 1401: GetValidation(conn, (C2GSGetValidationAsk)request); break;
+            case 1402: SubmitValidation(conn, (C2GSSubmitValidationAsk)request); break;
+            case 1403: SubmitPassword(conn, (C2GSSubmitPasswordAsk)request); break;
+            case 1404: BindValidation(conn, (C2GSBindValidationAsk)request); break;
+            case 1405: RegisterValidation(conn, (C2GSRegisterValidationAsk)request); break;
+            // battle modes
+            case 13: NoGameToWatch(conn, 13); break;
+            case 205: InviteGroup(conn, (C2GSInviteGroupAsk)request); break;
+            case 207: AcceptGroup(conn, (C2GSAcceptGroupAsk)request); break;
+            case 210: GetAllowGroup(conn, request); break;
+            case 214: ExitGroup(conn, request); break;
+            case 1006: NoGameToWatch(conn, 1006); break;
+            case 1202: BuyPower(conn, request); break;
+            case 1203: GetPowerTime(conn, request); break;
             default:
                 // 3000 GameInit, 3001 Version, 1009 ArrowFlag and the rest.
                 conn.Reply(msgId, 0, Back(msgId, request));
@@ -242,7 +259,7 @@ public partial class Replies
         {
             if (!mRolesByAccount.TryGetValue(request.accountId, out role) || role.password != request.password)
             {
-                conn.Reply(1, ErrServer, null);
+                conn.Reply(1, role == null ? ErrorCode.ACCOUNT_ERROR : ErrorCode.PWD_ERROR, null);
                 return;
             }
         }

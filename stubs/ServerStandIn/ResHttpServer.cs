@@ -256,7 +256,8 @@ public class ResHttpServer
             StringBuilder line = new StringBuilder("errlog");
             foreach (string key in form.AllKeys)
             {
-                line.Append(" " + key + "=" + form[key]);
+                // One line per entry: the stack trace's line breaks are written as \n.
+                line.Append(" " + key + "=" + form[key].Replace("\r", "").Replace("\n", "\\n"));
             }
             Console.WriteLine(line.ToString());
         }

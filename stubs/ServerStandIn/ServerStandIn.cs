@@ -7,6 +7,7 @@ using System.Threading;
 /// <summary>
 /// dotnet run --project stubs/ServerStandIn -- &lt;tcpPort&gt; &lt;httpPort&gt; [patchFolder] [--ver a.b.c.d]
 /// A port of 0 picks a free one; the line printed once both listen names the ports taken.
+/// A line "drop" on standard input closes the client connections.
 /// </summary>
 public class ServerStandIn
 {
@@ -60,6 +61,15 @@ public class ServerStandIn
         new Thread(lobby.AcceptLoop) { IsBackground = true }.Start();
 
         Console.WriteLine("ServerStandIn tcp 127.0.0.1:" + tcpPort + " http 127.0.0.1:" + httpPort);
+        // A line "drop" on standard input closes every client connection, as a network loss would.
+        string line;
+        while ((line = Console.ReadLine()) != null)
+        {
+            if (line == "drop")
+            {
+                lobby.DropAll();
+            }
+        }
         Thread.Sleep(Timeout.Infinite);
         return 0;
     }

@@ -21,6 +21,8 @@ namespace Game.Tests
     {
         public Process server;
         public GameHost host;
+        /// <summary>What the stand-in printed since it listens, one entry a line (lock it to read).</summary>
+        public List<string> serverLines = new List<string>();
 
         public GameFixture()
         {
@@ -29,6 +31,8 @@ namespace Game.Tests
             info.ArgumentList.Add("0");
             info.ArgumentList.Add("0");
             info.RedirectStandardOutput = true;
+            // A line "drop" written here closes the stand-in's client connections.
+            info.RedirectStandardInput = true;
             info.UseShellExecute = false;
             server = Process.Start(info);
             Match ports = null;
@@ -42,7 +46,17 @@ namespace Game.Tests
                 ports = Regex.Match(line, @"^ServerStandIn tcp 127\.0\.0\.1:\d+ http 127\.0\.0\.1:(\d+)");
             }
             // The stand-in logs every request; its pipe is drained so it never blocks.
-            new System.Threading.Thread(() => server.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
+            new System.Threading.Thread(() =>
+            {
+                string line;
+                while ((line = server.StandardOutput.ReadLine()) != null)
+                {
+                    lock (serverLines)
+                    {
+                        serverLines.Add(line);
+                    }
+                }
+            }) { IsBackground = true }.Start();
 
             // A device the stand-in has not seen: no saved account.
             PlayerPrefs.DeleteAll();

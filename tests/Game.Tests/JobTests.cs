@@ -12,10 +12,12 @@ namespace Game.Tests
     public partial class JobTests
     {
         private readonly GameHost host;
+        private readonly GameFixture game;
 
         public JobTests(GameFixture game)
         {
             host = game.host;
+            this.game = game;
         }
 
         string inputValue(string name)
