@@ -9,9 +9,11 @@ using SoyEngine;
 /// <summary>
 /// The room lives in this process on the same TCP port: BeginPlay (7) at the lobby makes it and
 /// pushes its address (1000 PushRoomInfo); the client reconnects and enters it (1001); the room
-/// then sends NewUserPush (3) and a frame (102) every BattleFrameMs until the time is up or the
-/// player quits, and ends with GameEnd (107), or VHModeReward (1200) in the expert room, which
-/// also tells the player's lives (1201) on entering, as the team room tells its teams (109).
+/// begins the battle (7 BeginPlayBack, before the enter's answer, so GameViewWin opens with the
+/// room known: the team room's reads it), then sends NewUserPush (3) and a frame (102)
+/// every BattleFrameMs until the time is up or the player quits, and ends with GameEnd (107), or
+/// VHModeReward (1200) in the expert room, which also tells the player's lives (1201) on entering,
+/// as the team room tells its teams (109).
 /// </summary>
 public partial class Replies
 {
@@ -41,14 +43,6 @@ public partial class Replies
         }
         BattleRoom room = new BattleRoom(mNextRoomId++, conn.role, request.roomType);
         mRooms[room.roomId] = room;
-        GS2CBeginPlayBack back = (GS2CBeginPlayBack)Back(7, request);
-        back.roleId = conn.role.roleId;
-        back.nickname = conn.role.nickname;
-        back.endTime = BattleRoom.Seconds;
-        back.bord_x = BattleRoom.Size;
-        back.bord_y = BattleRoom.Size;
-        back.screenLength = BattleRoom.ScreenLength;
-        conn.Reply(7, 0, back);
         IPEndPoint self = conn.ServerEndPoint;
         conn.Push(1000, 0, new GS2CPushRoomInfo(self.Address.ToString(), self.Port, room.roomId, conn.role.roleId));
     }
@@ -73,7 +67,7 @@ public partial class Replies
         conn.Reply(1203, 0, new GS2CGetPowerTimeBack(-1));
     }
 
-    /// <summary>The room pushed to this role; the frames start on the first enter.</summary>
+    /// <summary>The room pushed to this role; the battle begins (7) and the frames start on the first enter.</summary>
     private void EnterRoom(LobbyConnection conn, C2GSEnterRoomAsk request)
     {
         BattleRoom room;
@@ -85,6 +79,18 @@ public partial class Replies
         bool first = room.conn == null;
         room.conn = conn;
         conn.role = room.role;
+        if (first)
+        {
+            GS2CBeginPlayBack back = (GS2CBeginPlayBack)Back(7, null);
+            back.roleId = room.role.roleId;
+            back.nickname = room.role.nickname;
+            back.endTime = BattleRoom.Seconds;
+            back.bord_x = BattleRoom.Size;
+            back.bord_y = BattleRoom.Size;
+            back.screenLength = BattleRoom.ScreenLength;
+            back.roomType = room.roomType;
+            conn.Reply(7, 0, back);
+        }
         conn.Reply(1001, 0, Back(1001, request));
         conn.Push(3, 0, room.Players());
         if (room.roomType == (int)ERoomType.gs)

@@ -3,13 +3,15 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 
 namespace UnityEngine
 {
 	// A prefab text file: line 1 = the root's component type names in order; then optional
-	// "path/to/child = TypeA TypeB" and "fieldName[] = 3" lines; blank and "#" lines are ignored.
+	// "path/to/child = TypeA TypeB", "fieldName[] = 3" and "Component.field = value" lines; blank
+	// and "#" lines are ignored.
 	internal sealed class Prefab
 	{
 		static readonly Dictionary<string, Type> s_Types = new Dictionary<string, Type>();
@@ -18,6 +20,7 @@ namespace UnityEngine
 		readonly string[] m_RootComponents;
 		readonly List<KeyValuePair<string, string[]>> m_Children = new List<KeyValuePair<string, string[]>>();
 		readonly List<KeyValuePair<string, int>> m_Arrays = new List<KeyValuePair<string, int>>();
+		readonly List<KeyValuePair<string, string>> m_Values = new List<KeyValuePair<string, string>>();
 
 		internal Prefab(string name, string text)
 		{
@@ -46,6 +49,8 @@ namespace UnityEngine
 				string right = line.Substring(eq + 1).Trim();
 				if (left.EndsWith("[]"))
 					m_Arrays.Add(new KeyValuePair<string, int>(left.Substring(0, left.Length - 2).Trim(), int.Parse(right)));
+				else if (left.IndexOf('.') > 0 && left.IndexOf('/') < 0)
+					m_Values.Add(new KeyValuePair<string, string>(left, right));
 				else
 					m_Children.Add(new KeyValuePair<string, string[]>(left.Trim('/'), Words(right)));
 			}
@@ -106,7 +111,30 @@ namespace UnityEngine
 			}
 			foreach (KeyValuePair<string, int> array in m_Arrays)
 				BuildArray(root, array.Key, array.Value, asset);
+			foreach (KeyValuePair<string, string> value in m_Values)
+				SetValue(root, value.Key, value.Value);
 			return root;
+		}
+
+		// "Component.field = value": that public or [SerializeField] field (int, float, bool,
+		// string, enum) of the root's component of that type, as the inspector sets it.
+		void SetValue(GameObject root, string target, string text)
+		{
+			int dot = target.IndexOf('.');
+			Type type = ResolveType(target.Substring(0, dot));
+			Component c = type == null ? null : root.GetComponent(type);
+			string fieldName = target.Substring(dot + 1);
+			const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+			for (Type t = c == null ? null : c.GetType(); t != null; t = t.BaseType)
+			{
+				FieldInfo field = t.GetField(fieldName, flags);
+				if (field == null || (!field.IsPublic && !field.IsDefined(typeof(SerializeField), true)))
+					continue;
+				object value = field.FieldType.IsEnum ? Enum.Parse(field.FieldType, text) : Convert.ChangeType(text, field.FieldType, CultureInfo.InvariantCulture);
+				field.SetValue(c, value);
+				return;
+			}
+			Debug.LogError("Prefab " + m_Name + ": no root component field " + target);
 		}
 
 		void AddNamed(GameObject go, string typeName)

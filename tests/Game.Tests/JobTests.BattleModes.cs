@@ -63,6 +63,8 @@ namespace Game.Tests
 
             host.Click("TeamBattleWin/m_btn_start");
             Assert.True(host.RunUntil(() => labelText("GameViewWin/m_list_rank/BattleRankItem/m_txt_nick") == StaticDataModel.mStaticTeamDic[1].teamname[0], 10), host.Show());
+            // GameViewWin opened knowing this room (its BeginPlayBack follows PushRoomInfo), not the expert run's.
+            Assert.Equal((Common.facade.RetrieveModel("BattleModel") as BattleModel).sendToGS.roomId, Common.micTool.roomId);
             host.Click("GameViewWin/m_btn_quit");
             Assert.True(host.RunUntil(() => host.Find("Alert/m_btn_ok") != null, 5), host.Show());
             host.Click("Alert/m_btn_ok");

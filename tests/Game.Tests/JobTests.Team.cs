@@ -14,6 +14,8 @@ namespace Game.Tests
         {
             host.Click("MainUIWin/m_btn_team");
             Assert.True(host.RunUntil(() => host.Find("TeamWin/m_none") != null, 5), host.Show());
+            // The tabs start on the rank tab: only its page shows.
+            Assert.True(host.RunUntil(() => host.Find("TeamRankUIWin") != null && host.Find("CreateTeamPop") == null, 5), host.Show());
 
             // The three tabs share one prefab; the create tab is the one titled so.
             GameObject create = null;
