@@ -89,6 +89,8 @@ public partial class Replies
             back.bord_y = BattleRoom.Size;
             back.screenLength = BattleRoom.ScreenLength;
             back.roomType = room.roomType;
+            back.voiceIp = mVoiceRelay.address.Address.ToString();
+            back.voicePort = mVoiceRelay.address.Port;
             conn.Reply(7, 0, back);
         }
         conn.Reply(1001, 0, Back(1001, request));
@@ -156,8 +158,9 @@ public partial class Replies
     }
 
     /// <summary>
-    /// Closes the room, pays the role what the result shows and sends it: VHModeReward (1200) from
-    /// the expert room, GameEnd (107) from the others.
+    /// Closes the room, pays the role what the result shows (a solo battle also gives its season
+    /// score, Replies.Season) and sends it: VHModeReward (1200) from the expert room, GameEnd (107)
+    /// from the others.
     /// </summary>
     private void EndBattle(BattleRoom room)
     {
@@ -165,6 +168,10 @@ public partial class Replies
         mRooms.Remove(room.roomId);
         room.role.exp += room.eat;
         room.role.coin += room.eat;
+        if (room.roomType == (int)ERoomType.normal)
+        {
+            SeasonScore(room);
+        }
         if (room.roomType == (int)ERoomType.gs)
         {
             room.conn.Push(1200, 0, room.VHResult());

@@ -223,6 +223,11 @@ public partial class Replies
             case 1006: NoGameToWatch(conn, 1006); break;
             case 1202: BuyPower(conn, request); break;
             case 1203: GetPowerTime(conn, request); break;
+            // season and update
+            case 2001: GetSeasonInfo(conn, (C2GSGetSeasonInfoAsk)request); break;
+            // voice
+            case 2401: GetSpeakSign(conn, request); break;
+            case 2504: SetVoiceFlag(conn, (C2GSSetVoiceFlagAsk)request); break;
             default:
                 // 3000 GameInit, 3001 Version, 1009 ArrowFlag and the rest.
                 conn.Reply(msgId, 0, Back(msgId, request));
@@ -336,6 +341,7 @@ public partial class Replies
         }
         GS2CRoleInfoBack back = (GS2CRoleInfoBack)Back(5, request);
         FillRole(back.role, role);
+        back.voiceFlag = role.voiceFlag;
         conn.Reply(5, 0, back);
     }
 
@@ -366,6 +372,7 @@ public partial class Replies
         st.power = role.power;
         st.currentEquipId = role.currentEquipId;
         st.duanwei = role.duanwei;
+        st.jifen = role.jifen;
         st.state = role.password == string.Empty ? 0 : 1;
         OwnedOfRole(st, role);
         TeamOfRole(st, role);

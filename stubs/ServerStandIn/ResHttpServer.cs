@@ -13,7 +13,8 @@ using System.Web;
 /// Answers by file name, whatever folder the client puts before it (Common.resTxtHost and
 /// Common.resHost both point at http://127.0.0.1:&lt;port&gt;/res/):
 /// clientver_android-&lt;channel&gt;_&lt;mark&gt;.txt, registry_android_&lt;mark&gt;_&lt;resVer&gt;.pkg,
-/// pkg_android_&lt;mark&gt;_&lt;resVer&gt;.pkg, and a POST to /bug (Common.errLogUrl) is printed.
+/// pkg_android_&lt;mark&gt;_&lt;resVer&gt;.pkg, client_&lt;ver&gt;.apk with --ver, and a POST to /bug
+/// (Common.errLogUrl) is printed.
 /// The version reported is the one the client's file name carries, unless --ver gave one.
 /// </summary>
 public class ResHttpServer
@@ -80,6 +81,10 @@ public class ResHttpServer
         {
             Answer(context, 200, RegistryBundle(LastNumber(file, 1)));
         }
+        else if (mVersion != null && file == ApkName())
+        {
+            Answer(context, 200, Apk());
+        }
         else if (file.StartsWith("pkg_android_") && file.EndsWith(".pkg") && LastNumber(file, 0) == PatchResVersion && PatchFiles().Count > 0)
         {
             Answer(context, 200, PatchBundle());
@@ -140,10 +145,11 @@ public class ResHttpServer
         json["iosiap"] = 0;
         json["alipay"] = 1;
         json["appurl"] = self;
-        json["update_tip"] = "";
+        json["update_tip"] = mVersion == null ? "" : "Version " + mVersion;
         json["open_share"] = 0;
         json["open_star"] = 0;
-        json["force_update"] = 0;
+        // Another version (--ver) is a forced update: UpdatePop with its update button.
+        json["force_update"] = mVersion == null ? 0 : 1;
         json["open_notice"] = 1;
         json["open_weibo"] = 0;
         json["auditing"] = 0;
@@ -152,14 +158,28 @@ public class ResHttpServer
         json["phote_small_w"] = 60;
         json["open_store_role"] = 0;
         json["phote_team_w"] = 200;
-        json["download_name"] = "";
-        json["download_size"] = "";
+        json["download_name"] = mVersion == null ? "" : ApkName();
+        json["download_size"] = mVersion == null ? "" : Apk().Length + "B";
         json["access_appid"] = 0;
         json["access_bucket"] = "";
         json["speak_bucket"] = "";
         json["errlog_url"] = self + "bug?";
         json["freq"] = 5000;
         return JsonSerializer.Serialize(json);
+    }
+
+    /// <summary>The new client's package, served at appurl + download_name with --ver.</summary>
+    private string ApkName()
+    {
+        return "client_" + mVersion + ".apk";
+    }
+
+    /// <summary>An APK is a zip: this one holds only the entry "version" with the version's text.</summary>
+    private byte[] Apk()
+    {
+        Dictionary<string, byte[]> entries = new Dictionary<string, byte[]>();
+        entries["version"] = Encoding.UTF8.GetBytes(mVersion);
+        return Zip(entries);
     }
 
     /// <summary>

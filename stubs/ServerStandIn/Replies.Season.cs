@@ -1,0 +1,45 @@
+// Stands in for the game server's season: the score a battle gives, the title it reaches, the role's season record.
+using System.Collections.Generic;
+
+/// <summary>
+/// A solo battle's end gives the role FirstPlaceScore season points (it is alone in the room, so
+/// always first), its title (duanwei) becomes the highest row of season.csv whose score it has
+/// reached, and a RefreshRoleInfo (29) tells the client before the result does, so InfoModel
+/// shows SeasonJifenShow. The season record (2001) is this run's one season.
+/// </summary>
+public partial class Replies
+{
+    private const int FirstPlaceScore = 10;
+    // Every role plays in this run's season, the first.
+    private const int SeasonCount = 1;
+
+    private void SeasonScore(BattleRoom room)
+    {
+        StandInRole role = room.role;
+        role.jifen += FirstPlaceScore;
+        CSVReader csv = ReadTable("season");
+        int reached = -1;
+        for (int i = 1; i <= csv.GetNum(); i++)
+        {
+            SeasonStaticVO vo = SeasonStaticVO.Parse(csv, i);
+            if (vo.score <= role.jifen && vo.score > reached)
+            {
+                reached = vo.score;
+                role.duanwei = vo.id;
+            }
+        }
+        PushRoleInfo(room.conn);
+    }
+
+    /// <summary>2001: the asked role's title, score and place in the season list.</summary>
+    private void GetSeasonInfo(LobbyConnection conn, C2GSGetSeasonInfoAsk request)
+    {
+        StandInRole role = RoleById(request.roleId);
+        List<StSeasonInfo> seasons = new List<StSeasonInfo>();
+        if (role != null)
+        {
+            seasons.Add(new StSeasonInfo(SeasonCount, role.duanwei, role.jifen, RankedRoles(r => r.jifen).IndexOf(role) + 1));
+        }
+        conn.Reply(2001, 0, new GS2CGetSeasonInfoBack(seasons));
+    }
+}
