@@ -5,7 +5,6 @@ using UnityEngine;
 public class SpringPanel : MonoBehaviour
 {
 	public Vector3 target = Vector3.zero;
-	public float strength = 10f;
 
 	/// <summary>
 	/// Adds or reuses the spring on go; it arrives at the target in its next Update.
@@ -15,7 +14,6 @@ public class SpringPanel : MonoBehaviour
 		SpringPanel sp = go.GetComponent<SpringPanel>();
 		if (sp == null) sp = go.AddComponent<SpringPanel>();
 		sp.target = pos;
-		sp.strength = strength;
 		sp.enabled = true;
 		return sp;
 	}

@@ -20,10 +20,10 @@ public partial class Replies
     // The diamonds a make-up sign costs.
     private const int RetroactiveSignPrice = 10;
 
-    // Sign days taken, by role id.
-    private Dictionary<long, List<DateTime>> mSignDays = new Dictionary<long, List<DateTime>>();
-    // Cumulative rewards taken this month (their signCountReward day), by role id.
-    private Dictionary<long, List<int>> mSignCountTaken = new Dictionary<long, List<int>>();
+    // Sign days taken, by role.
+    private Dictionary<StandInRole, List<DateTime>> mSignDays = new Dictionary<StandInRole, List<DateTime>>();
+    // Cumulative rewards taken this month (their signCountReward day), by role.
+    private Dictionary<StandInRole, List<int>> mSignCountTaken = new Dictionary<StandInRole, List<int>>();
     private Dictionary<long, int> mAdsWatched = new Dictionary<long, int>();
     private Dictionary<long, string> mAdSigns = new Dictionary<long, string>();
 
@@ -56,17 +56,6 @@ public partial class Replies
         {
             mChestTable.Add(ChestStaticVO.Parse(csv, i));
         }
-    }
-
-    private static List<T> ListOf<T>(Dictionary<long, List<T>> dic, StandInRole role)
-    {
-        List<T> list;
-        if (!dic.TryGetValue(role.roleId, out list))
-        {
-            list = new List<T>();
-            dic[role.roleId] = list;
-        }
-        return list;
     }
 
     /// <summary>The days of this month the role has taken.</summary>

@@ -23,8 +23,6 @@ public partial class Replies
 
     // Diamonds for one energy (BattleBeginPop checks the same price).
     private const int EnergyPrice = 20;
-    // errorCode.csv: not enough diamonds.
-    private const int ErrNoDiamonds = 10002;
 
     private Dictionary<int, BattleRoom> mRooms = new Dictionary<int, BattleRoom>();
     private int mNextRoomId = 1;
@@ -52,7 +50,7 @@ public partial class Replies
     {
         if (conn.role == null || conn.role.rmb < EnergyPrice)
         {
-            conn.Reply(1202, ErrNoDiamonds, null);
+            conn.Reply(1202, ErrRmbLess, null);
             return;
         }
         conn.role.rmb -= EnergyPrice;

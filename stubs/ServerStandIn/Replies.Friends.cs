@@ -32,11 +32,11 @@ public partial class Replies
     }
 
     /// <summary>The role's list in lists, made empty on first use.</summary>
-    private static List<StandInRole> ListOf(Dictionary<StandInRole, List<StandInRole>> lists, StandInRole role)
+    private static List<T> ListOf<T>(Dictionary<StandInRole, List<T>> lists, StandInRole role)
     {
         if (!lists.ContainsKey(role))
         {
-            lists[role] = new List<StandInRole>();
+            lists[role] = new List<T>();
         }
         return lists[role];
     }

@@ -181,13 +181,13 @@ public partial class Replies
             case 2503:
                 GetAdvertisementSign(conn, request);
                 break;
-            // battle
             // chat
             case 600: Chat(conn, (C2GSChatAsk)request); break;
             case 601: ChatList(conn, (C2GSChatListAsk)request); break;
             case 602: GetChatCount(conn, (C2GSGetChatCountAsk)request); break;
             case 603: SendPrivateChat(conn, (C2GSSendPrivateChatAsk)request); break;
             case 1602: BuyRadio(conn, (C2GSBuyRadioAsk)request); break;
+            // battle
             case 7:
                 BeginPlay(conn, (C2GSBeginPlayAsk)request);
                 break;

@@ -1,5 +1,4 @@
 // Stand-in for Unity's UnityEngine.Application (an Android player run by the host).
-using System;
 using System.IO;
 
 namespace UnityEngine
@@ -38,11 +37,6 @@ namespace UnityEngine
 				Directory.CreateDirectory(path);
 				return path;
 			}
-		}
-
-		public static string dataPath
-		{
-			get { return AppContext.BaseDirectory; }
 		}
 
 		public static void RegisterLogCallback(LogCallback handler)

@@ -65,16 +65,6 @@ namespace UnityEngine
 			return Resources.Placeholder(type, assetName);
 		}
 
-		public Object LoadAsset(string name, Type type)
-		{
-			return Load(name, type);
-		}
-
-		public T LoadAsset<T>(string name) where T : Object
-		{
-			return Load(name, typeof(T)) as T;
-		}
-
 		public void Unload(bool unloadAllLoadedObjects)
 		{
 			if (m_Archive != null)

@@ -20,10 +20,6 @@ namespace UnityEngine
 			Play();
 		}
 
-		public void PlayOneShot(AudioClip clip, float volumeScale = 1f)
-		{
-		}
-
 		public void Stop()
 		{
 			isPlaying = false;

@@ -17,11 +17,5 @@ namespace UnityEngine
 				if (mb != null && !m_Destroyed && !m_GameObject.m_IsAsset && PlayerLoop.s_Suspend == 0)
 					mb.UpdateState(m_GameObject.activeInHierarchy);
 			}
-		}
-
-		public bool isActiveAndEnabled
-		{
-			get { return m_Enabled && m_GameObject.activeInHierarchy; }
-		}
-	}
+		}	}
 }

@@ -7,11 +7,6 @@ namespace UnityEngine
 	{
 		static readonly Dictionary<string, KeyValuePair<AudioClip, float>> s_Recordings = new Dictionary<string, KeyValuePair<AudioClip, float>>();
 
-		public static string[] devices
-		{
-			get { return new string[] { "Microphone" }; }
-		}
-
 		public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency)
 		{
 			AudioClip clip = AudioClip.Create("Microphone", lengthSec * frequency, 1, frequency, false);

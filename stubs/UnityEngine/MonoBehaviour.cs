@@ -146,11 +146,5 @@ namespace UnityEngine
 		{
 			if (routine != null && ReferenceEquals(routine.m_Owner, this))
 				routine.Stop();
-		}
-
-		public void StopAllCoroutines()
-		{
-			PlayerLoop.StopCoroutines(this, null);
-		}
-	}
+		}	}
 }

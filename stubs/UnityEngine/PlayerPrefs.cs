@@ -9,7 +9,7 @@ namespace UnityEngine
 {
 	public static class PlayerPrefs
 	{
-		// key -> (type letter i / f / s, value text)
+		// key -> (type letter i / s, value text)
 		static Dictionary<string, KeyValuePair<char, string>> s_Prefs;
 
 		static string FilePath
@@ -48,12 +48,6 @@ namespace UnityEngine
 			return Prefs.TryGetValue(key, out v) && v.Key == 'i' ? int.Parse(v.Value, CultureInfo.InvariantCulture) : defaultValue;
 		}
 
-		public static float GetFloat(string key, float defaultValue = 0f)
-		{
-			KeyValuePair<char, string> v;
-			return Prefs.TryGetValue(key, out v) && v.Key == 'f' ? float.Parse(v.Value, CultureInfo.InvariantCulture) : defaultValue;
-		}
-
 		public static string GetString(string key, string defaultValue = "")
 		{
 			KeyValuePair<char, string> v;
@@ -63,11 +57,6 @@ namespace UnityEngine
 		public static void SetInt(string key, int value)
 		{
 			Set(key, 'i', value.ToString(CultureInfo.InvariantCulture));
-		}
-
-		public static void SetFloat(string key, float value)
-		{
-			Set(key, 'f', value.ToString("R", CultureInfo.InvariantCulture));
 		}
 
 		public static void SetString(string key, string value)

@@ -2,7 +2,6 @@
 // in persistentDataPath.
 using System;
 using System.IO;
-using System.Runtime.InteropServices;
 
 namespace UnityEngine
 {
@@ -25,19 +24,8 @@ namespace UnityEngine
 			}
 		}
 
-		public static string deviceModel
-		{
-			get { return "dotnet"; }
-		}
-
 		public static string deviceName
 		{
 			get { return Environment.MachineName; }
-		}
-
-		public static string operatingSystem
-		{
-			get { return RuntimeInformation.OSDescription; }
-		}
-	}
+		}	}
 }

@@ -9,11 +9,5 @@ namespace UnityEngine
 			this.height = height;
 			name = string.Empty;
 		}
-
-		// The pixels are not decoded; the texture stays blank.
-		public bool LoadImage(byte[] data)
-		{
-			return data != null && data.Length > 0;
-		}
 	}
 }

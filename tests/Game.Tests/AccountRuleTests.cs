@@ -12,36 +12,28 @@ namespace Game.Tests
         [Fact]
         public void RefusedBindKeepsTheSavedAccountAcceptedOneSavesTheAccountAndPassword()
         {
-            AppFacade before = Common.facade;
-            if (Common.facade == null)
-            {
-                Common.facade = AppFacade.Instance();
-            }
             bool hadAcc = PlayerPrefs.HasKey("accId"), hadPwd = PlayerPrefs.HasKey("pwd");
             string acc = PlayerPrefs.GetString("accId"), pwd = PlayerPrefs.GetString("pwd");
-            InfoModel model = new InfoModel();
-            NoticeLog log = new NoticeLog(InfoNote.MV_BIND_ROLE_SUCC);
-            Common.facade.RegisterResponder(log);
             try
             {
-                PlayerPrefs.SetString("accId", "acc10001");
-                PlayerPrefs.DeleteKey("pwd");
+                RuleFacade.WithModel<InfoModel>((model, log) =>
+                {
+                    PlayerPrefs.SetString("accId", "acc10001");
+                    PlayerPrefs.DeleteKey("pwd");
 
-                Common.facade.SendNotification(RemoteNotification.BindRoleBack, new RemoteMessageVO(4, ErrorCode.HAS_ROLE, null));
-                Assert.Empty(log.notes);
-                Assert.Equal("acc10001", PlayerPrefs.GetString("accId"));
-                Assert.False(PlayerPrefs.HasKey("pwd"));
+                    Common.facade.SendNotification(RemoteNotification.BindRoleBack, new RemoteMessageVO(4, ErrorCode.HAS_ROLE, null));
+                    Assert.Empty(log.notes);
+                    Assert.Equal("acc10001", PlayerPrefs.GetString("accId"));
+                    Assert.False(PlayerPrefs.HasKey("pwd"));
 
-                Common.facade.SendNotification(RemoteNotification.BindRoleBack, new RemoteMessageVO(4, 0, new GS2CBindRoleBack("13800000001", "pw1")));
-                Assert.Single(log.notes);
-                Assert.Equal("13800000001", PlayerPrefs.GetString("accId"));
-                Assert.Equal("pw1", PlayerPrefs.GetString("pwd"));
+                    Common.facade.SendNotification(RemoteNotification.BindRoleBack, new RemoteMessageVO(4, 0, new GS2CBindRoleBack("13800000001", "pw1")));
+                    Assert.Single(log.notes);
+                    Assert.Equal("13800000001", PlayerPrefs.GetString("accId"));
+                    Assert.Equal("pw1", PlayerPrefs.GetString("pwd"));
+                }, InfoNote.MV_BIND_ROLE_SUCC);
             }
             finally
             {
-                Common.facade.RemoveResponder(log);
-                Common.facade.RemoveResponder(model);
-                Common.facade = before;
                 if (hadAcc) PlayerPrefs.SetString("accId", acc); else PlayerPrefs.DeleteKey("accId");
                 if (hadPwd) PlayerPrefs.SetString("pwd", pwd); else PlayerPrefs.DeleteKey("pwd");
             }

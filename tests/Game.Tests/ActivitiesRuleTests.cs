@@ -13,11 +13,6 @@ namespace Game.Tests
         [Fact]
         public void SignCountStatesGoOnTheTableByDayAndTheLastDecidesTheClaim()
         {
-            AppFacade before = Common.facade;
-            if (Common.facade == null)
-            {
-                Common.facade = AppFacade.Instance();
-            }
             Dictionary<int, SignCountStaticVO> table = new Dictionary<int, SignCountStaticVO>(StaticDataModel.mStaticSignCountDic);
             StaticDataModel.mStaticSignCountDic.Clear();
             foreach (int day in new int[] { 3, 7, -1 })
@@ -26,34 +21,31 @@ namespace Game.Tests
                 row.day = day;
                 StaticDataModel.mStaticSignCountDic.Add(day, row);
             }
-            ActivityModel model = new ActivityModel();
-            NoticeLog log = new NoticeLog(ActivityNote.MV_GET_SIGN_COUNT_INFO_SUCC, ActivityNote.MV_GET_SIGN_COUNT_REWARD_SUCC);
-            Common.facade.RegisterResponder(log);
             try
             {
-                // Day 5 has no row: its state is dropped. Day 7 is last and not taken: claimable.
-                List<StNewSignInfo> states = new List<StNewSignInfo> { new StNewSignInfo(3, 1), new StNewSignInfo(5, 0), new StNewSignInfo(7, 0) };
-                Common.facade.SendNotification(RemoteNotification.GetSignCountInfoBack, new RemoteMessageVO(1506, 0, new GS2CGetSignCountInfoBack(states, 7)));
-                Assert.Equal(7, model.countSignDay);
-                Assert.Equal(new[] { 3, 7, -1 }, new List<int>(model.sginCountDic.Keys));
-                Assert.Equal(1, model.sginCountDic[3].state);
-                Assert.Equal(0, model.sginCountDic[7].state);
-                Assert.Equal(2, model.sginCountDic[-1].state);
-                Assert.True(model.canGetSignCountReward);
+                RuleFacade.WithModel<ActivityModel>((model, log) =>
+                {
+                    // Day 5 has no row: its state is dropped. Day 7 is last and not taken: claimable.
+                    List<StNewSignInfo> states = new List<StNewSignInfo> { new StNewSignInfo(3, 1), new StNewSignInfo(5, 0), new StNewSignInfo(7, 0) };
+                    Common.facade.SendNotification(RemoteNotification.GetSignCountInfoBack, new RemoteMessageVO(1506, 0, new GS2CGetSignCountInfoBack(states, 7)));
+                    Assert.Equal(7, model.countSignDay);
+                    Assert.Equal(new[] { 3, 7, -1 }, new List<int>(model.sginCountDic.Keys));
+                    Assert.Equal(1, model.sginCountDic[3].state);
+                    Assert.Equal(0, model.sginCountDic[7].state);
+                    Assert.Equal(2, model.sginCountDic[-1].state);
+                    Assert.True(model.canGetSignCountReward);
 
-                // DailySginWin casts the reward notice's body to the int day.
-                states = new List<StNewSignInfo> { new StNewSignInfo(3, 1), new StNewSignInfo(7, 1) };
-                Common.facade.SendNotification(RemoteNotification.GetSignCountRewardBack, new RemoteMessageVO(1507, 0, new GS2CGetSignCountRewardBack(7, states)));
-                Assert.Equal(1, model.sginCountDic[7].state);
-                Assert.False(model.canGetSignCountReward);
-                Assert.Equal(new[] { ActivityNote.MV_GET_SIGN_COUNT_INFO_SUCC, ActivityNote.MV_GET_SIGN_COUNT_REWARD_SUCC }, log.notes.ConvertAll(n => n.Type));
-                Assert.Equal(7, (int)log.notes[1].Body);
+                    // DailySginWin casts the reward notice's body to the int day.
+                    states = new List<StNewSignInfo> { new StNewSignInfo(3, 1), new StNewSignInfo(7, 1) };
+                    Common.facade.SendNotification(RemoteNotification.GetSignCountRewardBack, new RemoteMessageVO(1507, 0, new GS2CGetSignCountRewardBack(7, states)));
+                    Assert.Equal(1, model.sginCountDic[7].state);
+                    Assert.False(model.canGetSignCountReward);
+                    Assert.Equal(new[] { ActivityNote.MV_GET_SIGN_COUNT_INFO_SUCC, ActivityNote.MV_GET_SIGN_COUNT_REWARD_SUCC }, log.notes.ConvertAll(n => n.Type));
+                    Assert.Equal(7, (int)log.notes[1].Body);
+                }, ActivityNote.MV_GET_SIGN_COUNT_INFO_SUCC, ActivityNote.MV_GET_SIGN_COUNT_REWARD_SUCC);
             }
             finally
             {
-                Common.facade.RemoveResponder(log);
-                Common.facade.RemoveResponder(model);
-                Common.facade = before;
                 StaticDataModel.mStaticSignCountDic.Clear();
                 foreach (KeyValuePair<int, SignCountStaticVO> pair in table)
                 {

@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using SoyEngine;
 using Xunit;
 
 namespace Game.Tests
@@ -11,57 +10,32 @@ namespace Game.Tests
     /// </summary>
     public class BattleModesRuleTests
     {
-        private static void deliver(int msgId, int errorCode, IRemoteStruct msg)
-        {
-            Common.facade.SendNotification(RemoteDecoders.messageDic[msgId].NotificationType, new RemoteMessageVO(msgId, errorCode, msg));
-        }
-
-        private static void inFacade(System.Action<BattleModel, NoticeLog> body, params string[] notices)
-        {
-            if (Common.facade == null)
-            {
-                Common.facade = AppFacade.Instance();
-            }
-            BattleModel model = new BattleModel();
-            NoticeLog log = new NoticeLog(notices);
-            Common.facade.RegisterResponder(log);
-            try
-            {
-                body(model, log);
-            }
-            finally
-            {
-                Common.facade.RemoveResponder(log);
-                Common.facade.RemoveResponder(model);
-            }
-        }
-
         // An accepted invitation readies a team battle, a refused one does not, a failed one says
         // so; the group's member with leaderState 1 leads it, and leaving it clears the group
         // (TeamBattleWin and MainUIWin read groupLeaderId -1 as no group).
         [Fact]
         public void GroupPushSetsTheLeaderAndLeavingClearsIt()
         {
-            inFacade((model, log) =>
+            RuleFacade.WithModel<BattleModel>((model, log) =>
             {
                 model.lastRoomType = ERoomType.normal;
-                deliver(207, 0, new GS2CAcceptGroupBack(0));
+                RuleFacade.Deliver(207, 0, new GS2CAcceptGroupBack(0));
                 Assert.Equal(ERoomType.normal, model.lastRoomType);
-                deliver(207, 1, null);
-                deliver(207, 0, new GS2CAcceptGroupBack(1));
+                RuleFacade.Deliver(207, 1, null);
+                RuleFacade.Deliver(207, 0, new GS2CAcceptGroupBack(1));
                 Assert.Equal(ERoomType.tz, model.lastRoomType);
                 Assert.Equal(new[] { "mv_accept_group_succ", "mv_accept_group_fall", "mv_accept_group_succ" }, log.notes.ConvertAll(n => n.Type));
 
                 List<StGroupRoleInfo> members = new List<StGroupRoleInfo>();
                 members.Add(new StGroupRoleInfo(10, 7, "Ann", -1, 0, -1));
                 members.Add(new StGroupRoleInfo(10, 8, "Zed", -1, 1, 3));
-                deliver(209, 0, new GS2CCompleteGroup(members, new List<string> { string.Empty, "pic" }));
+                RuleFacade.Deliver(209, 0, new GS2CCompleteGroup(members, new List<string> { string.Empty, "pic" }));
                 Assert.Equal(8, model.groupLeaderId);
                 Assert.Equal(2, model.teamBattleList.Count);
                 Assert.Equal("pic", model.teamBattleList[1].diyPicId);
                 Assert.Equal(3, model.teamBattleList[1].teamId);
 
-                deliver(214, 0, new GS2CExitGroupBack());
+                RuleFacade.Deliver(214, 0, new GS2CExitGroupBack());
                 Assert.Equal(-1, model.groupLeaderId);
                 Assert.Empty(model.teamBattleList);
                 Assert.Equal("mv_exit_group_succ", log.notes[log.notes.Count - 1].Type);
@@ -73,9 +47,9 @@ namespace Game.Tests
         [Fact]
         public void VHModeRewardEndsTheBattleWithTheResultTable()
         {
-            inFacade((model, log) =>
+            RuleFacade.WithModel<BattleModel>((model, log) =>
             {
-                deliver(1200, 0, new GS2CVHModeReward(new List<StMagicBoxInfo>(), 42, 3, 2, 15, 16, 0));
+                RuleFacade.Deliver(1200, 0, new GS2CVHModeReward(new List<StMagicBoxInfo>(), 42, 3, 2, 15, 16, 0));
                 Assert.False(model.isInBattle);
                 Assert.Empty(model.rewardItems);
                 Hashtable result = (Hashtable)log.notes[0].Body;

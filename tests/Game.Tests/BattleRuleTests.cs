@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using SoyEngine;
 using Xunit;
 
 namespace Game.Tests
@@ -10,11 +9,6 @@ namespace Game.Tests
     /// </summary>
     public class BattleRuleTests
     {
-        private static void deliver(int msgId, IRemoteStruct msg)
-        {
-            Common.facade.SendNotification(RemoteDecoders.messageDic[msgId].NotificationType, new RemoteMessageVO(msgId, 0, msg));
-        }
-
         private static GS2CFrameInfoPush frame(List<StNewBall> newBalls, List<StChangeBall> changed, List<short> disappear, int weight, short nextX)
         {
             return new GS2CFrameInfoPush(newBalls, changed, new List<StBullet>(), new List<StFood>(), new List<StHuntPlayer>(), new List<StHuntPlayer>(),
@@ -22,47 +16,27 @@ namespace Game.Tests
                 new List<StSkillInfo>(), new List<long>(), weight, new List<StAngle>(), new List<StBulletNew>(), new List<short>(), nextX, 0);
         }
 
-        private static void inFacade(System.Action<BattleModel, NoticeLog> body, params string[] notices)
-        {
-            if (Common.facade == null)
-            {
-                Common.facade = AppFacade.Instance();
-            }
-            BattleModel model = new BattleModel();
-            NoticeLog log = new NoticeLog(notices);
-            Common.facade.RegisterResponder(log);
-            try
-            {
-                body(model, log);
-            }
-            finally
-            {
-                Common.facade.RemoveResponder(log);
-                Common.facade.RemoveResponder(model);
-            }
-        }
-
         // A ball is drawn once it came in view as new; later frames only move balls already known,
         // and a disappearance of a ball never seen is dropped.
         [Fact]
         public void FrameChangesOnlyKnownBallsAndDropsUnknownDisappearances()
         {
-            inFacade((model, log) =>
+            RuleFacade.WithModel<BattleModel>((model, log) =>
             {
                 long self = model.selfRoleId;
                 List<StPlayer> players = new List<StPlayer>();
                 players.Add(new StPlayer(self, "Zed", new List<int> { 1 }, string.Empty, string.Empty, string.Empty, string.Empty, -1, 1));
                 players.Add(new StPlayer(7, "Ann", new List<int> { 2 }, string.Empty, string.Empty, string.Empty, string.Empty, -1, 1));
-                deliver(3, new GS2CNewUserPush(players, new List<int>(), new List<int>()));
+                RuleFacade.Deliver(3, 0, new GS2CNewUserPush(players, new List<int>(), new List<int>()));
 
                 List<StNewBall> newBalls = new List<StNewBall> { new StNewBall(self, 1, 0, 0, 50), new StNewBall(7, 2, 100, 0, 40) };
-                deliver(102, frame(newBalls, new List<StChangeBall>(), new List<short>(), 25, 0));
+                RuleFacade.Deliver(102, 0, frame(newBalls, new List<StChangeBall>(), new List<short>(), 25, 0));
                 Assert.Single(model.selfSporeList);
                 Assert.Equal(1, model.selfSporeList[0].id);
                 Assert.Equal(2, model.sporeVODic.Count);
 
                 List<StChangeBall> changed = new List<StChangeBall> { new StChangeBall(1, 30, 0, 50), new StChangeBall(9, 5, 5, 20) };
-                deliver(102, frame(new List<StNewBall>(), changed, new List<short> { 2, 8 }, 26, 30));
+                RuleFacade.Deliver(102, 0, frame(new List<StNewBall>(), changed, new List<short> { 2, 8 }, 26, 30));
                 Assert.Single(model.changeSporeList);
                 Assert.Same(model.selfSporeList[0], model.changeSporeList[0]);
                 Assert.Equal(30, model.selfSporeList[0].x);
@@ -78,11 +52,11 @@ namespace Game.Tests
         [Fact]
         public void GameEndBuildsTheSoloResultAndLeavesTheBattle()
         {
-            inFacade((model, log) =>
+            RuleFacade.WithModel<BattleModel>((model, log) =>
             {
                 StBattleEndInfo mine = new StBattleEndInfo(1, 5, "Zed", 25, 2, 3, 4, -1);
                 List<StBattleEndInfo> ranks = new List<StBattleEndInfo> { mine, new StBattleEndInfo(2, 6, "Ann", 20, 0, 0, 0, -1) };
-                deliver(107, new GS2CGameEnd(ranks, mine, new List<int> { 1, 0 }, new List<string>(), 1, string.Empty, string.Empty, new List<string> { string.Empty, "pic6" }));
+                RuleFacade.Deliver(107, 0, new GS2CGameEnd(ranks, mine, new List<int> { 1, 0 }, new List<string>(), 1, string.Empty, string.Empty, new List<string> { string.Empty, "pic6" }));
 
                 Assert.Equal("Zed", model.selfBattleOverVO.nick);
                 Assert.Equal(25, model.selfBattleOverVO.score);

@@ -14,50 +14,44 @@ namespace Game.Tests
         [Fact]
         public void ChatListBeforeRoleWaitsThenWorldKeepsItsLast30()
         {
-            if (Common.facade == null)
-            {
-                Common.facade = AppFacade.Instance();
-            }
             long roleIdBefore = Common.pm_serialize_roleId;
             Common.pm_serialize_roleId = -1;
-            ChatModel model = new ChatModel();
-            NoticeLog log = new NoticeLog(ChatNote.MV_GET_CHAT_LIST_SUCC);
-            Common.facade.RegisterResponder(log);
             try
             {
-                List<StChat> lines = new List<StChat>();
-                List<string> pics = new List<string>();
-                List<int> states = new List<int>();
-                for (int i = 1; i <= 31; i++)
+                RuleFacade.WithModel<ChatModel>((model, log) =>
                 {
-                    lines.Add(new StChat("line " + i, "Ann", 1, i.ToString(), -1, 9001, 0, 0));
+                    List<StChat> lines = new List<StChat>();
+                    List<string> pics = new List<string>();
+                    List<int> states = new List<int>();
+                    for (int i = 1; i <= 31; i++)
+                    {
+                        lines.Add(new StChat("line " + i, "Ann", 1, i.ToString(), -1, 9001, 0, 0));
+                        pics.Add(string.Empty);
+                        states.Add(0);
+                    }
+                    lines.Add(new StChat("team line", "Ann", 2, "40", -1, 9001, 0, 0));
                     pics.Add(string.Empty);
                     states.Add(0);
-                }
-                lines.Add(new StChat("team line", "Ann", 2, "40", -1, 9001, 0, 0));
-                pics.Add(string.Empty);
-                states.Add(0);
-                Common.facade.SendNotification(RemoteNotification.ChatListBack, new RemoteMessageVO(601, 0, new GS2CChatListBack(lines, pics, states)));
-                Assert.Empty(model.worldChatList);
-                Assert.Equal(32, model.beforeLoginQueue.Count);
-                Assert.Empty(log.notes);
+                    Common.facade.SendNotification(RemoteNotification.ChatListBack, new RemoteMessageVO(601, 0, new GS2CChatListBack(lines, pics, states)));
+                    Assert.Empty(model.worldChatList);
+                    Assert.Equal(32, model.beforeLoginQueue.Count);
+                    Assert.Empty(log.notes);
 
-                GS2CRoleInfoBack roleInfo = new GS2CRoleInfoBack();
-                roleInfo.role = new StRole();
-                roleInfo.role.roleid = 777001;
-                Common.facade.SendNotification(RemoteNotification.RoleInfoBack, new RemoteMessageVO(5, 0, roleInfo));
+                    GS2CRoleInfoBack roleInfo = new GS2CRoleInfoBack();
+                    roleInfo.role = new StRole();
+                    roleInfo.role.roleid = 777001;
+                    Common.facade.SendNotification(RemoteNotification.RoleInfoBack, new RemoteMessageVO(5, 0, roleInfo));
 
-                Assert.Equal(30, model.worldChatList.Count);
-                Assert.Equal("line 2", model.worldChatList[0].content);
-                Assert.Equal(31, model.worldNum);
-                Assert.Equal("team line", Assert.Single(model.guildChatList).content);
-                Assert.Empty(model.beforeLoginQueue);
-                Assert.Single(log.notes);
+                    Assert.Equal(30, model.worldChatList.Count);
+                    Assert.Equal("line 2", model.worldChatList[0].content);
+                    Assert.Equal(31, model.worldNum);
+                    Assert.Equal("team line", Assert.Single(model.guildChatList).content);
+                    Assert.Empty(model.beforeLoginQueue);
+                    Assert.Single(log.notes);
+                }, ChatNote.MV_GET_CHAT_LIST_SUCC);
             }
             finally
             {
-                Common.facade.RemoveResponder(log);
-                Common.facade.RemoveResponder(model);
                 Common.pm_serialize_roleId = roleIdBefore;
             }
         }

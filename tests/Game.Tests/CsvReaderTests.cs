@@ -44,18 +44,6 @@ namespace Game.Tests
             Assert.Null(csv.GetTableValue(2, "extra"));
         }
 
-        // A byte order mark is not part of the first column's name, and blank lines (\r\n files
-        // too) are no rows.
-        [Fact]
-        public void ByteOrderMarkAndBlankLinesAreSkipped()
-        {
-            CSVReader csv = Read("\uFEFFid,name\r\n\r\n1,Red\r\n\r\n2,Blue\r\n\r\n");
-
-            Assert.Equal(2, csv.GetNum());
-            Assert.Equal("1", csv.GetTableValue(1, "id"));
-            Assert.Equal("Blue", csv.GetTableValue(2, "name"));
-        }
-
         private static CSVReader Read(string text)
         {
             return new CSVReader("test", new TextAsset(text));

@@ -9,15 +9,6 @@ namespace Game.Tests
     /// </summary>
     public class FriendsRuleTests
     {
-        private static FriendModel newModel()
-        {
-            if (Common.facade == null)
-            {
-                Common.facade = AppFacade.Instance();
-            }
-            return new FriendModel();
-        }
-
         private static RemoteMessageVO followPage(int errorCode, string nickname, int drawCount, int draw)
         {
             List<StNewFriend> friends = new List<StNewFriend>();
@@ -29,10 +20,7 @@ namespace Game.Tests
         [Fact]
         public void FollowReplyPostsTheRoleIdAsLongOnlyOnSuccess()
         {
-            FriendModel model = newModel();
-            NoticeLog log = new NoticeLog(FriendNote.MV_FOLLOW_CHANGE_SUCC);
-            Common.facade.RegisterResponder(log);
-            try
+            RuleFacade.WithModel<FriendModel>((model, log) =>
             {
                 Common.facade.SendNotification(RemoteNotification.GuanzhuBack, new RemoteMessageVO(204, 1, new GS2CGuanzhuBack(9001)));
                 Assert.Empty(log.notes);
@@ -40,22 +28,14 @@ namespace Game.Tests
                 Common.facade.SendNotification(RemoteNotification.GuanzhuBack, new RemoteMessageVO(204, 0, new GS2CGuanzhuBack(9001)));
                 Assert.Single(log.notes);
                 Assert.Equal(9001L, (long)log.notes[0].Body);
-            }
-            finally
-            {
-                Common.facade.RemoveResponder(log);
-                Common.facade.RemoveResponder(model);
-            }
+            }, FriendNote.MV_FOLLOW_CHANGE_SUCC);
         }
 
         // A page replaces the shown list and the page numbers; a failed reply leaves both as they were.
         [Fact]
         public void FollowPageReplacesTheShownListAndAFailedOneKeepsIt()
         {
-            FriendModel model = newModel();
-            NoticeLog log = new NoticeLog(FriendNote.MV_GET_FRIEND_SUCC);
-            Common.facade.RegisterResponder(log);
-            try
+            RuleFacade.WithModel<FriendModel>((model, log) =>
             {
                 Common.facade.SendNotification(RemoteNotification.GetNewFriendBack, followPage(0, "Ann", 3, 2));
                 Assert.Single(model.showFriendList);
@@ -71,12 +51,7 @@ namespace Game.Tests
                 Assert.Equal(3, model.pageCount);
                 Assert.Equal(2, model.curPage);
                 Assert.Single(log.notes);
-            }
-            finally
-            {
-                Common.facade.RemoveResponder(log);
-                Common.facade.RemoveResponder(model);
-            }
+            }, FriendNote.MV_GET_FRIEND_SUCC);
         }
     }
 }

@@ -11,28 +11,14 @@ namespace Game.Tests
         [Fact]
         public void RefusedNicknameChangePostsNothingAcceptedOnePostsTheNotice()
         {
-            AppFacade before = Common.facade;
-            if (Common.facade == null)
-            {
-                Common.facade = AppFacade.Instance();
-            }
-            InfoModel model = new InfoModel();
-            NoticeLog log = new NoticeLog(InfoNote.MV_CHANGE_NICK_SUCC);
-            Common.facade.RegisterResponder(log);
-            try
+            RuleFacade.WithModel<InfoModel>((model, log) =>
             {
                 Common.facade.SendNotification(RemoteNotification.ChangeNickNameBack, new RemoteMessageVO(37, 1, null));
                 Assert.Empty(log.notes);
 
                 Common.facade.SendNotification(RemoteNotification.ChangeNickNameBack, new RemoteMessageVO(37, 0, new GS2CChangeNickNameBack()));
                 Assert.Single(log.notes);
-            }
-            finally
-            {
-                Common.facade.RemoveResponder(log);
-                Common.facade.RemoveResponder(model);
-                Common.facade = before;
-            }
+            }, InfoNote.MV_CHANGE_NICK_SUCC);
         }
     }
 }

@@ -17,15 +17,7 @@ namespace Game.Tests
             const string account = "13800000011";
             host.Click("MainUIWin/m_btn_info");
             Assert.True(host.RunUntil(() => labelText("GrxxUIWin/m_txt_name") == "Zed", 5), host.Show());
-            GameObject accountTab = null;
-            foreach (Transform tab in host.Find("InfoUIWin/m_tab_grid").transform)
-            {
-                if (tab.GetComponent<InfoTabItem>().m_txt_title.text == Lang.Get("zhxx_tip"))
-                {
-                    accountTab = tab.gameObject;
-                }
-            }
-            host.Click(accountTab);
+            host.Click(tabTitled("InfoUIWin/m_tab_grid", "zhxx_tip"));
             Assert.True(host.RunUntil(() => labelText("ZhxxUIWin/m_txt_title") == Lang.Get("zhxx_title_1"), 5), host.Show());
             Assert.Equal("Zed", labelText("ZhxxUIWin/m_txt_name"));
 

@@ -48,13 +48,5 @@ namespace Game.Tests
             Assert.True(host.RunUntil(() => serverLine(l => l.StartsWith("errlog roleId=" + roleId + " version=1.0.0.0 content=Error_")
                 && l.EndsWith("_" + message + " platfrom=android")), 5), string.Join("\n", game.serverLines));
         }
-
-        bool serverLine(System.Func<string, bool> match)
-        {
-            lock (game.serverLines)
-            {
-                return game.serverLines.Any(match);
-            }
-        }
     }
 }

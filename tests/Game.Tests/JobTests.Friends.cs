@@ -1,23 +1,9 @@
-using UnityEngine;
 using Xunit;
 
 namespace Game.Tests
 {
     public partial class JobTests
     {
-        /// <summary>The tab under grid (a window's tabs share one prefab) titled with the text of key.</summary>
-        GameObject tabTitled(string grid, string key)
-        {
-            foreach (Transform tab in host.Find(grid).transform)
-            {
-                if (tab.Find("m_txt_title").GetComponent<UILabel>().text == Lang.Get(key))
-                {
-                    return tab.gameObject;
-                }
-            }
-            return null;
-        }
-
         /// <summary>
         /// Friends and social: search the stand-in's role Ann by nickname, open her profile, follow
         /// and like her, look at her season tab, find her on the follow tab, block her and find her

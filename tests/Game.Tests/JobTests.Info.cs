@@ -1,4 +1,3 @@
-using UnityEngine;
 using Xunit;
 
 namespace Game.Tests
@@ -20,16 +19,7 @@ namespace Game.Tests
 
             changeNickname("Zora");
 
-            // The three tabs share one prefab; the achievement tab is the one titled so.
-            GameObject achievements = null;
-            foreach (Transform tab in host.Find("InfoUIWin/m_tab_grid").transform)
-            {
-                if (tab.GetComponent<InfoTabItem>().m_txt_title.text == Lang.Get("cjxx_tip"))
-                {
-                    achievements = tab.gameObject;
-                }
-            }
-            host.Click(achievements);
+            host.Click(tabTitled("InfoUIWin/m_tab_grid", "cjxx_tip"));
             Assert.True(host.RunUntil(() => labelText("AchievementItem/m_txt_name") == "Win 1 battle", 5), host.Show());
             Assert.Contains("m_txt_name: Eat 100 balls", host.Show());
             Assert.Equal("0/1", labelText("AchievementItem/m_txt_jindu"));

@@ -5,20 +5,6 @@ namespace Game.Tests
 {
     public partial class JobTests
     {
-        /// <summary>The place (1 up) of the row of the grid whose m_txt_name is nick; 0 for none.</summary>
-        int rankPlace(string gridPath, string nick)
-        {
-            GameObject grid = host.Find(gridPath);
-            for (int i = 0; grid != null && i < grid.transform.childCount; i++)
-            {
-                if (grid.transform.GetChild(i).Find("m_txt_name").GetComponent<UILabel>().text == nick)
-                {
-                    return i + 1;
-                }
-            }
-            return 0;
-        }
-
         /// <summary>
         /// Ranks: the own role in the season list and in the level list. Mail: the welcome mail
         /// opened, its coins taken (NavigationWin's coins rise), deleted, the list left empty.

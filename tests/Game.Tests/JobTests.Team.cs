@@ -1,4 +1,3 @@
-using UnityEngine;
 using Xunit;
 
 namespace Game.Tests
@@ -17,16 +16,7 @@ namespace Game.Tests
             // The tabs start on the rank tab: only its page shows.
             Assert.True(host.RunUntil(() => host.Find("TeamRankUIWin") != null && host.Find("CreateTeamPop") == null, 5), host.Show());
 
-            // The three tabs share one prefab; the create tab is the one titled so.
-            GameObject create = null;
-            foreach (Transform tab in host.Find("TeamWin/m_tab_grid_none").transform)
-            {
-                if (tab.GetComponent<TeamTabItem>().m_txt_title.text == Lang.Get("m_team_tab_type_create"))
-                {
-                    create = tab.gameObject;
-                }
-            }
-            host.Click(create);
+            host.Click(tabTitled("TeamWin/m_tab_grid_none", "m_team_tab_type_create"));
             Assert.True(host.RunUntil(() => labelText("CreateTeamPop/m_txt_rmb") == "350", 5), host.Show());
 
             host.Type("CreateTeamPop/m_input_name", "Zed Club");

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -30,6 +31,42 @@ namespace Game.Tests
         {
             GameObject go = host.Find(path);
             return go == null ? null : go.GetComponent<UILabel>().text;
+        }
+
+        /// <summary>The tab under grid (a window's tabs share one prefab) titled with the text of key.</summary>
+        GameObject tabTitled(string grid, string key)
+        {
+            foreach (Transform tab in host.Find(grid).transform)
+            {
+                if (tab.Find("m_txt_title").GetComponent<UILabel>().text == Lang.Get(key))
+                {
+                    return tab.gameObject;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>The place (1 up) of the row of the grid whose m_txt_name is nick; 0 for none.</summary>
+        int rankPlace(string gridPath, string nick)
+        {
+            GameObject grid = host.Find(gridPath);
+            for (int i = 0; grid != null && i < grid.transform.childCount; i++)
+            {
+                if (grid.transform.GetChild(i).Find("m_txt_name").GetComponent<UILabel>().text == nick)
+                {
+                    return i + 1;
+                }
+            }
+            return 0;
+        }
+
+        /// <summary>Whether a line the stand-in printed matches.</summary>
+        bool serverLine(System.Func<string, bool> match)
+        {
+            lock (game.serverLines)
+            {
+                return game.serverLines.Any(match);
+            }
         }
 
         /// <summary>

@@ -9,15 +9,6 @@ namespace Game.Tests
     /// </summary>
     public class RanksMailRuleTests
     {
-        private static MailModel newMailModel()
-        {
-            if (Common.facade == null)
-            {
-                Common.facade = AppFacade.Instance();
-            }
-            return new MailModel();
-        }
-
         private static StMailList mail(long id)
         {
             return new StMailList(id, "m" + id, 0, 1, 0, "1700000000");
@@ -37,10 +28,7 @@ namespace Game.Tests
         [Fact]
         public void MailListThenInfoMarksThatMailRead()
         {
-            MailModel model = newMailModel();
-            NoticeLog log = new NoticeLog(MailNote.MV_GET_MAIL_INFO_SUCC);
-            Common.facade.RegisterResponder(log);
-            try
+            RuleFacade.WithModel<MailModel>((model, log) =>
             {
                 mailListReply(1, 2);
                 Assert.Equal(50, model.maxCount);
@@ -55,22 +43,14 @@ namespace Game.Tests
                 MailInfoVO vo = (MailInfoVO)Assert.Single(log.notes).Body;
                 Assert.False(vo.isGet);
                 Assert.Equal(500, Assert.Single(vo.list_attachment).num);
-            }
-            finally
-            {
-                Common.facade.RemoveResponder(log);
-                Common.facade.RemoveResponder(model);
-            }
+            }, MailNote.MV_GET_MAIL_INFO_SUCC);
         }
 
         // The delete reply carries no ids: a success removes the ids last sent, a failure keeps all.
         [Fact]
         public void DeleteReplyRemovesTheIdsLastSentOnlyOnSuccess()
         {
-            MailModel model = newMailModel();
-            NoticeLog log = new NoticeLog(MailNote.MV_DELETE_MAIL_SUCC, MailNote.MV_DELETE_MAIL_FAIL);
-            Common.facade.RegisterResponder(log);
-            try
+            RuleFacade.WithModel<MailModel>((model, log) =>
             {
                 mailListReply(1, 2, 3);
                 model.lastsendIds = new List<long> { 2 };
@@ -82,44 +62,36 @@ namespace Game.Tests
                 Assert.Equal(new long[] { 1, 3 }, model.mailList.ConvertAll(m => m.id));
                 Assert.Empty(model.lastsendIds);
                 Assert.Equal(new[] { MailNote.MV_DELETE_MAIL_FAIL, MailNote.MV_DELETE_MAIL_SUCC }, log.notes.ConvertAll(n => n.Type));
-            }
-            finally
-            {
-                Common.facade.RemoveResponder(log);
-                Common.facade.RemoveResponder(model);
-            }
+            }, MailNote.MV_DELETE_MAIL_SUCC, MailNote.MV_DELETE_MAIL_FAIL);
         }
 
         // A rank row's picId is a ball id the client shows by that ball's picture; -1 stays -1.
         [Fact]
         public void RankReplyShowsBallPicturesFromBallIds()
         {
-            if (Common.facade == null)
-            {
-                Common.facade = AppFacade.Instance();
-            }
             Dictionary<int, BallSaticVO> balls = StaticDataModel.mStaticBallDic;
-            RankModel model = new RankModel();
             try
             {
                 StaticDataModel.mStaticBallDic = new Dictionary<int, BallSaticVO> { { 7, new BallSaticVO { id = 7, picId = 3 } } };
-                List<StRank> rows = new List<StRank>
+                RuleFacade.WithModel<RankModel>((model, log) =>
                 {
-                    new StRank(1, 1, "a", 12, 0, 0, (int)rankType.lv, 7),
-                    new StRank(2, 2, "b", 9, 0, 0, (int)rankType.lv, -1),
-                };
-                GS2CGetRankBack back = new GS2CGetRankBack(rows, new List<int> { 1, 2 }, new List<string> { string.Empty, "cos" });
-                Common.facade.SendNotification(RemoteNotification.GetRankBack, new RemoteMessageVO(9, 0, back));
+                    List<StRank> rows = new List<StRank>
+                    {
+                        new StRank(1, 1, "a", 12, 0, 0, (int)rankType.lv, 7),
+                        new StRank(2, 2, "b", 9, 0, 0, (int)rankType.lv, -1),
+                    };
+                    GS2CGetRankBack back = new GS2CGetRankBack(rows, new List<int> { 1, 2 }, new List<string> { string.Empty, "cos" });
+                    Common.facade.SendNotification(RemoteNotification.GetRankBack, new RemoteMessageVO(9, 0, back));
 
-                Assert.Equal(3, model.rankList[0].picId);
-                Assert.Equal(-1, model.rankList[1].picId);
-                Assert.Equal(2, model.rankList[1].sex);
-                Assert.Equal("cos", model.rankList[1].diyPicId);
+                    Assert.Equal(3, model.rankList[0].picId);
+                    Assert.Equal(-1, model.rankList[1].picId);
+                    Assert.Equal(2, model.rankList[1].sex);
+                    Assert.Equal("cos", model.rankList[1].diyPicId);
+                });
             }
             finally
             {
                 StaticDataModel.mStaticBallDic = balls;
-                Common.facade.RemoveResponder(model);
             }
         }
     }

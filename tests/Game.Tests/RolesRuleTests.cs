@@ -9,32 +9,12 @@ namespace Game.Tests
     /// </summary>
     public class RolesRuleTests
     {
-        private static void withInfoModel(System.Action<InfoModel, NoticeLog> run)
-        {
-            AppFacade before = Common.facade;
-            if (Common.facade == null)
-            {
-                Common.facade = AppFacade.Instance();
-            }
-            InfoModel model = new InfoModel();
-            NoticeLog log = new NoticeLog(InfoNote.MV_CHANGE_EQUIP_SUCC, InfoNote.MV_GET_ITEM_PKG_SUCC);
-            Common.facade.RegisterResponder(log);
-            try
-            {
-                run(model, log);
-            }
-            finally
-            {
-                Common.facade.RemoveResponder(log);
-                Common.facade.RemoveResponder(model);
-                Common.facade = before;
-            }
-        }
+        private static readonly string[] notices = { InfoNote.MV_CHANGE_EQUIP_SUCC, InfoNote.MV_GET_ITEM_PKG_SUCC };
 
         [Fact]
         public void ChangeEquipReplySetsTheEquipAndARefusalKeepsIt()
         {
-            withInfoModel((model, log) =>
+            RuleFacade.WithModel<InfoModel>((model, log) =>
             {
                 model.selfRoleVO.equipId = 1;
                 Common.facade.SendNotification(RemoteNotification.ChangeEquipBack, new RemoteMessageVO(211, 0, new GS2CChangeEquipBack(-1)));
@@ -45,12 +25,13 @@ namespace Game.Tests
                 Common.facade.SendNotification(RemoteNotification.ChangeEquipBack, new RemoteMessageVO(211, 1, new GS2CChangeEquipBack(1)));
                 Assert.Equal(-1, model.selfRoleVO.equipId);
                 Assert.Single(log.notes);
-            });
+            }, notices);
         }
 
         /// <summary>
-        /// A package replaces the bag; progress counts held items only up to what evolving needs,
-        /// so more than enough is 100, the value the evolve button and "can evolve" wait for.
+        /// A package replaces the bag (an empty one empties it, a refused one keeps it); progress
+        /// counts held items only up to what evolving needs, so more than enough is 100, the value
+        /// the evolve button and "can evolve" wait for.
         /// </summary>
         [Fact]
         public void ItemPackageReplacesTheBagAndEvolveProgressStopsAtTheNeed()
@@ -67,7 +48,7 @@ namespace Game.Tests
                 seed.id = 7;
                 StaticDataModel.mStaticItemDic = new Dictionary<int, ItemStaticVO> { { 7, seed } };
 
-                withInfoModel((model, log) =>
+                RuleFacade.WithModel<InfoModel>((model, log) =>
                 {
                     AvatarVO owned = AvatarVO.Parse(1);
                     owned.isGet = true;
@@ -92,7 +73,7 @@ namespace Game.Tests
 
                     Common.facade.SendNotification(RemoteNotification.GetItemPackageBack, new RemoteMessageVO(1101, 0, new GS2CGetItemPackageBack(new List<StItemInfo>())));
                     Assert.Empty(model.itemDic);
-                });
+                }, notices);
             }
             finally
             {

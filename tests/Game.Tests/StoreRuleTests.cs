@@ -15,53 +15,52 @@ namespace Game.Tests
         [Fact]
         public void RenewedSporeReplacesItsEntryAndARefusalKeepsTheList()
         {
-            AppFacade before = Common.facade;
-            if (Common.facade == null)
-            {
-                Common.facade = AppFacade.Instance();
-            }
-            Model infoBefore = Common.facade.RetrieveModel(InfoModel.NAME);
             Dictionary<int, SporeStaticVO> sporesBefore = new Dictionary<int, SporeStaticVO>(StaticDataModel.mStaticSporeDic);
             StaticDataModel.mStaticSporeDic[1] = new SporeStaticVO();
             StaticDataModel.mStaticSporeDic[2] = new SporeStaticVO();
-            InfoModel info = new InfoModel();
-            Common.facade.RegisterModel(InfoModel.NAME, info);
-            info.selfRoleVO.sporeId = 2;
-            StoreModel model = new StoreModel();
-            NoticeLog log = new NoticeLog(StoreNote.MV_BUY_SPORE_SUCC);
-            Common.facade.RegisterResponder(log);
             try
             {
-                List<StSporeInfo> owned = new List<StSporeInfo>();
-                owned.Add(new StSporeInfo(1, "3"));
-                owned.Add(new StSporeInfo(2, "5"));
-                Common.facade.SendNotification(RemoteNotification.GetSporePackageBack, new RemoteMessageVO(2101, 0, new GS2CGetSporePackageBack(owned)));
-                Assert.Equal(2, model.sporeList.Count);
+                RuleFacade.WithModel<InfoModel>((info, none) =>
+                {
+                    Model infoBefore = Common.facade.RetrieveModel(InfoModel.NAME);
+                    Common.facade.RegisterModel(InfoModel.NAME, info);
+                    info.selfRoleVO.sporeId = 2;
+                    try
+                    {
+                        RuleFacade.WithModel<StoreModel>((model, log) =>
+                        {
+                            List<StSporeInfo> owned = new List<StSporeInfo>();
+                            owned.Add(new StSporeInfo(1, "3"));
+                            owned.Add(new StSporeInfo(2, "5"));
+                            Common.facade.SendNotification(RemoteNotification.GetSporePackageBack, new RemoteMessageVO(2101, 0, new GS2CGetSporePackageBack(owned)));
+                            Assert.Equal(2, model.sporeList.Count);
 
-                Common.facade.SendNotification(RemoteNotification.BuySporeBack, new RemoteMessageVO(2103, 0, new GS2CBuySporeBack(new StSporeInfo(2, "12"))));
-                StoreSporeVO renewed = Assert.Single(model.sporeList, s => s.id == 2);
-                Assert.Equal("12", renewed.timeOver);
-                Assert.True(renewed.isGet);
-                Assert.True(renewed.isSelect);
-                Assert.Equal(2, model.sporeList.Count);
-                Assert.Same(renewed, Assert.Single(log.notes).Body);
+                            Common.facade.SendNotification(RemoteNotification.BuySporeBack, new RemoteMessageVO(2103, 0, new GS2CBuySporeBack(new StSporeInfo(2, "12"))));
+                            StoreSporeVO renewed = Assert.Single(model.sporeList, s => s.id == 2);
+                            Assert.Equal("12", renewed.timeOver);
+                            Assert.True(renewed.isGet);
+                            Assert.True(renewed.isSelect);
+                            Assert.Equal(2, model.sporeList.Count);
+                            Assert.Same(renewed, Assert.Single(log.notes).Body);
 
-                Common.facade.SendNotification(RemoteNotification.BuySporeBack, new RemoteMessageVO(2103, 1, null));
-                Assert.Equal(2, model.sporeList.Count);
-                Assert.Single(log.notes);
+                            Common.facade.SendNotification(RemoteNotification.BuySporeBack, new RemoteMessageVO(2103, 1, null));
+                            Assert.Equal(2, model.sporeList.Count);
+                            Assert.Single(log.notes);
+                        }, StoreNote.MV_BUY_SPORE_SUCC);
+                    }
+                    finally
+                    {
+                        Common.facade.RegisterModel(InfoModel.NAME, infoBefore);
+                    }
+                });
             }
             finally
             {
-                Common.facade.RemoveResponder(log);
-                Common.facade.RemoveResponder(model);
-                Common.facade.RemoveResponder(info);
-                Common.facade.RegisterModel(InfoModel.NAME, infoBefore);
                 StaticDataModel.mStaticSporeDic.Clear();
                 foreach (KeyValuePair<int, SporeStaticVO> e in sporesBefore)
                 {
                     StaticDataModel.mStaticSporeDic[e.Key] = e.Value;
                 }
-                Common.facade = before;
             }
         }
     }

@@ -8,32 +8,12 @@ namespace Game.Tests
     /// </summary>
     public class TeamRuleTests
     {
-        private static void withTeamModel(System.Action<TeamModel, NoticeLog> run)
-        {
-            AppFacade before = Common.facade;
-            if (Common.facade == null)
-            {
-                Common.facade = AppFacade.Instance();
-            }
-            TeamModel model = new TeamModel();
-            NoticeLog log = new NoticeLog(TeamNote.MV_CREATE_TEAM_SUCC, TeamNote.MV_CHANGE_NOTICE_SUCC, TeamNote.MV_CHANGE_NOTICE_FAIL, TeamNote.MV_GET_TEAM_INTERFACE_SUCC);
-            Common.facade.RegisterResponder(log);
-            try
-            {
-                run(model, log);
-            }
-            finally
-            {
-                Common.facade.RemoveResponder(log);
-                Common.facade.RemoveResponder(model);
-                Common.facade = before;
-            }
-        }
+        private static readonly string[] notices = { TeamNote.MV_CREATE_TEAM_SUCC, TeamNote.MV_CHANGE_NOTICE_SUCC, TeamNote.MV_CHANGE_NOTICE_FAIL, TeamNote.MV_GET_TEAM_INTERFACE_SUCC };
 
         [Fact]
         public void RefusedCreateAndNoticeChangePostNoSuccess()
         {
-            withTeamModel((model, log) =>
+            RuleFacade.WithModel<TeamModel>((model, log) =>
             {
                 Common.facade.SendNotification(RemoteNotification.CreateTeamBack, new RemoteMessageVO(14, 1, new GS2CCreateTeamBack()));
                 Common.facade.SendNotification(RemoteNotification.ChangeNoticeBack, new RemoteMessageVO(805, 1, new GS2CChangeNoticeBack()));
@@ -43,13 +23,13 @@ namespace Game.Tests
                 Common.facade.SendNotification(RemoteNotification.CreateTeamBack, new RemoteMessageVO(14, 0, new GS2CCreateTeamBack()));
                 Common.facade.SendNotification(RemoteNotification.ChangeNoticeBack, new RemoteMessageVO(805, 0, new GS2CChangeNoticeBack()));
                 Assert.Equal(new[] { TeamNote.MV_CREATE_TEAM_SUCC, TeamNote.MV_CHANGE_NOTICE_SUCC }, log.notes.ConvertAll(n => n.Type));
-            });
+            }, notices);
         }
 
         [Fact]
         public void TeamInterfaceReplyReplacesTheCardAndARefusalKeepsIt()
         {
-            withTeamModel((model, log) =>
+            RuleFacade.WithModel<TeamModel>((model, log) =>
             {
                 StTeamInterface st = new StTeamInterface(1, 7, "Zed Club", 1, 0, "Zed", "1", "Come in", 0, string.Empty, string.Empty, 0, 0, 1, 0, 0, 0, 0);
                 Common.facade.SendNotification(RemoteNotification.GetTeamInterfaceBack, new RemoteMessageVO(801, 0, new GS2CGetTeamInterfaceBack(st)));
@@ -62,7 +42,7 @@ namespace Game.Tests
                 Common.facade.SendNotification(RemoteNotification.GetTeamInterfaceBack, new RemoteMessageVO(801, 1, new GS2CGetTeamInterfaceBack()));
                 Assert.Same(card, model.teamInfoVO);
                 Assert.Single(log.notes);
-            });
+            }, notices);
         }
     }
 }

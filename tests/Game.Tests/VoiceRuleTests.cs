@@ -1,4 +1,3 @@
-using SoyEngine;
 using Xunit;
 
 namespace Game.Tests
@@ -9,40 +8,15 @@ namespace Game.Tests
     /// </summary>
     public class VoiceRuleTests
     {
-        private static void deliver(int msgId, int errorCode, IRemoteStruct msg)
-        {
-            Common.facade.SendNotification(RemoteDecoders.messageDic[msgId].NotificationType, new RemoteMessageVO(msgId, errorCode, msg));
-        }
-
-        private static void inFacade(System.Action<BattleModel, NoticeLog> body, params string[] notices)
-        {
-            if (Common.facade == null)
-            {
-                Common.facade = AppFacade.Instance();
-            }
-            BattleModel model = new BattleModel();
-            NoticeLog log = new NoticeLog(notices);
-            Common.facade.RegisterResponder(log);
-            try
-            {
-                body(model, log);
-            }
-            finally
-            {
-                Common.facade.RemoveResponder(log);
-                Common.facade.RemoveResponder(model);
-            }
-        }
-
         // A refused sign tells GameViewWin not to record (it frees the speak button again); a
         // granted one starts the recording.
         [Fact]
         public void SpeakSignAnswerSaysWhetherToRecord()
         {
-            inFacade((model, log) =>
+            RuleFacade.WithModel<BattleModel>((model, log) =>
             {
-                deliver(2401, 1, null);
-                deliver(2401, 0, new GS2CGetSpeakSignBack(string.Empty, string.Empty));
+                RuleFacade.Deliver(2401, 1, null);
+                RuleFacade.Deliver(2401, 0, new GS2CGetSpeakSignBack(string.Empty, string.Empty));
                 Assert.Equal(new object[] { false, true }, log.notes.ConvertAll(n => n.Body));
             }, "mv_get_speak_sign_succ");
         }
@@ -55,13 +29,13 @@ namespace Game.Tests
             int flag = Common.voiceFlag;
             try
             {
-                inFacade((model, log) =>
+                RuleFacade.WithModel<BattleModel>((model, log) =>
                 {
                     Common.voiceFlag = 0;
-                    deliver(2504, 1, null);
+                    RuleFacade.Deliver(2504, 1, null);
                     Assert.Equal(0, Common.voiceFlag);
                     Assert.Empty(log.notes);
-                    deliver(2504, 0, new GS2CSetVoiceFlagBack(1));
+                    RuleFacade.Deliver(2504, 0, new GS2CSetVoiceFlagBack(1));
                     Assert.Equal(1, Common.voiceFlag);
                     Assert.Single(log.notes);
                 }, "mv_voice_flag_back_succ");

@@ -1,0 +1,48 @@
+using System;
+using Game.FrameWork.Core;
+using Game.FrameWork.Interfaces;
+using SoyEngine;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The game's facade as the rule tests use it: a model of the test's own on it, and replies
+    /// delivered as GameServer delivers them.
+    /// </summary>
+    public static class RuleFacade
+    {
+        /// <summary>
+        /// Runs body with a new T and a log of the notices named, both on the game's facade (made
+        /// if there is none yet), then takes both off it and puts back the facade found.
+        /// </summary>
+        public static void WithModel<T>(Action<T, NoticeLog> body, params string[] notices) where T : Model, INoticeResponder, new()
+        {
+            AppFacade before = Common.facade;
+            if (Common.facade == null)
+            {
+                Common.facade = AppFacade.Instance();
+            }
+            T model = new T();
+            NoticeLog log = new NoticeLog(notices);
+            Common.facade.RegisterResponder(log);
+            try
+            {
+                body(model, log);
+            }
+            finally
+            {
+                Common.facade.RemoveResponder(log);
+                Common.facade.RemoveResponder(model);
+                Common.facade = before;
+            }
+        }
+
+        /// <summary>
+        /// A reply as GameServer delivers it: the decoder's notice name with the RemoteMessageVO as body.
+        /// </summary>
+        public static void Deliver(int msgId, int errorCode, IRemoteStruct msg)
+        {
+            Common.facade.SendNotification(RemoteDecoders.messageDic[msgId].NotificationType, new RemoteMessageVO(msgId, errorCode, msg));
+        }
+    }
+}
