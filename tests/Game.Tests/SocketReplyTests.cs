@@ -145,5 +145,44 @@ namespace Game.Tests
             Assert.IsType<GS2CRefreshRoleInfoBack>(((RemoteMessageVO)log.notes[0].Body).MsgData);
             Assert.Equal(new[] { 50 }, States());
         }
+
+        // The msgIds of the request frames the client has written so far (marker, length, flags,
+        // msgId, body), after a few frames for anything still on its way.
+        private int[] Requests()
+        {
+            for (int i = 0; i < 10; i++)
+            {
+                PlayerLoop.RunFrame();
+                Thread.Sleep(10);
+            }
+            byte[] bytes = new byte[peer.Available];
+            peer.GetStream().ReadExactly(bytes);
+            GBinaryReader reader = new GBinaryReader(bytes);
+            System.Collections.Generic.List<int> ids = new System.Collections.Generic.List<int>();
+            while (reader.available > 0)
+            {
+                reader.ReadInt32();
+                int len = reader.ReadInt32();
+                reader.ReadInt32();
+                ids.Add(reader.ReadShort());
+                reader.position += len - 6;
+            }
+            return ids.ToArray();
+        }
+
+        [Fact]
+        public void QueueSendsOneRequestPerReplyAndDropsARepeatedId()
+        {
+            server.SendMsg(new C2GSChangePicAsk(1));
+            server.SendMsg(new C2GSRoleInfoAsk());
+            server.SendMsg(new C2GSRoleInfoAsk());
+            Assert.Equal(new[] { 8 }, Requests());
+            Write(PicFrame(1));
+            RunUntil(() => Pics().Length == 1);
+            Assert.Equal(new[] { 5 }, Requests());
+            Write(Frame(5, new byte[1024], false, 0));
+            RunUntil(() => !server.isSending);
+            Assert.Empty(Requests());
+        }
     }
 }
