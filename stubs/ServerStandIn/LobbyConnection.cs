@@ -94,6 +94,10 @@ public class LobbyConnection
         {
         }
         Console.WriteLine("tcp client closed");
+        lock (mReplies)
+        {
+            mReplies.Offline(this);
+        }
         mClient.Close();
     }
 

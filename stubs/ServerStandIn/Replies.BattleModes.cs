@@ -8,9 +8,8 @@ using SoyEngine;
 /// A group is named by its leader's role id (the teamId invitations carry). An invitation (205)
 /// is remembered for each role asked; one that accepts (207 state 1) joins the inviter's group,
 /// made then with the inviter as leader. On every change each member gets the group (209); the
-/// leader hears each answer (208); a group left with one member is dissolved (213). The stand-in
-/// knows a role's connection once it has made a group request (opening the invite list, 210, is
-/// one), and pushes only to such roles.
+/// leader hears each answer (208); a group left with one member is dissolved (213). Pushes reach
+/// the roles online (Replies.Peer).
 /// </summary>
 public partial class Replies
 {
@@ -18,7 +17,6 @@ public partial class Replies
     private Dictionary<string, List<StandInRole>> mGroups = new Dictionary<string, List<StandInRole>>();
     // The teamId of the last invitation each role got.
     private Dictionary<StandInRole, string> mInvites = new Dictionary<StandInRole, string>();
-    private Dictionary<StandInRole, LobbyConnection> mGroupConns = new Dictionary<StandInRole, LobbyConnection>();
 
     /// <summary>
     /// 210: the roles that may be asked: friends (each follows the other) as social 1 (互粉), the
@@ -31,7 +29,6 @@ public partial class Replies
             conn.Reply(210, ErrServer, null);
             return;
         }
-        mGroupConns[conn.role] = conn;
         StandInTeam team;
         mTeamOfRole.TryGetValue(conn.role, out team);
         GS2CGetAllowGroupBack back = (GS2CGetAllowGroupBack)Back(210, request);
@@ -56,7 +53,6 @@ public partial class Replies
             conn.Reply(205, ErrServer, null);
             return;
         }
-        mGroupConns[conn.role] = conn;
         string teamId = GroupOf(conn.role) ?? conn.role.roleId.ToString();
         foreach (long roleId in request.roleIdList)
         {
@@ -80,10 +76,10 @@ public partial class Replies
             conn.Reply(207, ErrServer, null);
             return;
         }
-        mGroupConns[conn.role] = conn;
         mInvites.Remove(conn.role);
         StandInRole leader = RoleById(long.Parse(teamId));
-        conn.Reply(207, 0, new GS2CAcceptGroupBack(request.state));
+        // State 0: the group is not in a battle (InvitationPop then opens the team panel).
+        conn.Reply(207, 0, new GS2CAcceptGroupBack(0));
         PushTo(leader, 208, new GS2CSendCaptain(conn.role.nickname, request.state));
         if (request.state != 1)
         {
@@ -103,7 +99,6 @@ public partial class Replies
     {
         if (conn.role != null)
         {
-            mGroupConns[conn.role] = conn;
             LeaveGroup(conn.role);
         }
         conn.Reply(214, 0, Back(214, request));
@@ -172,11 +167,11 @@ public partial class Replies
         }
     }
 
-    /// <summary>A push to the role's last known connection; one since closed is forgotten.</summary>
+    /// <summary>A push to the role's connection if it is online; one since closed is forgotten.</summary>
     private void PushTo(StandInRole role, int msgId, IRemoteStruct back)
     {
         LobbyConnection other;
-        if (!mGroupConns.TryGetValue(role, out other))
+        if (!mConns.TryGetValue(role, out other))
         {
             return;
         }
@@ -186,7 +181,7 @@ public partial class Replies
         }
         catch (Exception e) when (e is IOException || e is ObjectDisposedException)
         {
-            mGroupConns.Remove(role);
+            mConns.Remove(role);
         }
     }
 

@@ -7,7 +7,8 @@ using SoyEngine;
 /// The lines clients sent in this run by list: the world's, each team's, and each role's private
 /// talk (both talkers hold the line). A role gets each line of a list once: the chat list (601)
 /// holds the lines of its tunnel the role has not had yet, and after the role's own line (600,
-/// 603) that list is pushed to it, as the server sends new lines. A role has ChatFree free lines
+/// 603) that list is pushed to it, as the server sends new lines; a world or team line (600) is
+/// pushed so to every other online role reading that list too. A role has ChatFree free lines
 /// a tunnel (602 counts what is left). A horn (1602) is pushed back as a horn broadcast (1601).
 /// </summary>
 public partial class Replies
@@ -104,7 +105,7 @@ public partial class Replies
         return line;
     }
 
-    /// <summary>600: the line goes on the tunnel's list (world or the speaker's team), then the new lines are pushed.</summary>
+    /// <summary>600: the line goes on the tunnel's list (world or the speaker's team), then the new lines are pushed to its online readers.</summary>
     private void Chat(LobbyConnection conn, C2GSChatAsk request)
     {
         List<StandInChatLine> lines = conn.role == null ? null : ChatLinesOf(conn.role, request.tunnel);
@@ -116,6 +117,13 @@ public partial class Replies
         lines.Add(NewChatLine(conn.role, request.tunnel, request.content));
         conn.Reply(600, 0, Back(600, request));
         conn.Push(601, 0, NewChatLines(conn.role, request.tunnel));
+        foreach (StandInRole reader in new List<StandInRole>(mConns.Keys))
+        {
+            if (reader != conn.role && ChatLinesOf(reader, request.tunnel) == lines)
+            {
+                PushTo(reader, 601, NewChatLines(reader, request.tunnel));
+            }
+        }
     }
 
     private void ChatList(LobbyConnection conn, C2GSChatListAsk request)

@@ -92,7 +92,7 @@ public partial class Replies
         conn.Reply(500, 0, back);
     }
 
-    /// <summary>204: state 1 follows the role, 0 stops following it.</summary>
+    /// <summary>204: state 1 follows the role, which hears of it if online (221); 0 stops following it.</summary>
     private void Guanzhu(LobbyConnection conn, C2GSGuanzhuAsk request)
     {
         StandInRole other = RoleById(request.roleId);
@@ -108,6 +108,10 @@ public partial class Replies
             follows.Add(other);
         }
         conn.Reply(204, 0, Back(204, request));
+        if (request.state == 1)
+        {
+            PushTo(other, 221, new GS2CSendGuanzhuInfo(conn.role.nickname, conn.role.roleId));
+        }
     }
 
     /// <summary>220: stops following every role in the list.</summary>

@@ -274,6 +274,7 @@ public partial class Replies
             mRolesByDevice.TryGetValue(request.accountId, out role);
         }
         conn.role = role;
+        Online(conn);
         GS2CLoginBack back = (GS2CLoginBack)Back(1, request);
         back.accountId = role == null ? string.Empty : role.accountId;
         back.ip = conn.ClientIp;
@@ -299,6 +300,7 @@ public partial class Replies
             mRolesByDevice[role.devId] = role;
         }
         conn.role = role;
+        Online(conn);
 
         GS2CCreateRoleBack back = (GS2CCreateRoleBack)Back(2, request);
         back.accountId = role.accountId;

@@ -21,6 +21,8 @@ namespace Game.Tests
     {
         public Process server;
         public GameHost host;
+        /// <summary>The stand-in's TCP port, for a second player (PeerClient).</summary>
+        public int tcpPort;
         /// <summary>What the stand-in printed since it listens, one entry a line (lock it to read).</summary>
         public List<string> serverLines = new List<string>();
 
@@ -43,7 +45,7 @@ namespace Game.Tests
                 {
                     throw new InvalidOperationException("the server stand-in stopped before listening");
                 }
-                ports = Regex.Match(line, @"^ServerStandIn tcp 127\.0\.0\.1:\d+ http 127\.0\.0\.1:(\d+)");
+                ports = Regex.Match(line, @"^ServerStandIn tcp 127\.0\.0\.1:(\d+) http 127\.0\.0\.1:(\d+)");
             }
             // The stand-in logs every request; its pipe is drained so it never blocks.
             new System.Threading.Thread(() =>
@@ -61,7 +63,8 @@ namespace Game.Tests
             // A device the stand-in has not seen: no saved account.
             PlayerPrefs.DeleteAll();
             host = new GameHost();
-            host.Boot("http://127.0.0.1:" + ports.Groups[1].Value + "/res/");
+            tcpPort = int.Parse(ports.Groups[1].Value);
+            host.Boot("http://127.0.0.1:" + ports.Groups[2].Value + "/res/");
         }
 
         public void Dispose()
