@@ -37,34 +37,43 @@ namespace Game.Tests
             info.RedirectStandardInput = true;
             info.UseShellExecute = false;
             server = Process.Start(info);
-            Match ports = null;
-            while (ports == null || !ports.Success)
+            // A boot that fails must not leave the stand-in running.
+            try
             {
-                string line = server.StandardOutput.ReadLine();
-                if (line == null)
+                Match ports = null;
+                while (ports == null || !ports.Success)
                 {
-                    throw new InvalidOperationException("the server stand-in stopped before listening");
-                }
-                ports = Regex.Match(line, @"^ServerStandIn tcp 127\.0\.0\.1:(\d+) http 127\.0\.0\.1:(\d+)");
-            }
-            // The stand-in logs every request; its pipe is drained so it never blocks.
-            new System.Threading.Thread(() =>
-            {
-                string line;
-                while ((line = server.StandardOutput.ReadLine()) != null)
-                {
-                    lock (serverLines)
+                    string line = server.StandardOutput.ReadLine();
+                    if (line == null)
                     {
-                        serverLines.Add(line);
+                        throw new InvalidOperationException("the server stand-in stopped before listening");
                     }
+                    ports = Regex.Match(line, @"^ServerStandIn tcp 127\.0\.0\.1:(\d+) http 127\.0\.0\.1:(\d+)");
                 }
-            }) { IsBackground = true }.Start();
+                // The stand-in logs every request; its pipe is drained so it never blocks.
+                new System.Threading.Thread(() =>
+                {
+                    string line;
+                    while ((line = server.StandardOutput.ReadLine()) != null)
+                    {
+                        lock (serverLines)
+                        {
+                            serverLines.Add(line);
+                        }
+                    }
+                }) { IsBackground = true }.Start();
 
-            // A device the stand-in has not seen: no saved account.
-            PlayerPrefs.DeleteAll();
-            host = new GameHost();
-            tcpPort = int.Parse(ports.Groups[1].Value);
-            host.Boot("http://127.0.0.1:" + ports.Groups[2].Value + "/res/");
+                // A device the stand-in has not seen: no saved account.
+                PlayerPrefs.DeleteAll();
+                host = new GameHost();
+                tcpPort = int.Parse(ports.Groups[1].Value);
+                host.Boot("http://127.0.0.1:" + ports.Groups[2].Value + "/res/");
+            }
+            catch
+            {
+                server.Kill(true);
+                throw;
+            }
         }
 
         public void Dispose()
