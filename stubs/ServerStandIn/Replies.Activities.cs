@@ -38,24 +38,12 @@ public partial class Replies
             return;
         }
         mDailySignTable = new Dictionary<int, DailySignStaticVO>();
-        CSVReader csv = ReadTable("newSign");
-        for (int i = 1; i <= csv.GetNum(); i++)
+        foreach (DailySignStaticVO vo in ReadTable("newSign", DailySignStaticVO.Parse))
         {
-            DailySignStaticVO vo = DailySignStaticVO.Parse(csv, i);
             mDailySignTable[vo.day] = vo;
         }
-        mSignCountTable = new List<SignCountStaticVO>();
-        csv = ReadTable("signCountReward");
-        for (int i = 1; i <= csv.GetNum(); i++)
-        {
-            mSignCountTable.Add(SignCountStaticVO.Parse(csv, i));
-        }
-        mChestTable = new List<ChestStaticVO>();
-        csv = ReadTable("magicBox");
-        for (int i = 1; i <= csv.GetNum(); i++)
-        {
-            mChestTable.Add(ChestStaticVO.Parse(csv, i));
-        }
+        mSignCountTable = ReadTable("signCountReward", SignCountStaticVO.Parse);
+        mChestTable = ReadTable("magicBox", ChestStaticVO.Parse);
     }
 
     /// <summary>The days of this month the role has taken.</summary>

@@ -32,16 +32,7 @@ public partial class Replies
     {
         if (mAchievementStarts == null)
         {
-            mAchievementStarts = new List<AchievementStaticVO>();
-            CSVReader csv = ReadTable("achievement");
-            for (int i = 1; i <= csv.GetNum(); i++)
-            {
-                AchievementStaticVO vo = AchievementStaticVO.Parse(csv, i);
-                if (vo.beign == 1)
-                {
-                    mAchievementStarts.Add(vo);
-                }
-            }
+            mAchievementStarts = ReadTable("achievement", AchievementStaticVO.Parse).FindAll(vo => vo.beign == 1);
         }
         GS2CGetAchievementBack back = (GS2CGetAchievementBack)Back(701, request);
         foreach (AchievementStaticVO vo in mAchievementStarts)

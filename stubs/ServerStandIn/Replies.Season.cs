@@ -13,15 +13,19 @@ public partial class Replies
     // Every role plays in this run's season, the first.
     private const int SeasonCount = 1;
 
+    private List<SeasonStaticVO> mSeasonTable;
+
     private void SeasonScore(BattleRoom room)
     {
         StandInRole role = room.role;
         role.jifen += FirstPlaceScore;
-        CSVReader csv = ReadTable("season");
-        int reached = -1;
-        for (int i = 1; i <= csv.GetNum(); i++)
+        if (mSeasonTable == null)
         {
-            SeasonStaticVO vo = SeasonStaticVO.Parse(csv, i);
+            mSeasonTable = ReadTable("season", SeasonStaticVO.Parse);
+        }
+        int reached = -1;
+        foreach (SeasonStaticVO vo in mSeasonTable)
+        {
             if (vo.score <= role.jifen && vo.score > reached)
             {
                 reached = vo.score;

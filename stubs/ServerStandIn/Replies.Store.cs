@@ -22,10 +22,8 @@ public partial class Replies
         if (mItemShopTable == null)
         {
             mItemShopTable = new Dictionary<int, ItemShopStaticVO>();
-            CSVReader csv = ReadTable("itemShop");
-            for (int i = 1; i <= csv.GetNum(); i++)
+            foreach (ItemShopStaticVO vo in ReadTable("itemShop", ItemShopStaticVO.Parse))
             {
-                ItemShopStaticVO vo = ItemShopStaticVO.Parse(csv, i);
                 mItemShopTable[vo.id] = vo;
             }
         }

@@ -380,10 +380,16 @@ public partial class Replies
         TeamOfRole(st, role);
     }
 
-    /// <summary>One of the game's own CSV tables, as shipped beside this program.</summary>
-    private static CSVReader ReadTable(string name)
+    /// <summary>The rows of one of the game's own CSV tables, as shipped beside this program, parsed as the game parses them.</summary>
+    private static List<T> ReadTable<T>(string name, Func<CSVReader, int, T> parse)
     {
-        return new CSVReader(File.ReadAllBytes(Path.Combine(AppContext.BaseDirectory, "Resources", "CSV", name + ".csv")));
+        CSVReader csv = new CSVReader(File.ReadAllBytes(Path.Combine(AppContext.BaseDirectory, "Resources", "CSV", name + ".csv")));
+        List<T> rows = new List<T>();
+        for (int i = 1; i <= csv.GetNum(); i++)
+        {
+            rows.Add(parse(csv, i));
+        }
+        return rows;
     }
 
     private void Advertisement(LobbyConnection conn, IRemoteSender request)
