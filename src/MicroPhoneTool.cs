@@ -30,10 +30,8 @@ public class MicroPhoneTool : MonoBehaviour
     private bool mIsRecording;
     private int mRecordPos;
     private int mRecordSamples;
-    private float mRecordEndTime;
     private bool mIsReceiving;
     private float mLastReceiveTime;
-    private float mPlayEndTime;
     private Queue<AudioClip> mPlayQueue = new Queue<AudioClip>();
 
     public void init()
@@ -106,7 +104,6 @@ public class MicroPhoneTool : MonoBehaviour
         }
         mRecordPos = 0;
         mRecordSamples = (int)seconds * FREQUENCY;
-        mRecordEndTime = Time.realtimeSinceStartup + seconds;
         mIsRecording = true;
     }
 
@@ -156,7 +153,7 @@ public class MicroPhoneTool : MonoBehaviour
     {
         if (mIsRecording)
         {
-            bool isEnd = !Microphone.IsRecording(null) || Time.realtimeSinceStartup >= mRecordEndTime;
+            bool isEnd = !Microphone.IsRecording(null);
             int pos = isEnd ? mRecordSamples : Microphone.GetPosition(null);
             while (pos - mRecordPos > 0)
             {
@@ -171,14 +168,12 @@ public class MicroPhoneTool : MonoBehaviour
                 Common.facade.SendNotification(SpeakNote.MV_SPEAK_END);
             }
         }
-        // The next piece starts when the one playing has had its length.
-        if (mIsReceiving && mAudioSource != null && Time.realtimeSinceStartup >= mPlayEndTime)
+        if (mIsReceiving && mAudioSource != null && !mAudioSource.isPlaying)
         {
             if (mPlayQueue.Count > 0)
             {
                 mAudioSource.clip = mPlayQueue.Dequeue();
                 mAudioSource.Play();
-                mPlayEndTime = Time.realtimeSinceStartup + mAudioSource.clip.length;
             }
             else if (Time.realtimeSinceStartup - mLastReceiveTime > RECEIVE_END_TIME)
             {

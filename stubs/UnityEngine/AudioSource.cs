@@ -1,4 +1,4 @@
-// Stand-in for Unity's UnityEngine.AudioSource (holds its clip and settings; plays nothing).
+// Stand-in for Unity's UnityEngine.AudioSource (holds its clip and settings; plays nothing, but is playing for the clip's length unless it loops).
 namespace UnityEngine
 {
 	public sealed class AudioSource : Behaviour
@@ -8,11 +8,16 @@ namespace UnityEngine
 		public float volume = 1f;
 		public float pitch = 1f;
 
-		public bool isPlaying { get; private set; }
+		float m_PlayEnd = -1f;
+
+		public bool isPlaying
+		{
+			get { return clip != null && m_PlayEnd >= 0f && (loop || Time.realtimeSinceStartup < m_PlayEnd); }
+		}
 
 		public void Play()
 		{
-			isPlaying = clip != null;
+			m_PlayEnd = clip == null ? -1f : Time.realtimeSinceStartup + clip.length;
 		}
 
 		public void PlayDelayed(float delay)
@@ -22,7 +27,7 @@ namespace UnityEngine
 
 		public void Stop()
 		{
-			isPlaying = false;
+			m_PlayEnd = -1f;
 		}
 	}
 }
