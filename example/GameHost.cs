@@ -41,6 +41,10 @@ public class GameHost
 	void buildRoot()
 	{
 		root = new GameObject("GameRoot");
+		// NGUI's UIRoot holds the interface at 2 / 640 world units a unit (the game's 640-unit-high
+		// screen), so the camera's orthographic size 1 sees it whole and a finger's screen point
+		// lands in interface units. Here the layers and the camera hang under the boot object.
+		root.transform.localScale = Vector3.one * (2f / 640f);
 
 		GameVerStruct ver = new GameVerStruct(version);
 		ClientInfo info = root.AddComponent<ClientInfo>();
@@ -162,6 +166,45 @@ public class GameHost
 	}
 
 	/// <summary>
+	/// Clicks the tab (an active UIToggle) whose label shows the title, case aside. False when no
+	/// open tab shows it.
+	/// </summary>
+	public bool Tab(string title)
+	{
+		foreach (GameObject r in liveRoots())
+		{
+			foreach (UIToggle toggle in r.GetComponentsInChildren<UIToggle>())
+			{
+				foreach (UILabel label in toggle.GetComponentsInChildren<UILabel>())
+				{
+					if (string.Equals(label.text, title, StringComparison.OrdinalIgnoreCase))
+					{
+						return Click(toggle.gameObject);
+					}
+				}
+			}
+		}
+		return false;
+	}
+
+	/// <summary>
+	/// A finger on the screen, as Unity's Input reports it: it touches down at (x, y) in screen
+	/// pixels (0, 0 at the bottom left), moves to (toX, toY) on the next frame and lifts on the one
+	/// after; a frame each.
+	/// </summary>
+	public void Drag(float x, float y, float toX, float toY)
+	{
+		Vector2 to = new Vector2(toX, toY);
+		Input.touches = new Touch[] { new Touch { phase = TouchPhase.Began, position = new Vector2(x, y) } };
+		runFrame();
+		Input.touches = new Touch[] { new Touch { phase = TouchPhase.Moved, position = to } };
+		runFrame();
+		Input.touches = new Touch[] { new Touch { phase = TouchPhase.Ended, position = to } };
+		runFrame();
+		Input.touches = new Touch[0];
+	}
+
+	/// <summary>
 	/// Sets the text of the UIInput on the object, as typing it would.
 	/// </summary>
 	public bool Type(string nameOrPath, string text)
@@ -260,41 +303,40 @@ public class GameHost
 
 	/// <summary>
 	/// The first active object, depth first, whose name is the given name, or whose path ends with
-	/// the given slash path. "(Clone)" in names of instantiated prefabs is ignored.
+	/// the given slash path; with "#N" at the end, the N-th such object (from 1), e.g.
+	/// "StoreTabItem#2". "(Clone)" in names of instantiated prefabs is ignored.
 	/// </summary>
 	public GameObject Find(string nameOrPath)
 	{
+		int n = 1;
+		int hash = nameOrPath.LastIndexOf('#');
+		if (hash > 0 && int.TryParse(nameOrPath.Substring(hash + 1), out n))
+		{
+			nameOrPath = nameOrPath.Substring(0, hash);
+		}
 		string[] parts = nameOrPath.Trim('/').Split('/');
+		List<GameObject> found = new List<GameObject>();
 		foreach (GameObject r in liveRoots())
 		{
-			GameObject go = find(r.transform, parts);
-			if (go != null)
-			{
-				return go;
-			}
+			find(r.transform, parts, found);
 		}
-		return null;
+		return n >= 1 && n <= found.Count ? found[n - 1] : null;
 	}
 
-	static GameObject find(Transform t, string[] parts)
+	static void find(Transform t, string[] parts, List<GameObject> found)
 	{
 		if (!t.gameObject.activeInHierarchy)
 		{
-			return null;
+			return;
 		}
 		if (pathEndsWith(t, parts))
 		{
-			return t.gameObject;
+			found.Add(t.gameObject);
 		}
 		for (int i = 0; i < t.childCount; i++)
 		{
-			GameObject go = find(t.GetChild(i), parts);
-			if (go != null)
-			{
-				return go;
-			}
+			find(t.GetChild(i), parts, found);
 		}
-		return null;
 	}
 
 	static bool pathEndsWith(Transform t, string[] parts)

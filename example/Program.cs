@@ -1,11 +1,14 @@
 using System;
 using System.Collections.Concurrent;
+using System.Globalization;
 using System.Threading;
 
 /// <summary>
 /// The start: dotnet run --project example -- http://127.0.0.1:&lt;httpPort&gt;/res/
 /// Boots the game, runs frames and applies a person's touches read from standard input, one a
-/// line: click &lt;name or path&gt;, type &lt;name or path&gt; &lt;text&gt;, show, quit.
+/// line: click &lt;name or path&gt;[#N], type &lt;name or path&gt;[#N] &lt;text&gt;, tab &lt;title&gt;,
+/// drag &lt;x&gt; &lt;y&gt; &lt;toX&gt; &lt;toY&gt; (a finger down, moved and up, in pixels of the 1280x720
+/// screen from its bottom left), show, quit.
 /// </summary>
 public class Program
 {
@@ -80,6 +83,33 @@ public class Program
 					Console.WriteLine("no active object " + line.Substring(line.IndexOf(' ') + 1).Trim());
 				}
 				break;
+			case "tab":
+				if (words.Length < 2)
+				{
+					Console.WriteLine("usage: tab <title>");
+				}
+				else if (!host.Tab(line.Substring(line.IndexOf(' ') + 1).Trim()))
+				{
+					Console.WriteLine("no tab titled " + line.Substring(line.IndexOf(' ') + 1).Trim());
+				}
+				break;
+			case "drag":
+				string[] xy = line.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+				float[] p = new float[4];
+				bool ok = xy.Length == 5;
+				for (int i = 0; ok && i < 4; i++)
+				{
+					ok = float.TryParse(xy[i + 1], NumberStyles.Float, CultureInfo.InvariantCulture, out p[i]);
+				}
+				if (!ok)
+				{
+					Console.WriteLine("usage: drag <x> <y> <toX> <toY>");
+				}
+				else
+				{
+					host.Drag(p[0], p[1], p[2], p[3]);
+				}
+				break;
 			case "type":
 				if (words.Length < 2)
 				{
@@ -91,7 +121,7 @@ public class Program
 				}
 				break;
 			default:
-				Console.WriteLine("commands: click <object name or path>, type <object name or path> <text>, show, quit");
+				Console.WriteLine("commands: click <object name or path>[#N], type <object name or path>[#N] <text>, tab <title>, drag <x> <y> <toX> <toY>, show, quit");
 				break;
 		}
 		return true;

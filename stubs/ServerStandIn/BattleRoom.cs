@@ -125,7 +125,8 @@ public class BattleRoom
                 {
                     eaten.Add(food.id);
                     mFoods.RemoveAt(j);
-                    ball.radius = (short)Math.Sqrt(ball.radius * ball.radius + FoodArea);
+                    // Rounded up: a food's area is less than one unit of a radius above 50.
+                    ball.radius = (short)Math.Ceiling(Math.Sqrt(ball.radius * ball.radius + FoodArea));
                     mEat++;
                     AddFood();
                 }

@@ -27,11 +27,32 @@ namespace Game.Tests
             return count;
         }
 
+        /// <summary>The active food on the battle stage nearest to the point.</summary>
+        Vector3 nearestFood(Vector3 from)
+        {
+            Transform layer = host.Find("GameViewWin/m_battle_controller/m_food_layer").transform;
+            Vector3 nearest = Vector3.zero;
+            float best = float.MaxValue;
+            for (int i = 0; i < layer.childCount; i++)
+            {
+                Transform food = layer.GetChild(i);
+                Vector3 way = food.localPosition - from;
+                way.z = 0f;
+                if (food.gameObject.activeSelf && food.GetComponent<FoodItem>() != null && way.magnitude < best)
+                {
+                    best = way.magnitude;
+                    nearest = food.localPosition;
+                }
+            }
+            return nearest;
+        }
+
         /// <summary>
         /// Solo battle: the solo button begins play, the game moves to the room the lobby names and
         /// GameViewWin draws its frames (the player's ball, the food, the rank list, weight and a
-        /// time counting down); quitting, after its confirm, ends the battle with the result in
-        /// BattleOverWin, whose back button returns to MainUIWin.
+        /// time counting down); a finger steers the ball to food, which it eats and grows; quitting,
+        /// after its confirm, ends the battle with the result in BattleOverWin (weight, exp and
+        /// coin), whose back button returns to MainUIWin.
         /// </summary>
         [Fact]
         public void Job09BattleSoloPlaysFramesQuitsAndShowsTheResult()
@@ -45,13 +66,25 @@ namespace Game.Tests
             string time = labelText("GameViewWin/m_txt_time");
             Assert.True(host.RunUntil(() => labelText("GameViewWin/m_txt_time") != time, 3), host.Show());
 
+            // A finger from the screen's centre toward the nearest food steers the ball there; it
+            // eats and grows.
+            Vector3 ball = host.Find("GameViewWin/m_battle_controller/m_spore_layer/SporeItem").transform.localPosition;
+            Vector3 food = nearestFood(ball);
+            Vector3 way = food - ball;
+            way.z = 0f;
+            way = way.normalized * 100f;
+            host.Drag(640f, 360f, 640f + way.x, 360f + way.y);
+            Assert.True(host.RunUntil(() => labelText("GameViewWin/m_txt_weight") != MyTools.WeightFormat(25), 8), host.Show());
+
             host.Click("GameViewWin/m_btn_quit");
             Assert.True(host.RunUntil(() => host.Find("Alert/m_btn_ok") != null, 5), host.Show());
             host.Click("Alert/m_btn_ok");
             Assert.True(host.RunUntil(() => labelText("BattleOverWin/m_self_rank") == "1", 10), host.Show());
             Assert.Null(host.Find("GameViewWin"));
             Assert.Equal(nick, labelText("BattleOverWin/selfItem/m_txt_nick"));
-            Assert.Equal(MyTools.WeightFormat(25), labelText("BattleOverWin/selfItem/m_txt_score"));
+            Assert.NotEqual(MyTools.WeightFormat(25), labelText("BattleOverWin/selfItem/m_txt_score"));
+            Assert.True(int.Parse(labelText("BattleOverWin/selfItem/m_txt_exp")) > 0, host.Show());
+            Assert.True(int.Parse(labelText("BattleOverWin/selfItem/m_txt_coin")) > 0, host.Show());
             Assert.Equal(1, host.Find("BattleOverWin/m_grid_list").transform.childCount);
 
             host.Click("BattleOverWin/m_btn_back");
