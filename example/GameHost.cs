@@ -310,8 +310,10 @@ public class GameHost
 	{
 		int n = 1;
 		int hash = nameOrPath.LastIndexOf('#');
-		if (hash > 0 && int.TryParse(nameOrPath.Substring(hash + 1), out n))
+		int nth;
+		if (hash > 0 && int.TryParse(nameOrPath.Substring(hash + 1), out nth))
 		{
+			n = nth;
 			nameOrPath = nameOrPath.Substring(0, hash);
 		}
 		string[] parts = nameOrPath.Trim('/').Split('/');
