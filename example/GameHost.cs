@@ -7,8 +7,9 @@ using UnityEngine;
 
 /// <summary>
 /// Plays Unity's part for the game: what the main scene's inspector held, the boot object with its
-/// components in the scene's order, the frame loop, and a person's touches (click, type) and look
-/// at the screen (show). The console start (Program) and the job tests share it.
+/// components in the scene's order, the frame loop, and a person's touches (click, type, tab, a
+/// finger's drag) and look at the screen (show). The console start (Program) and the job tests
+/// share it.
 /// </summary>
 public class GameHost
 {
