@@ -27,13 +27,16 @@ public class ResHttpServer
     private int mTcpPort;
     private string mPatchFolder;
     private string mVersion;
+    // With --ver: the new version may be skipped (force_update 2, UpdateChoosePop) instead of forced.
+    private bool mOptional;
 
-    public ResHttpServer(int httpPort, int tcpPort, string patchFolder, string version)
+    public ResHttpServer(int httpPort, int tcpPort, string patchFolder, string version, bool optional)
     {
         mHttpPort = httpPort;
         mTcpPort = tcpPort;
         mPatchFolder = patchFolder;
         mVersion = version;
+        mOptional = optional;
         mListener.Prefixes.Add("http://127.0.0.1:" + httpPort + "/");
     }
 
@@ -146,17 +149,19 @@ public class ResHttpServer
         json["alipay"] = 1;
         json["appurl"] = self;
         json["update_tip"] = mVersion == null ? "" : "Version " + mVersion;
-        json["open_share"] = 0;
-        json["open_star"] = 0;
-        // Another version (--ver) is a forced update: UpdatePop with its update button.
-        json["force_update"] = mVersion == null ? 0 : 1;
+        // Every feature the client hides when the server turns it off is on here.
+        json["open_share"] = 1;
+        json["open_star"] = 1;
+        // Another version (--ver) is a forced update: UpdatePop with its update button; with
+        // --optional an update the player may skip: UpdateChoosePop, update or go on.
+        json["force_update"] = mVersion == null ? 0 : mOptional ? 2 : 1;
         json["open_notice"] = 1;
-        json["open_weibo"] = 0;
+        json["open_weibo"] = 1;
         json["auditing"] = 0;
         json["phote_quality"] = 100;
         json["phote_w"] = 500;
         json["phote_small_w"] = 60;
-        json["open_store_role"] = 0;
+        json["open_store_role"] = 1;
         json["phote_team_w"] = 200;
         json["download_name"] = mVersion == null ? "" : ApkName();
         json["download_size"] = mVersion == null ? "" : Apk().Length + "B";

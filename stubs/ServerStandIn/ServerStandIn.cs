@@ -5,7 +5,7 @@ using System.Net.Sockets;
 using System.Threading;
 
 /// <summary>
-/// dotnet run --project stubs/ServerStandIn -- &lt;tcpPort&gt; &lt;httpPort&gt; [patchFolder] [--ver a.b.c.d]
+/// dotnet run --project stubs/ServerStandIn -- &lt;tcpPort&gt; &lt;httpPort&gt; [patchFolder] [--ver a.b.c.d [--optional]]
 /// A port of 0 picks a free one; the line printed once both listen names the ports taken.
 /// A line "drop" on standard input closes the client connections.
 /// </summary>
@@ -17,11 +17,16 @@ public class ServerStandIn
         int httpPort = -1;
         string patchFolder = null;
         string version = null;
+        bool optional = false;
         for (int i = 0; i < args.Length; i++)
         {
             if (args[i] == "--ver" && i + 1 < args.Length)
             {
                 version = args[++i];
+            }
+            else if (args[i] == "--optional")
+            {
+                optional = true;
             }
             else if (tcpPort < 0)
             {
@@ -38,7 +43,7 @@ public class ServerStandIn
         }
         if (tcpPort < 0 || httpPort < 0)
         {
-            Console.Error.WriteLine("usage: ServerStandIn <tcpPort> <httpPort> [patchFolder] [--ver a.b.c.d]");
+            Console.Error.WriteLine("usage: ServerStandIn <tcpPort> <httpPort> [patchFolder] [--ver a.b.c.d [--optional]]");
             return 2;
         }
 
@@ -54,7 +59,7 @@ public class ServerStandIn
             httpPort = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
         }
-        ResHttpServer http = new ResHttpServer(httpPort, tcpPort, patchFolder, version);
+        ResHttpServer http = new ResHttpServer(httpPort, tcpPort, patchFolder, version, optional);
         http.Start();
 
         LobbyServer lobby = new LobbyServer(tcp, new Replies());
