@@ -77,6 +77,7 @@ public partial class Replies
         bool first = room.conn == null;
         room.conn = conn;
         conn.role = room.role;
+        Online(conn);
         if (first)
         {
             GS2CBeginPlayBack back = (GS2CBeginPlayBack)Back(7, null);

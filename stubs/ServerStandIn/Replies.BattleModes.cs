@@ -105,8 +105,8 @@ public partial class Replies
     }
 
     /// <summary>
-    /// 1006 and 13: the profiles say no role is in a room (GetOtherRole's roomType is -1), so
-    /// there is no game to watch or join.
+    /// 1006 and 13: each battle room holds its one player only, so there is no game to watch or
+    /// join.
     /// </summary>
     private void NoGameToWatch(LobbyConnection conn, int msgId)
     {

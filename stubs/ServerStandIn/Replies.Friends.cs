@@ -5,8 +5,9 @@ using SoyEngine;
 
 /// <summary>
 /// Who follows, blocks and likes whom, among the roles clients made in this run and one role the
-/// stand-in starts with (so a lone player has someone to find). Nobody is in a room, and no
-/// battle has made enemies, so the enemy list (219) stays empty.
+/// stand-in starts with (so a lone player has someone to find). Rows and profiles show whether a
+/// role is online and the type of its battle room (Replies.Peer). No battle has made enemies, so
+/// the enemy list (219) stays empty.
 /// </summary>
 public partial class Replies
 {
@@ -56,12 +57,12 @@ public partial class Replies
         return start < roles.Count ? roles.GetRange(start, Math.Min(num, roles.Count - start)) : new List<StandInRole>();
     }
 
-    private static List<StNewFriend> NewFriends(List<StandInRole> roles)
+    private List<StNewFriend> NewFriends(List<StandInRole> roles)
     {
         List<StNewFriend> list = new List<StNewFriend>();
         foreach (StandInRole r in roles)
         {
-            list.Add(new StNewFriend(r.roleId, r.lv, r.nickname, r.picId, -1, 0, r.sex, r.cosDiyPicId, 0));
+            list.Add(new StNewFriend(r.roleId, r.lv, r.nickname, r.picId, RoomTypeOf(r), IsOnline(r) ? 1 : 0, r.sex, r.cosDiyPicId, 0));
         }
         return list;
     }
@@ -85,7 +86,7 @@ public partial class Replies
         for (int i = Math.Max(0, request.begin); i < found.Count; i++)
         {
             StandInRole r = found[i];
-            back.roleList.Add(new StFriend(r.roleId, r.lv, r.nickname, r.picId, -1, 0));
+            back.roleList.Add(new StFriend(r.roleId, r.lv, r.nickname, r.picId, RoomTypeOf(r), IsOnline(r) ? 1 : 0));
             back.sex.Add(r.sex);
             back.cosDiyPicList.Add(r.cosDiyPicId);
         }
@@ -227,8 +228,8 @@ public partial class Replies
         back.picId = other.picId;
         back.fanNum = FansOf(other).Count;
         back.followNum = ListOf(mFollows, other).Count;
-        back.online = other == conn.role ? 1 : 0;
-        back.roomType = -1;
+        back.online = IsOnline(other) ? 1 : 0;
+        back.roomType = RoomTypeOf(other);
         back.teamId = -1;
         back.sex = other.sex;
         back.city = other.addr;

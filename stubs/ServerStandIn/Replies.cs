@@ -273,6 +273,7 @@ public partial class Replies
             conn.devId = request.accountId;
             mRolesByDevice.TryGetValue(request.accountId, out role);
         }
+        ExpireElsewhere(conn, role);
         conn.role = role;
         Online(conn);
         GS2CLoginBack back = (GS2CLoginBack)Back(1, request);
