@@ -9,7 +9,8 @@ using SoyEngine;
 /// <summary>
 /// Reads client frames (FF FF FF FF, int32 len, int32 flags, int16 msgId, body of len - 6 bytes)
 /// and writes each message as FF FF FF FF, int32 length, then header 0, bodyLen, body (msgId,
-/// errCode, struct) and the state int (left out for msgId 29).
+/// errCode, struct) and the role's state bits (Replies.StateBits; left out for msgId 29). Replies
+/// are written under the lock on the Replies.
 /// </summary>
 public class LobbyConnection
 {
@@ -63,7 +64,7 @@ public class LobbyConnection
                     break;
                 }
                 GBinaryReader reader = new GBinaryReader(frame);
-                reader.ReadInt32(); // flags: what the player has seen, nothing to answer
+                int flags = reader.ReadInt32(); // what the player has seen (Replies.Asked)
                 int msgId = reader.ReadShort();
                 byte[] body = reader.ReadBytes(len - 6);
                 IRemoteSender request = mServer.DecodeRequest(msgId, body);
@@ -72,6 +73,7 @@ public class LobbyConnection
                 {
                     try
                     {
+                        mReplies.Asked(this, msgId, flags);
                         mReplies.Answer(this, msgId, request);
                     }
                     catch (IOException)
@@ -141,7 +143,7 @@ public class LobbyConnection
         message.WriteBytes(body.buff.ToArray());
         if (msgId != 29)
         {
-            message.WriteInt32(0);
+            message.WriteInt32(mReplies.StateBits(this));
         }
         GBinaryWriter frame = new GBinaryWriter();
         frame.WriteUint(uint.MaxValue);
