@@ -28,28 +28,11 @@ namespace Game.Tests
 
         public GameFixture()
         {
-            ProcessStartInfo info = new ProcessStartInfo("dotnet");
-            info.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "ServerStandIn.dll"));
-            info.ArgumentList.Add("0");
-            info.ArgumentList.Add("0");
-            info.RedirectStandardOutput = true;
-            // A line "drop" written here closes the stand-in's client connections.
-            info.RedirectStandardInput = true;
-            info.UseShellExecute = false;
-            server = Process.Start(info);
+            Match ports;
+            server = StartServer(out ports);
             // A boot that fails must not leave the stand-in running.
             try
             {
-                Match ports = null;
-                while (ports == null || !ports.Success)
-                {
-                    string line = server.StandardOutput.ReadLine();
-                    if (line == null)
-                    {
-                        throw new InvalidOperationException("the server stand-in stopped before listening");
-                    }
-                    ports = Regex.Match(line, @"^ServerStandIn tcp 127\.0\.0\.1:(\d+) http 127\.0\.0\.1:(\d+)");
-                }
                 // The stand-in logs every request; its pipe is drained so it never blocks.
                 new System.Threading.Thread(() =>
                 {
@@ -74,6 +57,38 @@ namespace Game.Tests
                 server.Kill(true);
                 throw;
             }
+        }
+
+        /// <summary>
+        /// The server stand-in started on free ports with the arguments given after them; ports
+        /// holds the TCP and HTTP ports it took. Its output is left to the caller to drain.
+        /// </summary>
+        public static Process StartServer(out Match ports, params string[] args)
+        {
+            ProcessStartInfo info = new ProcessStartInfo("dotnet");
+            info.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "ServerStandIn.dll"));
+            info.ArgumentList.Add("0");
+            info.ArgumentList.Add("0");
+            foreach (string arg in args)
+            {
+                info.ArgumentList.Add(arg);
+            }
+            info.RedirectStandardOutput = true;
+            // A line "drop" written here closes the stand-in's client connections.
+            info.RedirectStandardInput = true;
+            info.UseShellExecute = false;
+            Process server = Process.Start(info);
+            ports = null;
+            while (ports == null || !ports.Success)
+            {
+                string line = server.StandardOutput.ReadLine();
+                if (line == null)
+                {
+                    throw new InvalidOperationException("the server stand-in stopped before listening");
+                }
+                ports = Regex.Match(line, @"^ServerStandIn tcp 127\.0\.0\.1:(\d+) http 127\.0\.0\.1:(\d+)");
+            }
+            return server;
         }
 
         public void Dispose()

@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    // The client update the player may skip: a server stand-in of its own started with
+    // --ver 2.0.0.0 --optional (force_update 2) for the start's preload (AssetsManager), whose
+    // notice GameManager turns into UpdateChoosePop; going on reaches the login, updating asks the
+    // Android player for the downloaded APK. Runs before the game boots, on a facade of its own.
+    public class OptionalUpdateTests : IDisposable
+    {
+        private Dictionary<FieldInfo, object> mCommon = new Dictionary<FieldInfo, object>();
+        private FieldInfo mLogField = typeof(Application).GetField("s_LogCallback", BindingFlags.NonPublic | BindingFlags.Static);
+        private object mSavedLog;
+        private List<string> mLog = new List<string>();
+        private NoticeLog mNotes = new NoticeLog("pre_load_succ", "client_force_update", "network_error");
+        private GameObject mRoot = new GameObject("OptionalUpdateTests");
+        private ClientInfo mInfo;
+        private GameVerStruct mSavedVersion;
+        private Process mServer;
+
+        public OptionalUpdateTests()
+        {
+            foreach (FieldInfo f in typeof(Common).GetFields(BindingFlags.Public | BindingFlags.Static))
+            {
+                if (!f.IsLiteral && !f.IsInitOnly)
+                {
+                    mCommon[f] = f.GetValue(null);
+                }
+            }
+            mSavedLog = mLogField.GetValue(null);
+            Application.RegisterLogCallback((condition, stackTrace, type) => mLog.Add(condition));
+            Common.facade = (AppFacade)Activator.CreateInstance(typeof(AppFacade), true);
+            Common.facade.RegisterResponder(mNotes);
+
+            mInfo = ClientInfo.Instance;
+            if (mInfo == null)
+            {
+                mInfo = mRoot.AddComponent<ClientInfo>();
+            }
+            mSavedVersion = new GameVerStruct(mInfo.verpos1, mInfo.verpos2, mInfo.verpos3, mInfo.verpos4);
+            mInfo.verpos1 = 1;
+            mInfo.verpos2 = 0;
+            mInfo.verpos3 = 0;
+            mInfo.verpos4 = 0;
+            Common.res = mRoot.AddComponent<AssetsManager>();
+            Common.ui = mRoot.AddComponent<UIManager>();
+
+            Match ports;
+            mServer = GameFixture.StartServer(out ports, "--ver", "2.0.0.0", "--optional");
+            new Thread(() => { while (mServer.StandardOutput.ReadLine() != null) { } }) { IsBackground = true }.Start();
+            Common.resTxtHost = "http://127.0.0.1:" + ports.Groups[2].Value + "/res/";
+            Common.resHost = Common.resTxtHost;
+        }
+
+        public void Dispose()
+        {
+            mServer.Kill(true);
+            mServer.Dispose();
+            mInfo.verpos1 = mSavedVersion.verpos1;
+            mInfo.verpos2 = mSavedVersion.verpos2;
+            mInfo.verpos3 = mSavedVersion.verpos3;
+            mInfo.verpos4 = mSavedVersion.verpos4;
+            UnityEngine.Object.Destroy(mRoot);
+            PlayerLoop.RunFrame();
+            mLogField.SetValue(null, mSavedLog);
+            foreach (KeyValuePair<FieldInfo, object> pair in mCommon)
+            {
+                pair.Key.SetValue(null, pair.Value);
+            }
+        }
+
+        [Fact]
+        public void OptionalUpdateOffersUpdateOrGoOn()
+        {
+            GameManager manager = (GameManager)Activator.CreateInstance(typeof(GameManager), true);
+            Common.res.StartPreLoad();
+            Stopwatch watch = Stopwatch.StartNew();
+            while (mNotes.notes.Count == 0 && watch.Elapsed.TotalSeconds < 5)
+            {
+                PlayerLoop.RunFrame();
+                Thread.Sleep(1);
+            }
+            Assert.Equal("client_force_update", Assert.Single(mNotes.notes).Type);
+            UpdateChoosePop pop = UnityEngine.Object.FindObjectOfType<UpdateChoosePop>();
+            Assert.NotNull(pop);
+            Assert.Equal("Version 2.0.0.0", pop.m_txt_content.text);
+
+            UIEventListener.Get(pop.m_btn_ok).onClick(pop.m_btn_ok);
+            Assert.Contains("AndroidJavaObject com.briraria.briraria.UpdateApkManager.isExistfile(client_2.0.0.0.apk)", mLog);
+            Assert.False(Common.ui.IsSysPopupWinOpen(UIWinName.UPDATE_CHOOSE_POP));
+
+            Common.facade.SendNotification("client_force_update");
+            pop = UnityEngine.Object.FindObjectOfType<UpdateChoosePop>();
+            // What pre_load_succ starts (the tables) is the booted game's: here only the notice is heard.
+            Common.facade.RemoveResponder(manager);
+            UIEventListener.Get(pop.m_btn_cancel).onClick(pop.m_btn_cancel);
+            Assert.Equal("pre_load_succ", mNotes.notes[mNotes.notes.Count - 1].Type);
+        }
+    }
+}
