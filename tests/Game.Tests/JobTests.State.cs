@@ -7,8 +7,8 @@ namespace Game.Tests
     {
         /// <summary>
         /// State bits: Cid, a second player, follows this role; the stand-in's state bits light
-        /// MainUIWin's friends tip and FriendUIWin's fans tab mark; the fans tab lists Cid and
-        /// puts both out.
+        /// MainUIWin's friends tip and FriendUIWin's fans tab mark; the fans tab lists Cid as
+        /// online and puts both out.
         /// </summary>
         [Fact]
         public void Job17StateNewFanLightsTheFriendsTipTheFansTabPutsItOut()
@@ -37,6 +37,9 @@ namespace Game.Tests
                 host.Click(tabTitled("FriendUIWin/m_tab_grid", "fans_tip"));
                 Assert.True(host.RunUntil(() => childLabels("FriendUIWin/m_looper_view/m_element_grid", "m_txt_name").Contains("Cid"), 5), host.Show());
                 Assert.True(host.RunUntil(() => host.Find("FriendUIWin/m_s_fans") == null, 5), host.Show());
+                // Cid's row: online (his connection is open), not in a room.
+                int row = childLabels("FriendUIWin/m_looper_view/m_element_grid", "m_txt_name").IndexOf("Cid");
+                Assert.Equal(Lang.Get("role_state_1"), childLabels("FriendUIWin/m_looper_view/m_element_grid", "m_txt_state")[row]);
                 host.Click("FriendUIWin/m_btn_back");
                 Assert.True(host.RunUntil(() => host.Find("MainUIWin/m_btn_qz") != null && host.Find("FollowPop") == null
                     && host.Find("MainUIWin/m_s_friend_tip") == null, 5), host.Show());
