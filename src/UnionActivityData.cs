@@ -146,7 +146,7 @@ INoticeResponder {
 
 	/// <summary>
 	/// Each handler casts MsgData to its own reply type and only acts when ErrorCode is 0; most
-	/// send no notice on failure, the exception being the magic box purchase.
+	/// send no notice on failure, the exceptions being the magic box and coin purchases.
 	/// </summary>
 	public void NotifyHandler (INotification note) {
 		switch (note.Type) {
@@ -534,7 +534,8 @@ INoticeResponder {
 		GS2CBuyCoinBack msg = data.MsgData as GS2CBuyCoinBack;
 		if (data.ErrorCode == 0) {
             Common.facade.SendNotification(ActivityNote.MV_BUY_COIN_SUCC);
-		}
+		}else
+			Common.facade.SendNotification(ActivityNote.MV_BUY_COIN_FAIL);
 	}
 
 	public void DoBuyCoinAsk (int id) {

@@ -228,6 +228,8 @@ public partial class Replies
             // voice
             case 2401: GetSpeakSign(conn, request); break;
             case 2504: SetVoiceFlag(conn, (C2GSSetVoiceFlagAsk)request); break;
+            // store, coins, seven-day sign and chests
+            case 1301: BuyCoin(conn, (C2GSBuyCoinAsk)request); break;
             default:
                 // 3000 GameInit, 3001 Version, 1009 ArrowFlag and the rest.
                 conn.Reply(msgId, 0, Back(msgId, request));
