@@ -230,6 +230,7 @@ public partial class Replies
             case 2504: SetVoiceFlag(conn, (C2GSSetVoiceFlagAsk)request); break;
             // store, coins, seven-day sign and chests
             case 1301: BuyCoin(conn, (C2GSBuyCoinAsk)request); break;
+            case 1303: BuyMagicBox(conn, (C2GSBuyMagicBoxAsk)request); break;
             default:
                 // 3000 GameInit, 3001 Version, 1009 ArrowFlag and the rest.
                 conn.Reply(msgId, 0, Back(msgId, request));

@@ -1,0 +1,61 @@
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    public partial class JobTests
+    {
+        /// <summary>
+        /// Chests: the diamond chest, confirmed, takes its price and opens RewardListPopWin, which
+        /// lists what it held (ItemReward) once the chest has opened; the top bar shows the coins
+        /// it gave.
+        /// </summary>
+        [Fact]
+        public void Job32ChestBoughtOpensAndShowsItsRewards()
+        {
+            InfoModel info = Common.facade.RetrieveModel(InfoModel.NAME) as InfoModel;
+            host.Click("MainUIWin/m_btn_activity");
+            Assert.True(host.RunUntil(() => host.Find("ChestUIWin/m_list_grid/ChestItem") != null, 5), host.Show());
+            ChestItem chest = null;
+            foreach (Transform t in host.Find("ChestUIWin/m_list_grid").transform)
+            {
+                if (t.GetComponent<ChestItem>().vo.local.type == 1)
+                {
+                    chest = t.GetComponent<ChestItem>();
+                }
+            }
+            int rmb = info.selfRoleVO.rmb - chest.vo.local.price;
+            long coin = info.selfRoleVO.coin;
+            host.Click(chest.m_btn_buy);
+            Assert.Contains(Lang.Get("m_buy_chest_tip", chest.vo.local.price), host.Show());
+            host.Click("Alert/m_btn_ok");
+            Assert.True(host.RunUntil(() => host.Find("RewardListPopWin/m_list_grid/ItemReward") != null, 5), host.Show());
+            ActivityModel activity = Common.facade.RetrieveModel("ActivityModel") as ActivityModel;
+            foreach (RewardDropVO reward in activity.rewardList)
+            {
+                if (reward.type == 2)
+                {
+                    coin += reward.num;
+                }
+                else if (reward.type == 3)
+                {
+                    rmb += reward.num;
+                }
+            }
+            Assert.NotEmpty(activity.rewardList);
+            Assert.True(host.RunUntil(() => labelText("NavigationWin/m_txt_coin") == MyTools.NumFormat(coin), 5), host.Show());
+            Assert.Equal(MyTools.NumFormat(rmb), labelText("NavigationWin/m_txt_rmb"));
+            // The rewards show one after another; the window closes once the last is shown.
+            Transform list = host.Find("RewardListPopWin/m_list_grid").transform;
+            Assert.Equal(activity.rewardList.Count, list.childCount);
+            Assert.True(host.RunUntil(() => list.GetChild(list.childCount - 1).gameObject.activeSelf, 5), host.Show());
+            host.RunFrames(2);
+            Assert.Equal("x" + activity.rewardList[0].num, host.Find("RewardListPopWin/m_list_grid/ItemReward").GetComponent<ItemReward>().m_txt_num.text);
+
+            host.Click("RewardListPopWin/m_btn_close");
+            Assert.True(host.RunUntil(() => host.Find("RewardListPopWin") == null, 5), host.Show());
+            host.Click("ChestUIWin/m_btn_back");
+            Assert.True(host.RunUntil(() => host.Find("MainUIWin") != null && host.Find("ChestUIWin") == null, 5), host.Show());
+        }
+    }
+}
