@@ -7,8 +7,8 @@ namespace Game.Tests
     {
         /// <summary>
         /// Chests: the diamond chest, confirmed, takes its price and opens RewardListPopWin, which
-        /// lists what it held (ItemReward) once the chest has opened; the top bar shows the coins
-        /// it gave.
+        /// lists what it held (ItemReward) once the chest has opened, a new ball in RewardPopWin;
+        /// the top bar shows the coins it gave.
         /// </summary>
         [Fact]
         public void Job32ChestBoughtOpensAndShowsItsRewards()
@@ -45,6 +45,15 @@ namespace Game.Tests
             Assert.NotEmpty(activity.rewardList);
             Assert.True(host.RunUntil(() => labelText("NavigationWin/m_txt_coin") == MyTools.NumFormat(coin), 5), host.Show());
             Assert.Equal(MyTools.NumFormat(rmb), labelText("NavigationWin/m_txt_rmb"));
+            // A ball stops the showing with RewardPopWin until it is clicked away.
+            RewardDropVO ball = activity.rewardList.Find(r => r.type == 0);
+            if (ball != null)
+            {
+                Assert.True(host.RunUntil(() => host.Find("RewardPopWin/m_txt_get_name") != null, 5), host.Show());
+                Assert.Equal(StaticDataModel.mStaticBallDic[ball.id].name, labelText("RewardPopWin/m_txt_get_name"));
+                Assert.Equal(Lang.Get("m_tip_get_role"), labelText("RewardPopWin/m_txt_title"));
+                host.Click("RewardPopWin/m_btn_close");
+            }
             // The rewards show one after another; the window closes once the last is shown.
             Transform list = host.Find("RewardListPopWin/m_list_grid").transform;
             Assert.Equal(activity.rewardList.Count, list.childCount);
