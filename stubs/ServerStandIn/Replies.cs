@@ -231,6 +231,8 @@ public partial class Replies
             // store, coins, seven-day sign and chests
             case 1301: BuyCoin(conn, (C2GSBuyCoinAsk)request); break;
             case 1303: BuyMagicBox(conn, (C2GSBuyMagicBoxAsk)request); break;
+            case 1501: GetSign(conn, request); break;
+            case 1502: GetSignReward(conn, request); break;
             default:
                 // 3000 GameInit, 3001 Version, 1009 ArrowFlag and the rest.
                 conn.Reply(msgId, 0, Back(msgId, request));
@@ -283,6 +285,10 @@ public partial class Replies
         back.accountId = role == null ? string.Empty : role.accountId;
         back.ip = conn.ClientIp;
         conn.Reply(1, 0, back);
+        if (role != null)
+        {
+            PushSevenDaySign(conn);
+        }
     }
 
     /// <summary>
@@ -316,6 +322,7 @@ public partial class Replies
             login.accountId = role.accountId;
             login.ip = conn.ClientIp;
             conn.Push(1, 0, login);
+            PushSevenDaySign(conn);
         }
     }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -5,6 +6,39 @@ namespace Game.Tests
 {
     public partial class JobTests
     {
+        /// <summary>
+        /// Seven-day sign: after the login the server's 1501 opens SevenDayPop with the seven days
+        /// of the sign table, the first one to take; taking it gives its rewards and first rewards
+        /// on the top bar and closes the window.
+        /// </summary>
+        [Fact]
+        public void Job01bSevenDaySignTakesTheFirstDayAfterLogin()
+        {
+            InfoModel info = Common.facade.RetrieveModel(InfoModel.NAME) as InfoModel;
+            Assert.True(host.RunUntil(() => host.Find("SevenDayPop/m_list_day") != null && host.Find("SevenDayPop/m_list_day").transform.childCount == 7, 5), host.Show());
+            Transform days = host.Find("SevenDayPop/m_list_day").transform;
+            SevenItem first = days.GetChild(0).GetComponent<SevenItem>();
+            Assert.Equal(Lang.Get("m_sevenday_day_tip", 1), first.m_txt_day.text);
+            Assert.Equal(Lang.Get("m_state_klq_tip"), first.m_txt_state.text);
+            Assert.Equal(Lang.Get("m_state_wdc_tip"), days.GetChild(1).GetComponent<SevenItem>().m_txt_state.text);
+
+            long coin = info.selfRoleVO.coin;
+            int rmb = info.selfRoleVO.rmb;
+            SevenStaticVO row = StaticDataModel.mStaticSevenDic[1];
+            Assert.Equal(row.rewardList.Count + row.firstRewardList.Count, first.m_grid_list.transform.childCount);
+            foreach (RewardDropVO reward in row.rewardList.Concat(row.firstRewardList))
+            {
+                coin += reward.type == 2 ? reward.num : 0;
+                rmb += reward.type == 3 ? reward.num : 0;
+            }
+            host.Click(first.m_btn_state);
+            Assert.True(host.RunUntil(() => host.Find("SevenDayPop") == null, 5), host.Show());
+            Assert.Contains(Lang.Get("m_get_succ_tip"), host.Show());
+            Assert.True(host.RunUntil(() => labelText("NavigationWin/m_txt_coin") == MyTools.NumFormat(coin), 5), host.Show());
+            Assert.Equal(MyTools.NumFormat(rmb), labelText("NavigationWin/m_txt_rmb"));
+            Assert.NotNull(host.Find("MainUIWin"));
+        }
+
         /// <summary>
         /// Chests: the diamond chest, confirmed, takes its price and opens RewardListPopWin, which
         /// lists what it held (ItemReward) once the chest has opened, a new ball in RewardPopWin;
