@@ -16,7 +16,7 @@ public partial class Replies
     private void OwnedOfRole(StRole st, StandInRole role)
     {
         st.headPicId = OwnedList(BallsOf(role));
-        st.equips = OwnedList(EquipsOf(role));
+        st.equips = EquipItems(role);
     }
 
     private List<int> BallsOf(StandInRole role)
@@ -84,7 +84,7 @@ public partial class Replies
     private void RefreshEquips(LobbyConnection conn, IRemoteSender request)
     {
         GS2CRefreshEquipsBack back = (GS2CRefreshEquipsBack)Back(30, request);
-        back.equips = OwnedList(EquipsOf(conn.role));
+        back.equips = EquipItems(conn.role);
         conn.Reply(30, 0, back);
     }
 

@@ -233,6 +233,12 @@ public partial class Replies
             case 1303: BuyMagicBox(conn, (C2GSBuyMagicBoxAsk)request); break;
             case 1501: GetSign(conn, request); break;
             case 1502: GetSignReward(conn, request); break;
+            case 300: BuyEquip(conn, (C2GSBuyEquipAsk)request); break;
+            case 301: BuyPic(conn, (C2GSBuyPicAsk)request); break;
+            case 2101: GetSporePackage(conn, request); break;
+            case 2102: ChangeSpore(conn, (C2GSChangeSporeAsk)request); break;
+            case 2103: BuySpore(conn, (C2GSBuySporeAsk)request); break;
+            case 2301: GetNewPicList(conn, request); break;
             default:
                 // 3000 GameInit, 3001 Version, 1009 ArrowFlag and the rest.
                 conn.Reply(msgId, 0, Back(msgId, request));
@@ -355,6 +361,7 @@ public partial class Replies
         GS2CRoleInfoBack back = (GS2CRoleInfoBack)Back(5, request);
         FillRole(back.role, role);
         back.voiceFlag = role.voiceFlag;
+        back.sporeId = role.sporeId;
         conn.Reply(5, 0, back);
     }
 
@@ -366,6 +373,7 @@ public partial class Replies
         StructValues.FillDefaults(st);
         FillRole(st, conn.role);
         StructValues.CopyByName(st, back.roleInfo);
+        back.roleInfo.sporeId = conn.role.sporeId;
         conn.Push(29, 0, back);
     }
 

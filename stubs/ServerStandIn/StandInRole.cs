@@ -25,4 +25,5 @@ public class StandInRole
     public string addr = string.Empty;
     public int winCount = 0, maxWeight = 0, killNum = 0, jifen = 0;
     public int voiceFlag = 0;
+    public int sporeId = 0;
 }

@@ -40,5 +40,76 @@ namespace Game.Tests
             host.Click("BuyCoinPopWin/m_btn_close");
             Assert.True(host.RunUntil(() => host.Find("BuyCoinPopWin") == null, 5), host.Show());
         }
+
+        /// <summary>
+        /// Spores: the spore tab lists the spore table; a spore bought with coins takes its price
+        /// and shows its time left; touching its picture wears it (marked selected).
+        /// </summary>
+        [Fact]
+        public void Job33StoreSporeBoughtAndWorn()
+        {
+            InfoModel info = Common.facade.RetrieveModel(InfoModel.NAME) as InfoModel;
+            host.Click("MainUIWin/m_btn_sc");
+            Assert.True(host.RunUntil(() => host.Find("StoreUIWin/m_tab_grid") != null && host.Find("StoreUIWin/m_tab_grid").transform.childCount > 0, 5), host.Show());
+            clickStoreTab(Lang.Get("get_spore_tip"));
+            Assert.True(host.RunUntil(() => host.Find("StoreUIWin/m_list_grid_spore").transform.childCount == StaticDataModel.mStaticSporeDic.Count, 5), host.Show());
+            StoreSporeItem spore = null;
+            foreach (Transform t in host.Find("StoreUIWin/m_list_grid_spore").transform)
+            {
+                if (t.GetComponent<StoreSporeItem>().vo.local.coinType == 0)
+                {
+                    spore = t.GetComponent<StoreSporeItem>();
+                }
+            }
+            Assert.False(spore.m_txt_last_day.gameObject.activeSelf);
+            long coin = info.selfRoleVO.coin - spore.vo.local.price;
+            host.Click(spore.m_btn_buy);
+            Assert.Contains(Lang.Get("store_buy_spore_coin_tip", spore.vo.local.price), host.Show());
+            host.Click("Alert/m_btn_ok");
+            Assert.True(host.RunUntil(() => labelText("NavigationWin/m_txt_coin") == MyTools.NumFormat(coin), 5), host.Show());
+            Assert.Contains(Lang.Get("buy_succ_tip"), host.Show());
+            Assert.True(spore.m_txt_last_day.gameObject.activeSelf);
+            Assert.Contains(spore.vo.local.time.ToString(), spore.m_txt_last_day.text);
+
+            Assert.False(spore.m_go_select.activeSelf);
+            host.Click(spore.m_t_pic.gameObject);
+            Assert.True(host.RunUntil(() => spore.m_go_select.activeSelf, 5), host.Show());
+            Assert.Equal(spore.vo.id, info.selfRoleVO.sporeId);
+
+            host.Click("StoreUIWin/m_btn_back");
+            Assert.True(host.RunUntil(() => host.Find("MainUIWin") != null && host.Find("StoreUIWin") == null, 5), host.Show());
+        }
+
+        /// <summary>
+        /// Equipment: the skills tab sells the equipShop rows the role does not own for ever; one
+        /// bought with coins takes its price, shows its uses and is then listed on the role's
+        /// skill tab.
+        /// </summary>
+        [Fact]
+        public void Job34StoreEquipBoughtAndListed()
+        {
+            InfoModel info = Common.facade.RetrieveModel(InfoModel.NAME) as InfoModel;
+            host.Click("MainUIWin/m_btn_sc");
+            Assert.True(host.RunUntil(() => host.Find("StoreUIWin/m_tab_grid") != null && host.Find("StoreUIWin/m_tab_grid").transform.childCount > 0, 5), host.Show());
+            clickStoreTab(Lang.Get("tab_pf_tip"));
+            Assert.True(host.RunUntil(() => host.Find("StoreUIWin/m_list_grid_equip/StoreEquipItem") != null, 5), host.Show());
+            StoreEquipItem equip = host.Find("StoreUIWin/m_list_grid_equip/StoreEquipItem").GetComponent<StoreEquipItem>();
+            Assert.Equal(1, equip.vo.local.type);
+            Assert.Equal(string.Empty, equip.m_txt_last_day.text);
+            long coin = info.selfRoleVO.coin - equip.vo.local.costCoin;
+            host.Click(equip.m_btn_buy);
+            Assert.Contains(Lang.Get("store_buy_equip_coin_tip", equip.vo.local.costCoin), host.Show());
+            host.Click("Alert/m_btn_ok");
+            Assert.True(host.RunUntil(() => labelText("NavigationWin/m_txt_coin") == MyTools.NumFormat(coin), 5), host.Show());
+            Assert.Equal(Lang.Get("txt_left_count", equip.vo.local.num), equip.m_txt_last_day.text);
+            string name = equip.m_txt_name.text;
+
+            host.Click("StoreUIWin/m_btn_back");
+            Assert.True(host.RunUntil(() => host.Find("MainUIWin") != null && host.Find("StoreUIWin") == null, 5), host.Show());
+            host.Click("MainUIWin/m_btn_skill");
+            Assert.True(host.RunUntil(() => host.Show().Contains("m_txt_name: " + name) && host.Show().Contains(Lang.Get("txt_left_count", equip.vo.local.num)), 5), host.Show());
+            host.Click("MainUIWin/m_btn_in");
+            Assert.True(host.RunUntil(() => host.Find("RoleAndSkillWin") == null, 5), host.Show());
+        }
     }
 }
