@@ -169,7 +169,7 @@ public partial class Replies
         conn.Reply(1506, 0, back);
     }
 
-    /// <summary>Takes a reached milestone once; the reply's day is the day asked for.</summary>
+    /// <summary>Takes a reached milestone once; the reply's day is the sign count, as 1506's.</summary>
     private void GetSignCountReward(LobbyConnection conn, C2GSGetSignCountRewardAsk request)
     {
         int count = SignDaysThisMonth(conn.role).Count;
@@ -185,6 +185,7 @@ public partial class Replies
             GiveReward(conn.role, reward);
         }
         GS2CGetSignCountRewardBack back = (GS2CGetSignCountRewardBack)Back(1507, request);
+        back.day = count;
         back.countState = SignCountStates(conn.role, count);
         conn.Reply(1507, 0, back);
         PushRoleInfo(conn);

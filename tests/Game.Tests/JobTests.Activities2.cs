@@ -100,5 +100,24 @@ namespace Game.Tests
             host.Click("ChestUIWin/m_btn_back");
             Assert.True(host.RunUntil(() => host.Find("MainUIWin") != null && host.Find("ChestUIWin") == null, 5), host.Show());
         }
+
+        /// <summary>
+        /// Reward info: a reward row of the first-charge list opens RewardInfoPop titled with its
+        /// type; both close again.
+        /// </summary>
+        [Fact]
+        public void Job35RewardInfoFromTheFirstChargeList()
+        {
+            host.Click("MainUIWin/m_btn_first");
+            Assert.True(host.RunUntil(() => host.Find("FirstPop/m_grid_list/RewardItem") != null, 5), host.Show());
+            RewardItem row = host.Find("FirstPop/m_grid_list/RewardItem").GetComponent<RewardItem>();
+            host.Click(row.gameObject);
+            Assert.True(host.RunUntil(() => host.Find("RewardInfoPop") != null, 5), host.Show());
+            Assert.Equal(Lang.Get("m_e_type_tip_" + row.vo.type) + Lang.Get("m_shuo_ming"), labelText("RewardInfoPop/m_txt_title"));
+            Assert.Equal(row.nameStr, labelText("RewardInfoPop/m_txt_name"));
+            host.Click("RewardInfoPop/m_btn_close");
+            host.Click("FirstPop/m_btn_close");
+            Assert.True(host.RunUntil(() => host.Find("RewardInfoPop") == null && host.Find("FirstPop") == null, 5), host.Show());
+        }
     }
 }
