@@ -9,9 +9,14 @@ using SoyEngine;
 /// (ErrCoinLess, ErrRmbLess), a paid one changes the role and is followed by a 29 push of the
 /// whole role (PushRoleInfo). A spore or ball with a time in its row is owned that many days
 /// (a renewal adds them), -1 for ever; an equip comes with its row's num uses, -1 for ever.
+/// The invite page (32) gives the role's own link on the resource host; no friend ever follows
+/// it here, so what it earned stays 0.
 /// </summary>
 public partial class Replies
 {
+    /// <summary>The resource host's address ("http://127.0.0.1:port/"), for the invite links.</summary>
+    public string inviteHost = string.Empty;
+
     private Dictionary<int, BuyCoinStaticVO> mBuyCoinTable;
 
     /// <summary>A coin pack of the buyCoin table: its rmbNum diamonds for its coinNum coins.</summary>
@@ -267,5 +272,16 @@ public partial class Replies
             back.picInfo.Add(new StNewPicInfo(ball.Key, Math.Max(0, (int)Math.Ceiling((ball.Value - DateTime.Now).TotalDays)).ToString()));
         }
         conn.Reply(2301, 0, back);
+    }
+
+    /// <summary>32: what invitations earned today and in all, the friends who joined, and the role's link.</summary>
+    private void GetShare(LobbyConnection conn, IRemoteSender request)
+    {
+        GS2CGetShareBack back = (GS2CGetShareBack)Back(32, request);
+        back.dailyShare = "0";
+        back.sumShare = "0";
+        back.invitation = "0";
+        back.myUri = inviteHost + "invite?roleId=" + conn.role.roleId;
+        conn.Reply(32, 0, back);
     }
 }

@@ -239,6 +239,7 @@ public partial class Replies
             case 2102: ChangeSpore(conn, (C2GSChangeSporeAsk)request); break;
             case 2103: BuySpore(conn, (C2GSBuySporeAsk)request); break;
             case 2301: GetNewPicList(conn, request); break;
+            case 32: GetShare(conn, request); break;
             default:
                 // 3000 GameInit, 3001 Version, 1009 ArrowFlag and the rest.
                 conn.Reply(msgId, 0, Back(msgId, request));

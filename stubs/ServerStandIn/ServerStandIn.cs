@@ -62,7 +62,9 @@ public class ServerStandIn
         ResHttpServer http = new ResHttpServer(httpPort, tcpPort, patchFolder, version, optional);
         http.Start();
 
-        LobbyServer lobby = new LobbyServer(tcp, new Replies());
+        Replies replies = new Replies();
+        replies.inviteHost = "http://127.0.0.1:" + httpPort + "/";
+        LobbyServer lobby = new LobbyServer(tcp, replies);
         new Thread(lobby.AcceptLoop) { IsBackground = true }.Start();
 
         Console.WriteLine("ServerStandIn tcp 127.0.0.1:" + tcpPort + " http 127.0.0.1:" + httpPort);

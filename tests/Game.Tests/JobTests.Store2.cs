@@ -111,5 +111,29 @@ namespace Game.Tests
             host.Click("MainUIWin/m_btn_in");
             Assert.True(host.RunUntil(() => host.Find("RoleAndSkillWin") == null, 5), host.Show());
         }
+
+        /// <summary>
+        /// Free diamonds: the store's invite button opens FreeZuanPopWin with the role's own link,
+        /// which the copy button copies; back returns to the store.
+        /// </summary>
+        [Fact]
+        public void Job36StoreInvitePageShowsTheOwnLink()
+        {
+            InfoModel info = Common.facade.RetrieveModel(InfoModel.NAME) as InfoModel;
+            host.Click("MainUIWin/m_btn_sc");
+            Assert.True(host.RunUntil(() => host.Find("StoreUIWin/m_btn_yaoqing") != null, 5), host.Show());
+            host.Click("StoreUIWin/m_btn_yaoqing");
+            Assert.True(host.RunUntil(() => !string.IsNullOrEmpty(labelText("FreeZuanPopWin/m_txt_url")), 5), host.Show());
+            Assert.EndsWith("invite?roleId=" + info.selfRoleVO.roleId, labelText("FreeZuanPopWin/m_txt_url"));
+            Assert.Equal("0", labelText("FreeZuanPopWin/m_txt_all_get"));
+            Assert.Equal(StaticDataModel.staticRmbInfo, labelText("FreeZuanPopWin/m_txt_rmb_info"));
+            host.Click("FreeZuanPopWin/m_btn_copy");
+            Assert.Contains(Lang.Get("copy_succ_tip"), host.Show());
+
+            host.Click("FreeZuanPopWin/m_btn_back");
+            Assert.True(host.RunUntil(() => host.Find("StoreUIWin/m_btn_back") != null && host.Find("FreeZuanPopWin") == null, 5), host.Show());
+            host.Click("StoreUIWin/m_btn_back");
+            Assert.True(host.RunUntil(() => host.Find("MainUIWin") != null && host.Find("StoreUIWin") == null, 5), host.Show());
+        }
     }
 }
