@@ -263,13 +263,13 @@ public partial class Replies
         PushRoleInfo(conn);
     }
 
-    /// <summary>2301: the balls the role owns for a time, with the days left.</summary>
+    /// <summary>2301: the balls the role owns for a time, with the seconds left.</summary>
     private void GetNewPicList(LobbyConnection conn, IRemoteSender request)
     {
         GS2CGetNewPicListBack back = (GS2CGetNewPicListBack)Back(2301, request);
         foreach (KeyValuePair<int, DateTime> ball in Of(mBallEnds, conn.role))
         {
-            back.picInfo.Add(new StNewPicInfo(ball.Key, Math.Max(0, (int)Math.Ceiling((ball.Value - DateTime.Now).TotalDays)).ToString()));
+            back.picInfo.Add(new StNewPicInfo(ball.Key, Math.Max(0, (int)(ball.Value - DateTime.Now).TotalSeconds).ToString()));
         }
         conn.Reply(2301, 0, back);
     }

@@ -135,5 +135,30 @@ namespace Game.Tests
             host.Click("StoreUIWin/m_btn_back");
             Assert.True(host.RunUntil(() => host.Find("MainUIWin") != null && host.Find("StoreUIWin") == null, 5), host.Show());
         }
+
+        /// <summary>
+        /// Roles: the store opens on the balls it sells (drop 3); one sold for diamonds and days,
+        /// confirmed, takes its price and then shows the days left.
+        /// </summary>
+        [Fact]
+        public void Job37StoreBallBoughtForDays()
+        {
+            InfoModel info = Common.facade.RetrieveModel(InfoModel.NAME) as InfoModel;
+            int sold = StaticDataModel.mStaticBallDic.Values.Count(b => b.drop.Contains(3));
+            host.Click("MainUIWin/m_btn_sc");
+            Assert.True(host.RunUntil(() => host.Find("StoreUIWin/m_list_grid_role") != null && host.Find("StoreUIWin/m_list_grid_role").transform.childCount == sold, 5), host.Show());
+            System.Func<StoreRoleItem> timed = () => host.Find("StoreUIWin/m_list_grid_role").GetComponentsInChildren<StoreRoleItem>().First(r => r.vo.local.costType == 0 && r.vo.local.time > 0);
+            StoreRoleItem ball = timed();
+            Assert.Equal(string.Empty, ball.m_txt_last_day.text);
+            int rmb = info.selfRoleVO.rmb - (int)ball.vo.local.cost;
+            host.Click(ball.m_btn_buy);
+            Assert.Contains(Lang.Get("store_buy_role_rmb_tip", ball.vo.local.cost), host.Show());
+            host.Click("Alert/m_btn_ok");
+            Assert.True(host.RunUntil(() => labelText("NavigationWin/m_txt_rmb") == MyTools.NumFormat(rmb), 5), host.Show());
+            Assert.True(host.RunUntil(() => timed().m_txt_last_day.text == Lang.Get("txt_day_last", ball.vo.local.time), 5), host.Show());
+
+            host.Click("StoreUIWin/m_btn_back");
+            Assert.True(host.RunUntil(() => host.Find("MainUIWin") != null && host.Find("StoreUIWin") == null, 5), host.Show());
+        }
     }
 }
