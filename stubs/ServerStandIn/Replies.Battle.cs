@@ -166,6 +166,7 @@ public partial class Replies
         mRooms.Remove(room.roomId);
         room.role.exp += room.eat;
         room.role.coin += room.eat;
+        RoleAtBattleEnd(room);
         if (room.roomType == (int)ERoomType.normal)
         {
             SeasonScore(room);

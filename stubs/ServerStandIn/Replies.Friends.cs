@@ -231,7 +231,7 @@ public partial class Replies
         back.roomType = -1;
         back.teamId = -1;
         back.sex = other.sex;
-        back.city = other.addr;
+        back.city = other.ipState == 1 ? string.Empty : other.addr;
         back.country = other.country;
         back.diyPicId = other.cosDiyPicId;
         back.dianzanCount = ListOf(mLikes, other).Count;

@@ -4,7 +4,10 @@ using SoyEngine;
 
 /// <summary>
 /// What a role owns, by role id: a new role starts with its ball (picture) and its equip, owned
-/// for ever, and one of item 1 (ids the CSV tables hold).
+/// for ever, one seed and four gold dust (ids the CSV tables hold). Items are bought in the store
+/// (2302), sold at their salecoin (302), composed by their heChengDic (1103) and used up by an
+/// evolve (1102, the ball's requireDic and coin: the next ball takes the old one's place) or a
+/// hatch (1104, the egg's requireDic: the chain's next ball is given).
 /// </summary>
 public partial class Replies
 {
@@ -12,11 +15,17 @@ public partial class Replies
     private Dictionary<long, List<int>> mEquipsByRole = new Dictionary<long, List<int>>();
     private Dictionary<long, Dictionary<int, int>> mItemsByRole = new Dictionary<long, Dictionary<int, int>>();
 
-    /// <summary>The owned balls and equips go in the role's StRole (RoleInfo, 5).</summary>
+    /// <summary>
+    /// The owned balls and equips go in the role's StRole (RoleInfo, 5), with what the info page
+    /// keeps: the location hidden or shown, the battles won and the coins the next share pays.
+    /// </summary>
     private void OwnedOfRole(StRole st, StandInRole role)
     {
         st.headPicId = OwnedList(BallsOf(role));
         st.equips = OwnedList(EquipsOf(role));
+        st.ipState = role.ipState;
+        st.winCount = role.winCount;
+        st.shareCoinCount = ShareCoinOf(role);
     }
 
     private List<int> BallsOf(StandInRole role)
@@ -41,7 +50,7 @@ public partial class Replies
     {
         if (!mItemsByRole.ContainsKey(role.roleId))
         {
-            mItemsByRole[role.roleId] = new Dictionary<int, int> { { 1, 1 } };
+            mItemsByRole[role.roleId] = new Dictionary<int, int> { { 1, 1 }, { 2, 4 } };
         }
         return mItemsByRole[role.roleId];
     }
@@ -103,5 +112,164 @@ public partial class Replies
             back.itemList.Add(new StItemInfo(item.Key, item.Value));
         }
         conn.Reply(1101, 0, back);
+    }
+
+    // The game's own ball and item tables, read once.
+    private Dictionary<int, BallSaticVO> mBallTable;
+    private Dictionary<int, ItemStaticVO> mItemTable;
+
+    private BallSaticVO Ball(int id)
+    {
+        if (mBallTable == null)
+        {
+            mBallTable = new Dictionary<int, BallSaticVO>();
+            foreach (BallSaticVO vo in ReadTable("ball", BallSaticVO.Parse))
+            {
+                mBallTable[vo.id] = vo;
+            }
+        }
+        BallSaticVO ball;
+        mBallTable.TryGetValue(id, out ball);
+        return ball;
+    }
+
+    private ItemStaticVO Item(int id)
+    {
+        if (mItemTable == null)
+        {
+            mItemTable = new Dictionary<int, ItemStaticVO>();
+            foreach (ItemStaticVO vo in ReadTable("item", ItemStaticVO.Parse))
+            {
+                mItemTable[vo.id] = vo;
+            }
+        }
+        ItemStaticVO item;
+        mItemTable.TryGetValue(id, out item);
+        return item;
+    }
+
+    /// <summary>Adds num of an item to the role's package (a store purchase, a reward).</summary>
+    private void AddItem(StandInRole role, int id, int num)
+    {
+        Dictionary<int, int> items = ItemsOf(role);
+        int has;
+        items.TryGetValue(id, out has);
+        items[id] = has + num;
+    }
+
+    /// <summary>Whether the role holds every count of need.</summary>
+    private bool HasItems(StandInRole role, Dictionary<int, int> need)
+    {
+        Dictionary<int, int> items = ItemsOf(role);
+        foreach (KeyValuePair<int, int> cost in need)
+        {
+            int has;
+            if (!items.TryGetValue(cost.Key, out has) || has < cost.Value)
+            {
+                return false;
+            }
+        }
+        return true;
+    }
+
+    private void TakeItems(StandInRole role, Dictionary<int, int> need)
+    {
+        Dictionary<int, int> items = ItemsOf(role);
+        foreach (KeyValuePair<int, int> cost in need)
+        {
+            items[cost.Key] -= cost.Value;
+            if (items[cost.Key] <= 0)
+            {
+                items.Remove(cost.Key);
+            }
+        }
+    }
+
+    /// <summary>302: takes count of the item and pays its salecoin for each.</summary>
+    private void SellItem(LobbyConnection conn, C2GSSellItemAsk request)
+    {
+        ItemStaticVO item = Item(request.itemId);
+        if (item == null || request.count <= 0 || !HasItems(conn.role, new Dictionary<int, int> { { request.itemId, request.count } }))
+        {
+            conn.Reply(302, ErrorCode.SELL_ERROR, null);
+            return;
+        }
+        TakeItems(conn.role, new Dictionary<int, int> { { request.itemId, request.count } });
+        conn.role.coin += (long)item.salecoin * request.count;
+        conn.Reply(302, 0, Back(302, request));
+        PushRoleInfo(conn);
+    }
+
+    /// <summary>
+    /// 1102: an owned ball with a next one; its requireDic items and its coin are used up and the
+    /// next ball takes its place.
+    /// </summary>
+    private void EvoLution(LobbyConnection conn, C2GSEvoLutionAsk request)
+    {
+        StandInRole role = conn.role;
+        BallSaticVO ball = Ball(request.id);
+        if (ball == null || !BallsOf(role).Contains(ball.id) || ball.nextId == -1)
+        {
+            conn.Reply(1102, ErrorCode.MAXLEVEL_PIC, null);
+            return;
+        }
+        if (role.coin < ball.coin)
+        {
+            conn.Reply(1102, ErrCoinLess, null);
+            return;
+        }
+        if (!HasItems(role, ball.requireDic))
+        {
+            conn.Reply(1102, ErrorCode.UPGRADE_NOT_ENOUGH, null);
+            return;
+        }
+        TakeItems(role, ball.requireDic);
+        role.coin -= ball.coin;
+        List<int> balls = BallsOf(role);
+        balls[balls.IndexOf(ball.id)] = ball.nextId;
+        if (role.picId == ball.id)
+        {
+            role.picId = ball.nextId;
+        }
+        conn.Reply(1102, 0, Back(1102, request));
+        PushRoleInfo(conn);
+    }
+
+    /// <summary>1103: one of the item, made from its heChengDic; the answer holds the new count.</summary>
+    private void GetHechengItem(LobbyConnection conn, C2GSGetHechengItemAsk request)
+    {
+        ItemStaticVO item = Item(request.id);
+        if (item == null || item.heChengDic.Count == 0 || !HasItems(conn.role, item.heChengDic))
+        {
+            conn.Reply(1103, ErrorCode.UPGRADE_NOT_ENOUGH, null);
+            return;
+        }
+        TakeItems(conn.role, item.heChengDic);
+        AddItem(conn.role, item.id, 1);
+        conn.Reply(1103, 0, new GS2CGetHechengItemBack(new StItemInfo(item.id, ItemsOf(conn.role)[item.id])));
+    }
+
+    /// <summary>
+    /// 1104: the first (0-star) ball of a chain no ball of which is owned hatches into the chain's
+    /// next ball, using up its requireDic items.
+    /// </summary>
+    private void ComposeSkin(LobbyConnection conn, C2GSComposeSkin request)
+    {
+        StandInRole role = conn.role;
+        BallSaticVO egg = Ball(request.id);
+        if (egg == null || egg.nextId == -1 || BallsOf(role).Exists(id => Ball(id).baseId == egg.baseId))
+        {
+            conn.Reply(1104, ErrorCode.HAS_PIC, null);
+            return;
+        }
+        if (!HasItems(role, egg.requireDic))
+        {
+            conn.Reply(1104, ErrorCode.UPGRADE_NOT_ENOUGH, null);
+            return;
+        }
+        TakeItems(role, egg.requireDic);
+        BallsOf(role).Add(egg.nextId);
+        conn.Reply(1104, 0, Back(1104, request));
+        PushRoleInfo(conn);
     }
 }

@@ -5,7 +5,8 @@ using SoyEngine;
 /// <summary>
 /// The item shop sells the rows of the game's own itemShop table at their price: cost type 1 in
 /// coins, any other in diamonds, as the store window shows them. A purchase the role cannot
-/// afford is refused with its errorCode.csv row; a bought one is paid, answered and followed by a
+/// afford is refused with its errorCode.csv row; a bought one is paid, its items (the row's type
+/// is the item id, one a unit bought) go to the role's package, it is answered and followed by a
 /// 29 push of the whole role (PushRoleInfo). Products are the stand-in's own price list; no
 /// payment is ever taken, so buying one never reaches the role.
 /// </summary>
@@ -53,6 +54,7 @@ public partial class Replies
             }
             role.rmb -= cost;
         }
+        AddItem(role, row.type, request.num);
         conn.Reply(2302, 0, Back(2302, request));
         PushRoleInfo(conn);
     }

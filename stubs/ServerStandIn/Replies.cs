@@ -65,6 +65,18 @@ public partial class Replies
             case 1101:
                 GetItemPackage(conn, request);
                 break;
+            // info, roles, items and evolve: every button
+            case 34: GetShareCoin(conn, request); break;
+            case 35: ChangeSex(conn, (C2GSChangeSexAsk)request); break;
+            case 36: ChangeDiyPicId(conn, (C2GSChangeDiyPicIdAsk)request); break;
+            case 38: ChangeCosDiyPicId(conn, (C2GSChangeCosDiyPicIdAsk)request); break;
+            case 302: SellItem(conn, (C2GSSellItemAsk)request); break;
+            case 400: ChangeIpState(conn, (C2GSChangeIpStateAsk)request); break;
+            case 702: GetAchievementReward(conn, (C2GSGetAchievementRewardAsk)request); break;
+            case 1102: EvoLution(conn, (C2GSEvoLutionAsk)request); break;
+            case 1103: GetHechengItem(conn, (C2GSGetHechengItemAsk)request); break;
+            case 1104: ComposeSkin(conn, (C2GSComposeSkin)request); break;
+            case 1904: GetReplacePhotoWall(conn, request); break;
             // store and payment
             case 997:
                 ProdutionList(conn, request);

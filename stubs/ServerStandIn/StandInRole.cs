@@ -1,7 +1,10 @@
 // Stands in for the game server's record of one role (kept in memory for the life of the process).
+using System;
+using System.Collections.Generic;
+
 /// <summary>
-/// What the stand-in remembers of a role; a new role starts at level 10 (teams open there) with
-/// 1000 diamonds, ball 1 as its picture and equip 1 (ids the CSV tables hold).
+/// What the stand-in remembers of a role; a new role starts at level 10 (teams open there, the exp
+/// the role table asks for it) with 1000 diamonds, ball 1 as its picture and equip 1 (ids the CSV tables hold).
 /// </summary>
 public class StandInRole
 {
@@ -15,7 +18,7 @@ public class StandInRole
     public string cosDiyPicId = string.Empty;
     public int sex = 0;
     public int lv = 10;
-    public long exp = 0;
+    public long exp = 4500;
     public long coin = 1000;
     public int rmb = 1000;
     public int power = 5;
@@ -25,4 +28,11 @@ public class StandInRole
     public string addr = string.Empty;
     public int winCount = 0, maxWeight = 0, killNum = 0, jifen = 0;
     public int voiceFlag = 0;
+    // Info, roles and items (Replies.Info): location hidden (1) or shown (0), foods eaten in
+    // battles, achievement stages taken, the day the share coins were paid, photo wall file ids.
+    public int ipState = 0;
+    public int eatCount = 0;
+    public List<int> achievementsTaken = new List<int>();
+    public DateTime shareCoinDay = DateTime.MinValue;
+    public List<string> photos = new List<string>();
 }

@@ -21,11 +21,12 @@ namespace Game.Tests
 
             host.Type("CreateTeamPop/m_input_name", "Zed Club");
             host.Type("CreateTeamPop/m_input_notice", "Come in");
+            int rmb = int.Parse(labelText("NavigationWin/m_txt_rmb"));
             host.Click("CreateTeamPop/m_btn_rmb");
             Assert.True(host.RunUntil(() => labelText("TeamInfoWin/m_txt_name") == "Zed Club", 5), host.Show());
             Assert.Equal("Zed", labelText("TeamInfoWin/m_txt_zddz"));
             Assert.Equal("Come in", labelText("TeamInfoWin/m_txt_notice"));
-            Assert.Equal("650", labelText("NavigationWin/m_txt_rmb"));
+            Assert.Equal((rmb - 350).ToString(), labelText("NavigationWin/m_txt_rmb"));
 
             host.Click("TeamInfoWin/m_btn_mumber");
             Assert.True(host.RunUntil(() => labelText("TeamMumberWin/m_txt_count") == "1", 5), host.Show());

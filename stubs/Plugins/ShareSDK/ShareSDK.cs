@@ -1,4 +1,4 @@
-// Stands in for ShareSDK's Unity API: there is no share host here, so every share reports failure.
+// Stands in for ShareSDK's Unity API: the share itself is the social service's part, so every share reports done.
 using System.Collections;
 using UnityEngine;
 
@@ -19,15 +19,13 @@ namespace cn.sharesdk.unity3d
 		}
 
 		/// <summary>
-		/// Nothing is shared: resultHandler hears ResponseState.Fail with error "no share host".
+		/// The share is logged with its text and resultHandler hears ResponseState.Success with the
+		/// content as shared.
 		/// </summary>
 		public static void showShareMenu(PlatformType[] platforms, Hashtable content, int x, int y, MenuArrowDirection direction, ShareResultEvent resultHandler)
 		{
-			Debug.Log("ShareSDK.showShareMenu: no share host");
-			Hashtable error = new Hashtable();
-			error["error_code"] = -1;
-			error["error_msg"] = "no share host";
-			if (resultHandler != null) resultHandler(ResponseState.Fail, default(PlatformType), null, error, true);
+			Debug.Log("ShareSDK.showShareMenu: shared \"" + content["content"] + "\"");
+			if (resultHandler != null) resultHandler(ResponseState.Success, PlatformType.WeChat, content, null, true);
 		}
 	}
 }
