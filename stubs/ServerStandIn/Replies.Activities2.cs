@@ -20,7 +20,7 @@ public partial class Replies
     private const int RmbChestCoins = 1000;
     private const int RmbChestRmb = 20;
 
-    private List<BallSaticVO> mBallTable;
+    private List<BallSaticVO> mChestBallTable;
     private const int SevenDays = 7;
 
     // Seven-day sign days taken, by role.
@@ -60,11 +60,11 @@ public partial class Replies
         else
         {
             items.Add(new StMagicBoxInfo(2, 0, RmbChestCoins));
-            if (mBallTable == null)
+            if (mChestBallTable == null)
             {
-                mBallTable = ReadTable("ball", BallSaticVO.Parse);
+                mChestBallTable = ReadTable("ball", BallSaticVO.Parse);
             }
-            BallSaticVO ball = mBallTable.Find(b => b.star == 1 && !BallsOf(role).Contains(b.id));
+            BallSaticVO ball = mChestBallTable.Find(b => b.star == 1 && !BallsOf(role).Contains(b.id));
             if (ball == null)
             {
                 items.Add(new StMagicBoxInfo(3, 0, RmbChestRmb));

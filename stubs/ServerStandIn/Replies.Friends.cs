@@ -232,7 +232,7 @@ public partial class Replies
         back.roomType = RoomTypeOf(other);
         back.teamId = -1;
         back.sex = other.sex;
-        back.city = other.addr;
+        back.city = other.ipState == 1 ? string.Empty : other.addr;
         back.country = other.country;
         back.diyPicId = other.cosDiyPicId;
         back.dianzanCount = ListOf(mLikes, other).Count;

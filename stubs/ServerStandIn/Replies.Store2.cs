@@ -49,7 +49,6 @@ public partial class Replies
 
     private Dictionary<int, SporeStaticVO> mSporeTable;
     private Dictionary<int, EquipStoreStaticVO> mEquipShopTable;
-    private Dictionary<int, BallSaticVO> mBallRows;
     // Spores owned, by role: spore id to the end of its time (DateTime.MaxValue for ever).
     private Dictionary<long, Dictionary<int, DateTime>> mSporesByRole = new Dictionary<long, Dictionary<int, DateTime>>();
     // Uses left of equips bought with a count, by role (an equip not here is owned for ever).
@@ -214,27 +213,13 @@ public partial class Replies
         PushRoleInfo(conn);
     }
 
-    private BallSaticVO BallRow(int id)
-    {
-        if (mBallRows == null)
-        {
-            mBallRows = new Dictionary<int, BallSaticVO>();
-            foreach (BallSaticVO vo in ReadTable("ball", BallSaticVO.Parse))
-            {
-                mBallRows[vo.id] = vo;
-            }
-        }
-        BallSaticVO row;
-        return mBallRows.TryGetValue(id, out row) ? row : null;
-    }
-
     /// <summary>
     /// 301: a ball the store sells (drop 3; costType 1 coins, 0 diamonds) at its cost, for its
     /// time in days or for ever (-1). A ball owned for ever is not sold again.
     /// </summary>
     private void BuyPic(LobbyConnection conn, C2GSBuyPicAsk request)
     {
-        BallSaticVO row = BallRow(request.picId);
+        BallSaticVO row = Ball(request.picId);
         List<int> owned = BallsOf(conn.role);
         Dictionary<int, DateTime> ends = Of(mBallEnds, conn.role);
         if (row == null || !row.drop.Contains(3) || (row.costType != 0 && row.costType != 1)
