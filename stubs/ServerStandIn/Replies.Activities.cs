@@ -61,8 +61,8 @@ public partial class Replies
         return days;
     }
 
-    /// <summary>Coins (type 2) and diamonds (type 3) go to the role; other reward types are not kept.</summary>
-    private static void GiveReward(StandInRole role, RewardDropVO reward)
+    /// <summary>Coins (type 2), diamonds (type 3) and items (type 1) go to the role; other reward types are not kept.</summary>
+    private void GiveReward(StandInRole role, RewardDropVO reward)
     {
         if (reward.type == 2)
         {
@@ -71,6 +71,10 @@ public partial class Replies
         else if (reward.type == 3)
         {
             role.rmb += reward.num;
+        }
+        else if (reward.type == 1)
+        {
+            AddItem(role, reward.id, reward.num);
         }
     }
 

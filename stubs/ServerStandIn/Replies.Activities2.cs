@@ -5,7 +5,7 @@ using SoyEngine;
 
 /// <summary>
 /// A magicBox chest is paid at its price (type 0 in coins, 1 in diamonds) and opens to the
-/// stand-in's own draw: a coin chest to coins and diamonds, a diamond chest to coins and the first
+/// stand-in's own draw: a coin chest to coins and items, a diamond chest to coins and the first
 /// one-star ball of the ball table the role does not own (diamonds when it owns them all). Rewards reach
 /// the role, followed by a 29 push of the whole role (PushRoleInfo).
 /// The seven-day sign: a role takes one day of seven a calendar day, each with its sign row's
@@ -14,9 +14,9 @@ using SoyEngine;
 /// </summary>
 public partial class Replies
 {
-    // What a chest holds besides a ball.
+    // What a chest holds besides a ball: coins, and for the coin chest items of the item table.
     private const int CoinChestCoins = 300;
-    private const int CoinChestRmb = 5;
+    private const int CoinChestItem = 2, CoinChestItems = 2;
     private const int RmbChestCoins = 1000;
     private const int RmbChestRmb = 20;
 
@@ -55,7 +55,7 @@ public partial class Replies
         if (row.type == 0)
         {
             items.Add(new StMagicBoxInfo(2, 0, CoinChestCoins));
-            items.Add(new StMagicBoxInfo(3, 0, CoinChestRmb));
+            items.Add(new StMagicBoxInfo(1, CoinChestItem, CoinChestItems));
         }
         else
         {
@@ -79,6 +79,7 @@ public partial class Replies
         {
             RewardDropVO reward = new RewardDropVO();
             reward.type = item.type;
+            reward.id = item.id;
             reward.num = item.num;
             GiveReward(role, reward);
         }
