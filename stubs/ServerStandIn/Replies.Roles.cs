@@ -21,7 +21,7 @@ public partial class Replies
     /// </summary>
     private void OwnedOfRole(StRole st, StandInRole role)
     {
-        st.headPicId = OwnedList(BallsOf(role));
+        st.headPicId = BallItems(role);
         st.equips = EquipItems(role);
         st.ipState = role.ipState;
         st.winCount = role.winCount;
@@ -53,17 +53,6 @@ public partial class Replies
             mItemsByRole[role.roleId] = new Dictionary<int, int> { { 1, 1 }, { 2, 4 } };
         }
         return mItemsByRole[role.roleId];
-    }
-
-    /// <summary>Day and num -1: owned for ever.</summary>
-    private static List<StItem> OwnedList(List<int> ids)
-    {
-        List<StItem> list = new List<StItem>();
-        foreach (int id in ids)
-        {
-            list.Add(new StItem(id, -1, -1));
-        }
-        return list;
     }
 
     /// <summary>An owned ball, or -1 for a random picture.</summary>
@@ -100,7 +89,7 @@ public partial class Replies
     private void RefreshCharacter(LobbyConnection conn, IRemoteSender request)
     {
         GS2CRefreshCharacterBack back = (GS2CRefreshCharacterBack)Back(31, request);
-        back.headIds = OwnedList(BallsOf(conn.role));
+        back.headIds = BallItems(conn.role);
         conn.Reply(31, 0, back);
     }
 

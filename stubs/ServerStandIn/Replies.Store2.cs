@@ -213,6 +213,18 @@ public partial class Replies
         PushRoleInfo(conn);
     }
 
+    /// <summary>The role's balls as the client reads them: days left of one bought for a time, or -1 for ever.</summary>
+    private List<StItem> BallItems(StandInRole role)
+    {
+        List<StItem> list = new List<StItem>();
+        Dictionary<int, DateTime> ends = Of(mBallEnds, role);
+        foreach (int id in BallsOf(role))
+        {
+            list.Add(new StItem(id, ends.ContainsKey(id) ? (int)Math.Ceiling((ends[id] - DateTime.Now).TotalDays) : -1, -1));
+        }
+        return list;
+    }
+
     /// <summary>
     /// 301: a ball the store sells (drop 3; costType 1 coins, 0 diamonds) at its cost, for its
     /// time in days or for ever (-1). A ball owned for ever is not sold again.
