@@ -37,18 +37,9 @@ public partial class Replies
             conn.Reply(1303, ErrServer, null);
             return;
         }
-        if (row.type == 0 ? role.coin < row.price : role.rmb < row.price)
+        if (!Pay(conn, 1303, row.type == 0, row.price))
         {
-            conn.Reply(1303, row.type == 0 ? ErrCoinLess : ErrRmbLess, null);
             return;
-        }
-        if (row.type == 0)
-        {
-            role.coin -= row.price;
-        }
-        else
-        {
-            role.rmb -= row.price;
         }
 
         List<StMagicBoxInfo> items = new List<StMagicBoxInfo>();

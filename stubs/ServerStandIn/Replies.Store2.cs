@@ -18,6 +18,14 @@ public partial class Replies
     public string inviteHost = string.Empty;
 
     private Dictionary<int, BuyCoinStaticVO> mBuyCoinTable;
+    private Dictionary<int, SporeStaticVO> mSporeTable;
+    private Dictionary<int, EquipStoreStaticVO> mEquipShopTable;
+    // Spores owned, by role: spore id to the end of its time (DateTime.MaxValue for ever).
+    private Dictionary<long, Dictionary<int, DateTime>> mSporesByRole = new Dictionary<long, Dictionary<int, DateTime>>();
+    // Uses left of equips bought with a count, by role (an equip not here is owned for ever).
+    private Dictionary<long, Dictionary<int, int>> mEquipUses = new Dictionary<long, Dictionary<int, int>>();
+    // Balls bought for a time, by role: ball id to the end of its time.
+    private Dictionary<long, Dictionary<int, DateTime>> mBallEnds = new Dictionary<long, Dictionary<int, DateTime>>();
 
     /// <summary>A coin pack of the buyCoin table: its rmbNum diamonds for its coinNum coins.</summary>
     private void BuyCoin(LobbyConnection conn, C2GSBuyCoinAsk request)
@@ -36,25 +44,14 @@ public partial class Replies
             conn.Reply(1301, ErrServer, null);
             return;
         }
-        if (conn.role.rmb < row.rmbNum)
+        if (!Pay(conn, 1301, false, row.rmbNum))
         {
-            conn.Reply(1301, ErrRmbLess, null);
             return;
         }
-        conn.role.rmb -= row.rmbNum;
         conn.role.coin += row.coinNum;
         conn.Reply(1301, 0, Back(1301, request));
         PushRoleInfo(conn);
     }
-
-    private Dictionary<int, SporeStaticVO> mSporeTable;
-    private Dictionary<int, EquipStoreStaticVO> mEquipShopTable;
-    // Spores owned, by role: spore id to the end of its time (DateTime.MaxValue for ever).
-    private Dictionary<long, Dictionary<int, DateTime>> mSporesByRole = new Dictionary<long, Dictionary<int, DateTime>>();
-    // Uses left of equips bought with a count, by role (an equip not here is owned for ever).
-    private Dictionary<long, Dictionary<int, int>> mEquipUses = new Dictionary<long, Dictionary<int, int>>();
-    // Balls bought for a time, by role: ball id to the end of its time.
-    private Dictionary<long, Dictionary<int, DateTime>> mBallEnds = new Dictionary<long, Dictionary<int, DateTime>>();
 
     private static Dictionary<int, V> Of<V>(Dictionary<long, Dictionary<int, V>> byRole, StandInRole role)
     {
