@@ -6,8 +6,8 @@ using SoyEngine;
 /// <summary>
 /// A magicBox chest is paid at its price (type 0 in coins, 1 in diamonds) and opens to the
 /// stand-in's own draw: a coin chest to coins and items, a diamond chest to coins and the first
-/// one-star ball of the ball table the role does not own (diamonds when it owns them all). Rewards reach
-/// the role, followed by a 29 push of the whole role (PushRoleInfo).
+/// one-star ball of the ball table the role does not own (diamonds when it owns them all).
+/// Rewards reach the role, followed by a 29 push of the whole role (PushRoleInfo).
 /// The seven-day sign: a role takes one day of seven a calendar day, each with its sign row's
 /// rewards and, on its first round (fristFlag 0), the row's first rewards too; after a login
 /// the stand-in pushes 1501 while today's day is still to take, which opens SevenDayPop.
@@ -19,9 +19,9 @@ public partial class Replies
     private const int CoinChestItem = 2, CoinChestItems = 2;
     private const int RmbChestCoins = 1000;
     private const int RmbChestRmb = 20;
+    private const int SevenDays = 7;
 
     private List<BallSaticVO> mChestBallTable;
-    private const int SevenDays = 7;
 
     // Seven-day sign days taken, by role.
     private Dictionary<StandInRole, List<DateTime>> mSevenDaysTaken = new Dictionary<StandInRole, List<DateTime>>();
