@@ -61,8 +61,8 @@ public partial class Replies
         return days;
     }
 
-    /// <summary>Coins (type 2) and diamonds (type 3) go to the role; other reward types are not kept.</summary>
-    private static void GiveReward(StandInRole role, RewardDropVO reward)
+    /// <summary>Coins (type 2), diamonds (type 3) and items (type 1) go to the role; other reward types are not kept.</summary>
+    private void GiveReward(StandInRole role, RewardDropVO reward)
     {
         if (reward.type == 2)
         {
@@ -71,6 +71,10 @@ public partial class Replies
         else if (reward.type == 3)
         {
             role.rmb += reward.num;
+        }
+        else if (reward.type == 1)
+        {
+            AddItem(role, reward.id, reward.num);
         }
     }
 
@@ -169,7 +173,7 @@ public partial class Replies
         conn.Reply(1506, 0, back);
     }
 
-    /// <summary>Takes a reached milestone once; the reply's day is the day asked for.</summary>
+    /// <summary>Takes a reached milestone once; the reply's day is the sign count, as 1506's.</summary>
     private void GetSignCountReward(LobbyConnection conn, C2GSGetSignCountRewardAsk request)
     {
         int count = SignDaysThisMonth(conn.role).Count;
@@ -185,6 +189,7 @@ public partial class Replies
             GiveReward(conn.role, reward);
         }
         GS2CGetSignCountRewardBack back = (GS2CGetSignCountRewardBack)Back(1507, request);
+        back.day = count;
         back.countState = SignCountStates(conn.role, count);
         conn.Reply(1507, 0, back);
         PushRoleInfo(conn);

@@ -65,6 +65,18 @@ public partial class Replies
             case 1101:
                 GetItemPackage(conn, request);
                 break;
+            // info, roles, items and evolve: every button
+            case 34: GetShareCoin(conn, request); break;
+            case 35: ChangeSex(conn, (C2GSChangeSexAsk)request); break;
+            case 36: ChangeDiyPicId(conn, (C2GSChangeDiyPicIdAsk)request); break;
+            case 38: ChangeCosDiyPicId(conn, (C2GSChangeCosDiyPicIdAsk)request); break;
+            case 302: SellItem(conn, (C2GSSellItemAsk)request); break;
+            case 400: ChangeIpState(conn, (C2GSChangeIpStateAsk)request); break;
+            case 702: GetAchievementReward(conn, (C2GSGetAchievementRewardAsk)request); break;
+            case 1102: EvoLution(conn, (C2GSEvoLutionAsk)request); break;
+            case 1103: GetHechengItem(conn, (C2GSGetHechengItemAsk)request); break;
+            case 1104: ComposeSkin(conn, (C2GSComposeSkin)request); break;
+            case 1904: GetReplacePhotoWall(conn, request); break;
             // store and payment
             case 997:
                 ProdutionList(conn, request);
@@ -228,6 +240,18 @@ public partial class Replies
             // voice
             case 2401: GetSpeakSign(conn, request); break;
             case 2504: SetVoiceFlag(conn, (C2GSSetVoiceFlagAsk)request); break;
+            // store, coins, seven-day sign and chests
+            case 1301: BuyCoin(conn, (C2GSBuyCoinAsk)request); break;
+            case 1303: BuyMagicBox(conn, (C2GSBuyMagicBoxAsk)request); break;
+            case 1501: GetSign(conn, request); break;
+            case 1502: GetSignReward(conn, request); break;
+            case 300: BuyEquip(conn, (C2GSBuyEquipAsk)request); break;
+            case 301: BuyPic(conn, (C2GSBuyPicAsk)request); break;
+            case 2101: GetSporePackage(conn, request); break;
+            case 2102: ChangeSpore(conn, (C2GSChangeSporeAsk)request); break;
+            case 2103: BuySpore(conn, (C2GSBuySporeAsk)request); break;
+            case 2301: GetNewPicList(conn, request); break;
+            case 32: GetShare(conn, request); break;
             default:
                 // 3000 GameInit, 3001 Version, 1009 ArrowFlag and the rest.
                 conn.Reply(msgId, 0, Back(msgId, request));
@@ -280,6 +304,10 @@ public partial class Replies
         back.accountId = role == null ? string.Empty : role.accountId;
         back.ip = conn.ClientIp;
         conn.Reply(1, 0, back);
+        if (role != null)
+        {
+            PushSevenDaySign(conn);
+        }
     }
 
     /// <summary>
@@ -313,6 +341,7 @@ public partial class Replies
             login.accountId = role.accountId;
             login.ip = conn.ClientIp;
             conn.Push(1, 0, login);
+            PushSevenDaySign(conn);
         }
     }
 
@@ -345,6 +374,7 @@ public partial class Replies
         GS2CRoleInfoBack back = (GS2CRoleInfoBack)Back(5, request);
         FillRole(back.role, role);
         back.voiceFlag = role.voiceFlag;
+        back.sporeId = role.sporeId;
         conn.Reply(5, 0, back);
     }
 
@@ -356,6 +386,7 @@ public partial class Replies
         StructValues.FillDefaults(st);
         FillRole(st, conn.role);
         StructValues.CopyByName(st, back.roleInfo);
+        back.roleInfo.sporeId = conn.role.sporeId;
         conn.Push(29, 0, back);
     }
 

@@ -79,6 +79,12 @@ namespace Game.Tests
                 }
                 Assert.Throws<System.InvalidOperationException>(() => other.Ask(new C2GSRoleInfoAsk()));
             }
+            // The login cleared the role the game keeps; MainUIWin asks for it when it shows again.
+            InfoModel info = Common.facade.RetrieveModel(InfoModel.NAME) as InfoModel;
+            host.Click("MainUIWin/m_btn_mail");
+            Assert.True(host.RunUntil(() => host.Find("MailWin/m_btn_back") != null, 5), host.Show());
+            host.Click("MailWin/m_btn_back");
+            Assert.True(host.RunUntil(() => host.Find("MainUIWin/m_btn_qz") != null && info.selfRoleVO.roleId != 0 && !Common.gServer.isSending, 5), host.Show());
         }
     }
 }
