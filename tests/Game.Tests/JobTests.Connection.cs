@@ -15,6 +15,9 @@ namespace Game.Tests
         [Fact]
         public void Job12ConnectionDropLogsInAgainErrorLogReachesSink()
         {
+            // The window shown last may still be reading its replies (MainUIWin's role info).
+            host.RunUntil(() => !Common.gServer.isSending, 5);
+            host.RunFor(0.5f);
             NoticeLog log = new NoticeLog("game_no_conention", "remote_notice_LoginBack", "mv_role_info_succ");
             Common.facade.RegisterResponder(log);
             try

@@ -79,7 +79,7 @@ namespace Game.Tests
             Assert.True(host.RunUntil(() => headItem(2) != null && headItem(2).m_is_select.alpha == 1f, 5), host.Show());
             host.Click("ChooseHeadPop/m_btn_close");
             host.Click("InfoUIWin/m_btn_back");
-            Assert.True(host.RunUntil(() => host.Find("MainUIWin") != null && host.Find("InfoUIWin") == null, 5), host.Show());
+            Assert.True(host.RunUntil(() => labelText("MainUIWin/m_txt_nick") == info.selfRoleVO.nick && host.Find("InfoUIWin") == null && !Common.gServer.isSending, 5), host.Show());
         }
 
         /// <summary>The cost or item row of item id under grid, or null.</summary>
