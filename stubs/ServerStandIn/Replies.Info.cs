@@ -124,11 +124,12 @@ public partial class Replies
         PushRoleInfo(conn);
     }
 
-    /// <summary>35: 0 man, 1 woman.</summary>
+    /// <summary>35: 0 man, 1 woman; the push (29) is how the client's own role learns it.</summary>
     private void ChangeSex(LobbyConnection conn, C2GSChangeSexAsk request)
     {
         conn.role.sex = request.sex;
         conn.Reply(35, 0, Back(35, request));
+        PushRoleInfo(conn);
     }
 
     /// <summary>400: 1 hides the role's city from others (GetOtherRole), 0 shows it.</summary>
@@ -136,6 +137,7 @@ public partial class Replies
     {
         conn.role.ipState = request.ipState;
         conn.Reply(400, 0, Back(400, request));
+        PushRoleInfo(conn);
     }
 
     /// <summary>
