@@ -5,7 +5,8 @@ using SoyEngine;
 
 public partial class Replies
 {
-    // The first stage of each achievement chain in the game's own table, read once.
+    // The game's own achievement table by id, and the first stage of each chain, read once.
+    private Dictionary<int, AchievementStaticVO> mAchievements;
     private List<AchievementStaticVO> mAchievementStarts;
 
     // Diamonds a new nickname costs (ChangeNickPop asks the player for 80).
@@ -56,8 +57,6 @@ public partial class Replies
         }
         conn.Reply(701, 0, back);
     }
-
-    private Dictionary<int, AchievementStaticVO> mAchievements;
 
     private List<AchievementStaticVO> AchievementStarts()
     {
