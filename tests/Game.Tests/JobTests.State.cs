@@ -84,7 +84,7 @@ namespace Game.Tests
             host.Click("MainUIWin/m_btn_mail");
             Assert.True(host.RunUntil(() => host.Find("MailWin/m_btn_back") != null, 5), host.Show());
             host.Click("MailWin/m_btn_back");
-            Assert.True(host.RunUntil(() => host.Find("MainUIWin/m_btn_qz") != null && info.selfRoleVO.roleId != 0 && !Common.gServer.isSending, 5), host.Show());
+            Assert.True(host.RunUntil(() => host.Find("MainUIWin/m_btn_qz") != null && info.selfRoleVO.roleId > 0 && !Common.gServer.isSending, 5), host.Show());
         }
     }
 }
