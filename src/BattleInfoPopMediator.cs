@@ -61,6 +61,7 @@ public class BattleInfoPopMediator : GWindow,INoticeResponder{
 
 	public override void OnShow(object data = null){
 		clearInfo();
+		Common.facade.RegisterResponder(this);
 
 		// Shows data already in the model at once; later notifications refresh it again.
 		if(mInfoModel.roleInfoVOSelect != null && mInfoModel.roleInfoVOSelect.roleId > 0){
@@ -71,6 +72,7 @@ public class BattleInfoPopMediator : GWindow,INoticeResponder{
 	
 	public override void OnHide(){
 		clearInfo();
+		Common.facade.RemoveResponder(this);
 	}
 	
 	private void clearInfo(){

@@ -309,6 +309,7 @@ public class ChatModel : Model,INoticeResponder {
 		GS2CSendSystemNoticeInfoBack ss = (object)data.MsgData as GS2CSendSystemNoticeInfoBack;
 		if (data.ErrorCode == 0) {
 			Common.ui.OpenPopUpWindow("UI/Info/SendNoticePop",ss.systemNotice,true);
+			Common.facade.SendNotification("mv_send_system_notice_info_succ",ss.systemNotice);
 		}
 	}
 

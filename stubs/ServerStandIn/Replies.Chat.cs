@@ -9,11 +9,16 @@ using SoyEngine;
 /// holds the lines of its tunnel the role has not had yet, and after the role's own line (600,
 /// 603) that list is pushed to it, as the server sends new lines; a world or team line (600) is
 /// pushed so to every other online role reading that list too. A role has ChatFree free lines
-/// a tunnel (602 counts what is left). A horn (1602) is pushed back as a horn broadcast (1601).
+/// a tunnel (602 counts what is left; a role with no team has no team count). A private line (603)
+/// is pushed to both talkers; a role with the double-friend block on (2605) takes private lines
+/// from double friends only. A horn (1602) uses a horn the role owns, or else is bought at the
+/// store's horn price in diamonds, and goes to every online role as a horn broadcast (1601).
 /// </summary>
 public partial class Replies
 {
     private const int ChatFree = 10;
+
+    private ItemShopStaticVO mHornRow;
 
     private List<StandInChatLine> mWorldLines = new List<StandInChatLine>();
     private Dictionary<StandInTeam, List<StandInChatLine>> mTeamLines = new Dictionary<StandInTeam, List<StandInChatLine>>();
@@ -133,6 +138,11 @@ public partial class Replies
 
     private void GetChatCount(LobbyConnection conn, C2GSGetChatCountAsk request)
     {
+        if (request.type == 2 && conn.role != null && !mTeamOfRole.ContainsKey(conn.role))
+        {
+            conn.Reply(602, ErrorCode.TEAM_NULL, null);
+            return;
+        }
         GS2CGetChatCountBack back = (GS2CGetChatCountBack)Back(602, request);
         Dictionary<int, int> sent;
         int count = 0;
@@ -153,6 +163,11 @@ public partial class Replies
             conn.Reply(603, ErrServer, null);
             return;
         }
+        if (to.pingbiState == 1 && !(ListOf(mFollows, to).Contains(conn.role) && ListOf(mFollows, conn.role).Contains(to)))
+        {
+            conn.Reply(603, ErrorCode.NO_DOUBOUBLE, null);
+            return;
+        }
         StandInChatLine line = NewChatLine(conn.role, 5, request.content);
         line.to = to;
         ChatLinesOf(conn.role, 5).Add(line);
@@ -162,9 +177,13 @@ public partial class Replies
         }
         conn.Reply(603, 0, Back(603, request));
         conn.Push(601, 0, NewChatLines(conn.role, 5));
+        if (to != conn.role)
+        {
+            PushTo(to, 601, NewChatLines(to, 5));
+        }
     }
 
-    /// <summary>1602: the horn line goes out as a horn broadcast (tunnel 4).</summary>
+    /// <summary>1602: the horn is paid, then the line goes out to every online role as a horn broadcast (tunnel 4).</summary>
     private void BuyRadio(LobbyConnection conn, C2GSBuyRadioAsk request)
     {
         if (conn.role == null)
@@ -172,11 +191,32 @@ public partial class Replies
             conn.Reply(1602, ErrServer, null);
             return;
         }
+        if (mHornRow == null)
+        {
+            mHornRow = ReadTable("itemShop", ItemShopStaticVO.Parse).Find(r => r.type == 13);
+        }
+        if (conn.role.radio > 0)
+        {
+            conn.role.radio--;
+        }
+        else if (conn.role.rmb >= mHornRow.price)
+        {
+            conn.role.rmb -= mHornRow.price;
+        }
+        else
+        {
+            conn.Reply(1602, ErrRmbLess, null);
+            return;
+        }
+        PushRoleInfo(conn);
         StandInChatLine line = NewChatLine(conn.role, 4, request.content);
         conn.Reply(1602, 0, Back(1602, request));
-        GS2CSendSmallRadioInfo radio = (GS2CSendSmallRadioInfo)Back(1601, null);
-        radio.radioInfo.Add(ChatOf(line, conn.role));
-        radio.cosDiyPicList.Add(conn.role.cosDiyPicId);
-        conn.Push(1601, 0, radio);
+        foreach (StandInRole reader in new List<StandInRole>(mConns.Keys))
+        {
+            GS2CSendSmallRadioInfo radio = (GS2CSendSmallRadioInfo)Back(1601, null);
+            radio.radioInfo.Add(ChatOf(line, reader));
+            radio.cosDiyPicList.Add(conn.role.cosDiyPicId);
+            PushTo(reader, 1601, radio);
+        }
     }
 }

@@ -229,12 +229,12 @@ public partial class Replies
         back.followNum = ListOf(mFollows, other).Count;
         back.online = other == conn.role ? 1 : 0;
         back.roomType = -1;
-        back.teamId = -1;
+        back.teamId = mTeamOfRole.ContainsKey(other) ? mTeamOfRole[other].teamId : -1;
         back.sex = other.sex;
         back.city = other.addr;
         back.country = other.country;
         back.diyPicId = other.cosDiyPicId;
-        back.dianzanCount = ListOf(mLikes, other).Count;
+        back.dianzanCount = CardLikes(other);
         back.guanzhuState = ListOf(mFollows, conn.role).Contains(other) ? 1 : 0;
         back.dianzanState = ListOf(mLikes, other).Contains(conn.role) ? 1 : 0;
         // 0 on the block list, 1 not: the opt RankRoleInfoPop.onPingbiClick sends next is the other.

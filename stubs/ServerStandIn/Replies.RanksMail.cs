@@ -186,6 +186,7 @@ public partial class Replies
         GS2CGetMailListBack back = (GS2CGetMailListBack)Back(1701, request);
         back.mailList.AddRange(Mailbox(conn.role));
         back.mailState = MailMax;
+        FeedbackLeft(back, conn.role);
         conn.Reply(1701, 0, back);
     }
 

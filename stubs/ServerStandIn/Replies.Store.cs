@@ -53,6 +53,7 @@ public partial class Replies
             }
             role.rmb -= cost;
         }
+        SocialItemBought(role, row.type, request.num);
         conn.Reply(2302, 0, Back(2302, request));
         PushRoleInfo(conn);
     }

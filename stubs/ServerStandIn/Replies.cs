@@ -228,6 +228,16 @@ public partial class Replies
             // voice
             case 2401: GetSpeakSign(conn, request); break;
             case 2504: SetVoiceFlag(conn, (C2GSSetVoiceFlagAsk)request); break;
+            // flowers, settings, mail feedback and votes, system notice
+            case 1803: SendFlower(conn, (C2GSSendFlowerAsk)request); break;
+            case 1804: GetFlowerFrom(conn, (C2GSGetFlowerFromAsk)request); break;
+            case 1805: GetSendFlowerRank(conn, (C2GSGetSendFlowerRankAsk)request); break;
+            case 2605: DoubleFriendPingbi(conn, (C2GSDoubleFriendPingbiAsk)request); break;
+            case 2601: SendFeedback(conn, (C2GSSendFeedbackAsk)request); break;
+            case 2602: GetVoteInterface(conn, request); break;
+            case 2603: VoteResult(conn, (C2GSVoteResultAsk)request); break;
+            case 2604: GetVoteInfo(conn, (C2GSGetVoteInfoAsk)request); break;
+            case 1605: SendSystemNoticeInfo(conn, request); break;
             default:
                 // 3000 GameInit, 3001 Version, 1009 ArrowFlag and the rest.
                 conn.Reply(msgId, 0, Back(msgId, request));
@@ -344,6 +354,9 @@ public partial class Replies
         GS2CRoleInfoBack back = (GS2CRoleInfoBack)Back(5, request);
         FillRole(back.role, role);
         back.voiceFlag = role.voiceFlag;
+        back.Flower = role.flower;
+        back.radio = role.radio;
+        back.pingbiState = role.pingbiState;
         conn.Reply(5, 0, back);
     }
 
@@ -355,6 +368,9 @@ public partial class Replies
         StructValues.FillDefaults(st);
         FillRole(st, conn.role);
         StructValues.CopyByName(st, back.roleInfo);
+        back.roleInfo.Flower = conn.role.flower;
+        back.roleInfo.radio = conn.role.radio;
+        back.roleInfo.pingbiState = conn.role.pingbiState;
         conn.Push(29, 0, back);
     }
 

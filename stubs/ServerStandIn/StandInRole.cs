@@ -25,4 +25,10 @@ public class StandInRole
     public string addr = string.Empty;
     public int winCount = 0, maxWeight = 0, killNum = 0, jifen = 0;
     public int voiceFlag = 0;
+    // Flowers and horns owned (bought in the store), the double-friend block for private talk
+    // (2605: 1 on), feedback sent (2601).
+    public int flower = 0;
+    public int radio = 0;
+    public int pingbiState = 0;
+    public int feedbackSent = 0;
 }
