@@ -235,6 +235,7 @@ public partial class Replies
         back.country = other.country;
         back.diyPicId = other.cosDiyPicId;
         back.dianzanCount = CardLikes(other);
+        back.diyPics = new List<StPhotoWall>(ListOf(mPhotos, other));
         back.guanzhuState = ListOf(mFollows, conn.role).Contains(other) ? 1 : 0;
         back.dianzanState = ListOf(mLikes, other).Contains(conn.role) ? 1 : 0;
         // 0 on the block list, 1 not: the opt RankRoleInfoPop.onPingbiClick sends next is the other.

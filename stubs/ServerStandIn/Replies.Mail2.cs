@@ -8,7 +8,7 @@ using SoyEngine;
 /// `feedback roleId=… content=…` line, and the mail list (1701) says how many are left. The
 /// stand-in holds one open poll; a role votes once (2603), and the poll (2604) gives each
 /// option's share of the votes in percent, as VoteOptItem shows it. The system notice (1605) is
-/// the stand-in's own text.
+/// the stand-in's own text; after it, the looping system lines (1604) hold it too.
 /// </summary>
 public partial class Replies
 {
@@ -127,5 +127,10 @@ public partial class Replies
         GS2CSendSystemNoticeInfoBack back = (GS2CSendSystemNoticeInfoBack)Back(1605, request);
         back.systemNotice = SystemNotice;
         conn.Reply(1605, 0, back);
+        StandInChatLine line = NewChatLine(mSeededRole, 3, SystemNotice);
+        GS2CSendSystemRadioInfo radio = (GS2CSendSystemRadioInfo)Back(1604, null);
+        radio.radioInfo.Add(ChatOf(line, conn.role));
+        radio.cosDiyPicList.Add(string.Empty);
+        conn.Push(1604, 0, radio);
     }
 }

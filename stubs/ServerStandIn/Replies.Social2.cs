@@ -1,4 +1,4 @@
-// Stands in for the game server's flowers (bought, sent, received, ranked) and the double-friend block.
+// Stands in for the game server's flowers (bought, sent, received, ranked), photo walls and the double-friend block.
 using System;
 using System.Collections.Generic;
 using SoyEngine;
@@ -9,7 +9,8 @@ using SoyEngine;
 /// and reaches the receiver at once (1807) if online; each flower counts FlowerLikes likes on
 /// the receiver's card, as SendFlowerPop shows it. 1804 lists who sent a role flowers, 1805
 /// ranks the senders by flowers sent (the day, the week and in all alike: every role was made in
-/// this run).
+/// this run), and every online role hears of a sending as a one-off system line (1603). A photo uploaded (1902 names the file the phone's picker uploaded) is kept on the
+/// role's photo wall, shown on its card, deleted (1903) or made its head (38).
 /// </summary>
 public partial class Replies
 {
@@ -17,6 +18,7 @@ public partial class Replies
 
     // The receiver to the flowers each sender sent it.
     private Dictionary<StandInRole, Dictionary<StandInRole, int>> mFlowersTo = new Dictionary<StandInRole, Dictionary<StandInRole, int>>();
+    private Dictionary<StandInRole, List<StPhotoWall>> mPhotos = new Dictionary<StandInRole, List<StPhotoWall>>();
 
     /// <summary>What a bought store row gives the role besides its price: flowers or horns.</summary>
     private static void SocialItemBought(StandInRole role, int type, int num)
@@ -87,6 +89,14 @@ public partial class Replies
         PushRoleInfo(conn);
         conn.Reply(1803, 0, Back(1803, request));
         PushTo(to, 1807, new GS2CFlowerStateBack(request.count, conn.role.roleId, conn.role.nickname));
+        StandInChatLine line = NewChatLine(conn.role, 3, conn.role.nickname + " sent " + to.nickname + " " + request.count + " flowers");
+        foreach (StandInRole reader in new List<StandInRole>(mConns.Keys))
+        {
+            GS2CSendPicRadioInfo radio = (GS2CSendPicRadioInfo)Back(1603, null);
+            radio.radioInfo.Add(ChatOf(line, reader));
+            radio.cosDiyPicList.Add(conn.role.cosDiyPicId);
+            PushTo(reader, 1603, radio);
+        }
     }
 
     /// <summary>1804: the roles that sent flowers to the role, most first.</summary>
@@ -134,5 +144,47 @@ public partial class Replies
         }
         conn.role.pingbiState = request.state;
         conn.Reply(2605, 0, Back(2605, request));
+    }
+
+    /// <summary>1902: the uploaded file goes on the role's photo wall (state 1: shown).</summary>
+    private void UploadSuccess(LobbyConnection conn, C2GSUploadSuccess request)
+    {
+        if (conn.role == null || request.fileId == string.Empty)
+        {
+            conn.Reply(1902, ErrServer, null);
+            return;
+        }
+        List<StPhotoWall> photos = ListOf(mPhotos, conn.role);
+        photos.Add(new StPhotoWall(request.fileId, photos.Count, 1));
+        conn.Reply(1902, 0, Back(1902, request));
+    }
+
+    /// <summary>1903: the photo leaves the wall, and the head if it was the head.</summary>
+    private void DeleteDiyPicId(LobbyConnection conn, C2GSDeleteDiyPicIdAsk request)
+    {
+        if (conn.role == null || ListOf(mPhotos, conn.role).RemoveAll(p => p.fileId == request.diyPicId) == 0)
+        {
+            conn.Reply(1903, ErrServer, null);
+            return;
+        }
+        if (conn.role.cosDiyPicId == request.diyPicId)
+        {
+            conn.role.cosDiyPicId = string.Empty;
+            PushRoleInfo(conn);
+        }
+        conn.Reply(1903, 0, Back(1903, request));
+    }
+
+    /// <summary>38: a photo of the role's wall becomes its head.</summary>
+    private void ChangeCosDiyPicId(LobbyConnection conn, C2GSChangeCosDiyPicIdAsk request)
+    {
+        if (conn.role == null || !ListOf(mPhotos, conn.role).Exists(p => p.fileId == request.diyPicId))
+        {
+            conn.Reply(38, ErrServer, null);
+            return;
+        }
+        conn.role.cosDiyPicId = request.diyPicId;
+        PushRoleInfo(conn);
+        conn.Reply(38, 0, Back(38, request));
     }
 }

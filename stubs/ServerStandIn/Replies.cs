@@ -238,6 +238,9 @@ public partial class Replies
             case 2603: VoteResult(conn, (C2GSVoteResultAsk)request); break;
             case 2604: GetVoteInfo(conn, (C2GSGetVoteInfoAsk)request); break;
             case 1605: SendSystemNoticeInfo(conn, request); break;
+            case 1902: UploadSuccess(conn, (C2GSUploadSuccess)request); break;
+            case 1903: DeleteDiyPicId(conn, (C2GSDeleteDiyPicIdAsk)request); break;
+            case 38: ChangeCosDiyPicId(conn, (C2GSChangeCosDiyPicIdAsk)request); break;
             default:
                 // 3000 GameInit, 3001 Version, 1009 ArrowFlag and the rest.
                 conn.Reply(msgId, 0, Back(msgId, request));

@@ -89,6 +89,11 @@ public class ResHttpServer
         {
             Answer(context, 200, PatchBundle());
         }
+        else if (file == "notice.html" || file == "adnotice.html")
+        {
+            // The news page NoticePop opens in its web view (the time the client appends is a cache breaker).
+            Answer(context, 200, Encoding.UTF8.GetBytes("<html><body><h3>News</h3><p>The stand-in server is up. Be kind in chat.</p></body></html>"));
+        }
         else
         {
             Answer(context, 404, Encoding.UTF8.GetBytes("not found"));
