@@ -231,11 +231,11 @@ public partial class Replies
         back.roomType = -1;
         back.teamId = mTeamOfRole.ContainsKey(other) ? mTeamOfRole[other].teamId : -1;
         back.sex = other.sex;
-        back.city = other.addr;
+        back.city = other.ipState == 1 ? string.Empty : other.addr;
         back.country = other.country;
         back.diyPicId = other.cosDiyPicId;
         back.dianzanCount = CardLikes(other);
-        back.diyPics = new List<StPhotoWall>(ListOf(mPhotos, other));
+        back.diyPics = PhotoWall(other);
         back.guanzhuState = ListOf(mFollows, conn.role).Contains(other) ? 1 : 0;
         back.dianzanState = ListOf(mLikes, other).Contains(conn.role) ? 1 : 0;
         // 0 on the block list, 1 not: the opt RankRoleInfoPop.onPingbiClick sends next is the other.

@@ -10,7 +10,7 @@ using SoyEngine;
 /// the receiver's card, as SendFlowerPop shows it. 1804 lists who sent a role flowers, 1805
 /// ranks the senders by flowers sent (the day, the week and in all alike: every role was made in
 /// this run), and every online role hears of a sending as a one-off system line (1603). A photo uploaded (1902 names the file the phone's picker uploaded) is kept on the
-/// role's photo wall, shown on its card, deleted (1903) or made its head (38).
+/// role's photo wall (StandInRole.photos), shown on its card, or deleted (1903).
 /// </summary>
 public partial class Replies
 {
@@ -18,10 +18,9 @@ public partial class Replies
 
     // The receiver to the flowers each sender sent it.
     private Dictionary<StandInRole, Dictionary<StandInRole, int>> mFlowersTo = new Dictionary<StandInRole, Dictionary<StandInRole, int>>();
-    private Dictionary<StandInRole, List<StPhotoWall>> mPhotos = new Dictionary<StandInRole, List<StPhotoWall>>();
 
-    /// <summary>What a bought store row gives the role besides its price: flowers or horns.</summary>
-    private static void SocialItemBought(StandInRole role, int type, int num)
+    /// <summary>Flowers or horns a bought store row gives the role (kept apart from the item package); false for another row.</summary>
+    private static bool SocialItemBought(StandInRole role, int type, int num)
     {
         if (type == 12)
         {
@@ -31,6 +30,7 @@ public partial class Replies
         {
             role.radio += num;
         }
+        return type == 12 || type == 13;
     }
 
     private Dictionary<StandInRole, int> FlowersTo(StandInRole role)
@@ -146,7 +146,18 @@ public partial class Replies
         conn.Reply(2605, 0, Back(2605, request));
     }
 
-    /// <summary>1902: the uploaded file goes on the role's photo wall (state 1: shown).</summary>
+    /// <summary>The role's photo wall as its card shows it (state 1: shown).</summary>
+    private static List<StPhotoWall> PhotoWall(StandInRole role)
+    {
+        List<StPhotoWall> wall = new List<StPhotoWall>();
+        for (int i = 0; i < role.photos.Count; i++)
+        {
+            wall.Add(new StPhotoWall(role.photos[i], i, 1));
+        }
+        return wall;
+    }
+
+    /// <summary>1902: the uploaded file goes on the role's photo wall.</summary>
     private void UploadSuccess(LobbyConnection conn, C2GSUploadSuccess request)
     {
         if (conn.role == null || request.fileId == string.Empty)
@@ -154,15 +165,14 @@ public partial class Replies
             conn.Reply(1902, ErrServer, null);
             return;
         }
-        List<StPhotoWall> photos = ListOf(mPhotos, conn.role);
-        photos.Add(new StPhotoWall(request.fileId, photos.Count, 1));
+        conn.role.photos.Add(request.fileId);
         conn.Reply(1902, 0, Back(1902, request));
     }
 
     /// <summary>1903: the photo leaves the wall, and the head if it was the head.</summary>
     private void DeleteDiyPicId(LobbyConnection conn, C2GSDeleteDiyPicIdAsk request)
     {
-        if (conn.role == null || ListOf(mPhotos, conn.role).RemoveAll(p => p.fileId == request.diyPicId) == 0)
+        if (conn.role == null || !conn.role.photos.Remove(request.diyPicId))
         {
             conn.Reply(1903, ErrServer, null);
             return;
@@ -173,18 +183,5 @@ public partial class Replies
             PushRoleInfo(conn);
         }
         conn.Reply(1903, 0, Back(1903, request));
-    }
-
-    /// <summary>38: a photo of the role's wall becomes its head.</summary>
-    private void ChangeCosDiyPicId(LobbyConnection conn, C2GSChangeCosDiyPicIdAsk request)
-    {
-        if (conn.role == null || !ListOf(mPhotos, conn.role).Exists(p => p.fileId == request.diyPicId))
-        {
-            conn.Reply(38, ErrServer, null);
-            return;
-        }
-        conn.role.cosDiyPicId = request.diyPicId;
-        PushRoleInfo(conn);
-        conn.Reply(38, 0, Back(38, request));
     }
 }
