@@ -8,8 +8,8 @@ namespace Game.Tests
     {
         /// <summary>
         /// Flowers: Bob buys flowers in the store and sends this role one; ReceiveFlowerPop slides
-        /// in with his name; this role's own card counts the flower as ten likes, and its like
-        /// button opens FlowerPop listing Bob as the sender; the flower rank lists Bob with one.
+        /// in with his name; this role's own card counts the flower as ten likes, offers the add
+        /// slot on its photos, and its like button opens FlowerPop listing Bob as the sender; the flower rank lists Bob with one.
         /// </summary>
         [Fact]
         public void Job17FlowerFromPeerReceivedOnOwnCardAndRanked()
@@ -27,6 +27,12 @@ namespace Game.Tests
 
                 host.Click("NavigationWin/m_btn_info");
                 Assert.True(host.RunUntil(() => labelText("RankRoleInfoPop/m_txt_zan") == "10", 5), host.Show());
+                // The own card's photo row and Photos tab offer the add slot.
+                Assert.NotNull(host.Find("RankRoleInfoPop/m_grid_photo/PhotoItem"));
+                host.Click(tabTitled("SocialUIWin/m_tab_grid", "m_social_photo_tip"));
+                Assert.True(host.RunUntil(() => host.Find("PhotoAlbumUIWin/m_head_grid/PhotoItem") != null, 5), host.Show());
+                host.Click(tabTitled("SocialUIWin/m_tab_grid", "m_social_info_tip"));
+                Assert.True(host.RunUntil(() => host.Find("RankRoleInfoPop/m_btn_zan") != null, 5), host.Show());
                 host.Click("RankRoleInfoPop/m_btn_zan");
                 Assert.True(host.RunUntil(() => labelText("SendFromPop/m_grid_list/SendFromItem/m_txt_name") == "Bob", 5), host.Show());
                 Assert.Equal("x1", labelText("SendFromPop/m_grid_list/SendFromItem/m_txt_num"));
