@@ -8,7 +8,7 @@ namespace Game.Tests
     {
         /// <summary>
         /// Flowers: Bob buys flowers in the store and sends this role one; ReceiveFlowerPop slides
-        /// in with his name; this role's own card counts the flower as ten likes, offers the add
+        /// in with his name and opens his card, which has a team tab for his team; this role's own card counts the flower as ten likes, offers the add
         /// slot on its photos, and its like button opens FlowerPop listing Bob as the sender; the flower rank lists Bob with one.
         /// </summary>
         [Fact]
@@ -21,9 +21,15 @@ namespace Game.Tests
                 bob.Ask(new C2GSBuyItemShopAsk(4, 2));
                 GS2CSelectRoleBack found = (GS2CSelectRoleBack)bob.Ask(new C2GSSelectRoleAsk(nick, 0));
                 long zedId = found.roleList.Find(r => r.nickname == nick).roleId;
+                bob.Ask(new C2GSCreateTeamAsk("Bloom", "Hello", 1));
                 bob.Ask(new C2GSSendFlowerAsk(zedId, 1));
                 Assert.True(host.RunUntil(() => labelText("ReceiveFlowerPop/m_txt_name") == "Bob", 5), host.Show());
-                Assert.True(host.RunUntil(() => host.Find("ReceiveFlowerPop") == null, 5), host.Show());
+                // The tip opens the sender's card, which has a team tab for his team.
+                host.Click("ReceiveFlowerPop/m_btn_close");
+                Assert.True(host.RunUntil(() => labelText("RankRoleInfoPop/m_txt_name") == "Bob", 5), host.Show());
+                Assert.NotNull(tabTitled("SocialUIWin/m_tab_grid", "m_social_team_tip"));
+                host.Click("SocialUIWin/m_btn_close");
+                Assert.True(host.RunUntil(() => host.Find("SocialUIWin") == null && host.Find("ReceiveFlowerPop") == null, 5), host.Show());
 
                 host.Click("NavigationWin/m_btn_info");
                 Assert.True(host.RunUntil(() => labelText("RankRoleInfoPop/m_txt_zan") == "10", 5), host.Show());
