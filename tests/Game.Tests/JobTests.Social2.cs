@@ -8,11 +8,14 @@ namespace Game.Tests
     {
         /// <summary>
         /// Flowers: Bob buys flowers in the store and sends this role one; ReceiveFlowerPop slides
-        /// in with his name and opens his card, which has a team tab for his team; this role's own card counts the flower as ten likes, offers the add
-        /// slot on its photos, and its like button opens FlowerPop listing Bob as the sender; the flower rank lists Bob with one.
+        /// in with his name and opens his card, which has a team tab for his team; this role's own
+        /// card counts the flower as ten likes, offers the add slot on its photos, and its like
+        /// button opens FlowerPop listing Bob as the sender; the flower rank lists Bob with one.
+        /// From his row, his card's FlowerPop asks to buy flowers when none are owned, the store's
+        /// flower row sells one, and sent it counts ten likes on his card.
         /// </summary>
         [Fact]
-        public void Job17FlowerFromPeerReceivedOnOwnCardAndRanked()
+        public void Job17FlowersReceivedRankedBoughtAndSentBack()
         {
             string nick = labelText("MainUIWin/m_txt_nick");
             using (PeerClient bob = new PeerClient(game.tcpPort))
@@ -53,6 +56,43 @@ namespace Game.Tests
                 host.Click(tabTitled("ZanRankUIWin/m_tab_grid", "m_flower_tab_thb_tip"));
                 Assert.True(host.RunUntil(() => rankPlace("ZanRankUIWin/m_rank_grid", "Bob") == 1, 5), host.Show());
                 Assert.Equal("x1", labelText("ZanRankUIWin/m_rank_grid/FlowerRankItem/m_txt_count"));
+
+                // Bob's row opens his card: liked, then the like button opens FlowerPop's send tab;
+                // with no flowers the send asks to buy, and the store's flower row sells one.
+                host.Click("ZanRankUIWin/m_rank_grid/FlowerRankItem");
+                Assert.True(host.RunUntil(() => labelText("RankRoleInfoPop/m_txt_name") == "Bob", 5), host.Show());
+                host.Click("RankRoleInfoPop/m_btn_zan");
+                Assert.True(host.RunUntil(() => labelText("RankRoleInfoPop/m_txt_zan") == "1", 5), host.Show());
+                host.Click("RankRoleInfoPop/m_btn_zan");
+                Assert.True(host.RunUntil(() => labelText("SendFlowerPop/m_txt_sendnum") == "0/0", 5), host.Show());
+                host.Click("SendFlowerPop/m_btn_send");
+                host.Click("Alert/m_btn_ok");
+                Assert.True(host.RunUntil(() => host.Find("StoreUIWin/m_list_grid_dj") != null && host.Find("SocialUIWin") == null, 5), host.Show());
+                GameObject flowerRow = null;
+                Assert.True(host.RunUntil(() => (flowerRow = rowNamed("StoreUIWin/m_list_grid_dj", "Flower")) != null, 5), host.Show());
+                host.Click(flowerRow);
+                host.Click("StoreUIWin/m_btn_buy_dj");
+                Assert.True(host.RunUntil(() => labelText("StoreUIWin/m_txt_dj_num") == "1", 5), host.Show());
+                host.Click("StoreUIWin/m_btn_back");
+                Assert.True(host.RunUntil(() => host.Find("MainUIWin/m_btn_phb") != null && host.Find("StoreUIWin") == null, 5), host.Show());
+
+                // Back on Bob's card, liked already, the like button opens the send tab: one sent.
+                host.Click("MainUIWin/m_btn_phb");
+                Assert.True(host.RunUntil(() => host.Find("RankSeasonWin/m_btn_zan") != null, 5), host.Show());
+                host.Click("RankSeasonWin/m_btn_zan");
+                Assert.True(host.RunUntil(() => host.Find("ZanRankUIWin/m_tab_grid") != null, 5), host.Show());
+                host.Click(tabTitled("ZanRankUIWin/m_tab_grid", "m_flower_tab_thb_tip"));
+                Assert.True(host.RunUntil(() => rankPlace("ZanRankUIWin/m_rank_grid", "Bob") == 1, 5), host.Show());
+                host.Click("ZanRankUIWin/m_rank_grid/FlowerRankItem");
+                Assert.True(host.RunUntil(() => labelText("RankRoleInfoPop/m_txt_zan") == "1", 5), host.Show());
+                host.Click("RankRoleInfoPop/m_btn_zan");
+                Assert.True(host.RunUntil(() => labelText("SendFlowerPop/m_txt_sendnum") == "1/1", 5), host.Show());
+                host.Click("SendFlowerPop/m_btn_send");
+                Assert.True(host.RunUntil(() => labelText("SendFlowerPop/m_txt_sendnum") == "0/0" && labelText("SendFlowerPop/m_txt_curnum") == "11", 5), host.Show());
+                Assert.Contains(Lang.Get("m_flower_send_succ"), host.Show());
+                host.Click("FlowerPop/m_btn_close_all");
+                host.Click("SocialUIWin/m_btn_close");
+                Assert.True(host.RunUntil(() => host.Find("SocialUIWin") == null && host.Find("FlowerPop") == null, 5), host.Show());
                 host.Click("ZanRankUIWin/m_btn_back");
                 Assert.True(host.RunUntil(() => host.Find("RankSeasonWin") != null && host.Find("ZanRankUIWin") == null, 5), host.Show());
                 host.Click("RankSeasonWin/m_btn_back");
@@ -133,6 +173,19 @@ namespace Game.Tests
                 host.Click("SendNoticePop/m_btn_close");
                 Assert.True(host.RunUntil(() => host.Find("SendNoticePop") == null, 5), host.Show());
             }
+        }
+
+        /// <summary>The child of grid whose m_txt_name reads name, or null.</summary>
+        GameObject rowNamed(string grid, string name)
+        {
+            foreach (Transform row in host.Find(grid).transform)
+            {
+                if (row.Find("m_txt_name").GetComponent<UILabel>().text == name)
+                {
+                    return row.gameObject;
+                }
+            }
+            return null;
         }
     }
 }
