@@ -54,7 +54,10 @@ public partial class Replies
             }
             role.rmb -= cost;
         }
-        AddItem(role, row.type, request.num);
+        if (!SocialItemBought(role, row.type, request.num))
+        {
+            AddItem(role, row.type, request.num);
+        }
         conn.Reply(2302, 0, Back(2302, request));
         PushRoleInfo(conn);
     }

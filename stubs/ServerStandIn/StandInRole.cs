@@ -37,4 +37,10 @@ public class StandInRole
     public List<string> photos = new List<string>();
     // Store (Replies.Store2): the spore worn, 0 for none.
     public int sporeId = 0;
+    // Flowers and horns owned (bought in the store), the double-friend block for private talk
+    // (2605: 1 on), feedback sent (2601).
+    public int flower = 0;
+    public int radio = 0;
+    public int pingbiState = 0;
+    public int feedbackSent = 0;
 }
