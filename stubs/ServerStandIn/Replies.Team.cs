@@ -4,7 +4,8 @@ using SoyEngine;
 
 /// <summary>
 /// Teams made by clients in this run. A role in no team has team id -1 (what the client reads as
-/// "no team"); the maker of a team is its leader (team state 1), others are members (0).
+/// "no team"); the maker of a team is its leader (team state 1), vice leaders are 2, others are
+/// members (0).
 /// </summary>
 public partial class Replies
 {
@@ -22,7 +23,7 @@ public partial class Replies
         StandInTeam team;
         mTeamOfRole.TryGetValue(role, out team);
         st.teamId = team == null ? -1 : team.teamId;
-        st.teamState = team == null ? -1 : (team.leader == role ? 1 : 0);
+        st.teamState = team == null ? -1 : TeamJob(team, role);
         st.teamName = team == null ? string.Empty : team.name;
     }
 
@@ -69,7 +70,12 @@ public partial class Replies
         }
         GS2CGetTeamInterfaceBack back = (GS2CGetTeamInterfaceBack)Back(801, request);
         StTeamInterface st = back.teamInterface;
-        st.teamLevel = 1;
+        st.teamLevel = TeamLevel(team);
+        st.teamExp = team.exp;
+        st.teamMonthExp = team.exp;
+        st.dailyExp = ValueOf(team.contribution, conn.role);
+        st.teamCoin = ValueOf(team.coins, conn.role);
+        st.applyState = team.applyState;
         st.teamId = team.teamId;
         st.teamName = team.name;
         st.teamRank = mTeams.IndexOf(team) + 1;
@@ -96,8 +102,11 @@ public partial class Replies
             st.teamleader = team.leader.roleId;
             st.leaderName = team.leader.nickname;
             st.num = team.members.Count;
+            st.maxNum = TeamMaxNum(team);
+            st.exp = team.exp;
+            st.monthExp = team.exp;
             st.rank = i + 1;
-            st.teamLv = 1;
+            st.teamLv = TeamLevel(team);
             st.state = team == own ? 1 : 0;
             back.monthRank.Add(st);
             if (team == own)
@@ -129,7 +138,8 @@ public partial class Replies
             st.cosDiyPicId = member.cosDiyPicId;
             st.rank = i + 1;
             st.sex = member.sex;
-            st.position = team.leader == member ? 1 : 0;
+            st.position = TeamJob(team, member);
+            st.exp = ValueOf(team.contribution, member);
             st.lv = member.lv;
             st.state = 1;
             back.roleRank.Add(st);
@@ -151,15 +161,20 @@ public partial class Replies
     }
 
     /// <summary>
-    /// A member leaves; the leader, with the code QuitCodePop sends (the stand-in sends no code, so
-    /// any is taken), dissolves the team and every member is left with none.
+    /// A member leaves; the leader, with the code 1406 printed for it (QuitCodePop), dissolves the
+    /// team and every member is left with none.
     /// </summary>
     private void ExitTeam(LobbyConnection conn, C2GSExitTeamAsk request)
     {
         StandInTeam team;
-        if (!mTeamOfRole.TryGetValue(conn.role, out team) || (team.leader == conn.role && request.code == string.Empty))
+        if (!mTeamOfRole.TryGetValue(conn.role, out team))
         {
             conn.Reply(19, ErrServer, null);
+            return;
+        }
+        if (team.leader == conn.role && !TakeTeamCode(conn.role, request.code))
+        {
+            conn.Reply(19, ErrorCode.CODE_ERROR, null);
             return;
         }
         if (team.leader == conn.role)
@@ -167,12 +182,17 @@ public partial class Replies
             foreach (StandInRole member in team.members)
             {
                 mTeamOfRole.Remove(member);
+                if (member != conn.role)
+                {
+                    PushRoleInfoTo(member);
+                }
             }
             mTeams.Remove(team);
         }
         else
         {
             team.members.Remove(conn.role);
+            team.vices.Remove(conn.role);
             mTeamOfRole.Remove(conn.role);
         }
         PushRoleInfo(conn);

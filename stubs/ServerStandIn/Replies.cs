@@ -153,6 +153,27 @@ public partial class Replies
             case 821:
                 GetCreatTeamInfo(conn, request);
                 break;
+            // team: ranks and search, applications, members, rename, codes, shop, donations, tasks
+            case 17: ApplyTeam(conn, (C2GSApplyTeamAsk)request); break;
+            case 20: RemoveTeam(conn, (C2GSRemoveTeamAsk)request); break;
+            case 24: AnswerApplication(conn, (C2GSInviteResultAsk)request); break;
+            case 802: GetTeamShop(conn, request); break;
+            case 803: BuyTeamShop(conn, (C2GSBuyTeamShopAsk)request); break;
+            case 809: SetViceleader(conn, (C2GSSetViceleaderAsk)request); break;
+            case 812: GetTeamTask(conn, request); break;
+            case 813: GetTeamSumRank(conn, request); break;
+            case 814: RandomTeam(conn, request); break;
+            case 815: GetTeamByName(conn, (C2GSGetTeamByNameAsk)request); break;
+            case 817: GetApplyList(conn, request); break;
+            case 818: GetTeamDailyRank(conn, request); break;
+            case 819: ChangeTeamName(conn, (C2GSChangeTeamNameAsk)request); break;
+            case 822: GuideDonate(conn, (C2GSGuideDonateAsk)request); break;
+            case 823: GetGuideDonateInfo(conn, request); break;
+            case 827: GetOtherRoleTeamInfo(conn, (C2GSGetOtherRoleTeamInfoAsk)request); break;
+            case 828: SetGuideApplyState(conn, (C2GSSetGuideApplyStateAsk)request); break;
+            case 829: TransferTeamLeader(conn, (C2GSTransferTeamLeaderAsk)request); break;
+            case 1406: TeamCode(conn, 1406, request); break;
+            case 1407: TeamCode(conn, 1407, request); break;
             // activities and ads
             case 1302:
                 GetMagicBox(conn, request);

@@ -3,7 +3,8 @@ using System.Collections.Generic;
 
 /// <summary>
 /// A team a client made in this run: its name and notice as sent, its leader first among the
-/// members.
+/// members; its vice leaders and the roles applying to it; the exp its members donated (the team
+/// level follows team.csv), the material given and each member's contribution and team coins.
 /// </summary>
 public class StandInTeam
 {
@@ -12,4 +13,12 @@ public class StandInTeam
     public string notice;
     public StandInRole leader;
     public List<StandInRole> members = new List<StandInRole>();
+    public List<StandInRole> vices = new List<StandInRole>();
+    public List<StandInRole> applicants = new List<StandInRole>();
+    public int applyState = 0;
+    public int exp = 0;
+    public int material = 0;
+    public int donations = 0;
+    public Dictionary<StandInRole, int> contribution = new Dictionary<StandInRole, int>();
+    public Dictionary<StandInRole, int> coins = new Dictionary<StandInRole, int>();
 }

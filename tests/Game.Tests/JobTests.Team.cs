@@ -6,7 +6,7 @@ namespace Game.Tests
     {
         /// <summary>
         /// Team: create one named in CreateTeamPop, see it and its leader in TeamInfoWin and the
-        /// member list, change its notice, dissolve it with a code, and find the no-team tabs again.
+        /// member list, change its notice, dissolve it with the code the stand-in printed, and find the no-team tabs again.
         /// </summary>
         [Fact]
         public void Job07TeamCreateShowChangeNoticeDissolve()
@@ -41,9 +41,9 @@ namespace Game.Tests
 
             host.Click("TeamMangerPOP/m_btn_dissolve");
             Assert.True(host.RunUntil(() => host.Find("QuitCodePop") != null, 5), host.Show());
-            host.Click("QuitCodePop/m_btn_get");
+            string code = teamCode("Zed", () => host.Click("QuitCodePop/m_btn_get"));
             Assert.True(host.RunUntil(() => host.Show().Contains(Lang.Get("m_get_code_succ_tip")), 5), host.Show());
-            host.Type("QuitCodePop/m_input_code", "4321");
+            host.Type("QuitCodePop/m_input_code", code);
             host.Click("QuitCodePop/m_btn_ok");
             Assert.True(host.RunUntil(() => host.Find("TeamWin/m_none") != null, 5), host.Show());
             Assert.Contains(Lang.Get("exit_team_succ_tip"), host.Show());
