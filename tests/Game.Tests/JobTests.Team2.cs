@@ -103,9 +103,13 @@ namespace Game.Tests
                 Assert.Equal("82", labelText("NavigationWin/m_txt_rmb"));
                 host.Click("TeamMangerPOP/m_btn_close");
 
-                // The lead back to Bob: a wrong code is refused, the printed one taken.
+                // The day's contribution, most first; then the lead back to Bob: a wrong code is
+                // refused, the printed one taken.
                 host.Click("TeamInfoWin/m_btn_mumber");
                 Assert.True(host.RunUntil(() => memberRow("Bob") != null, 5), host.Show());
+                host.Click(tabTitled("TeamMumberWin/m_tab_grid", "m_mumber_tab_day"));
+                Assert.True(host.RunUntil(() => memberRow(nick) != null && memberRow(nick).m_txt_gx.text == "68", 5), host.Show());
+                Assert.Equal("rank_1", memberRow(nick).m_s_rank_bg.spriteName);
                 host.Click(memberRow("Bob").m_btn_pop);
                 host.Click("TeamMunberPop/m_btn_zrhz");
                 string code = teamCode(nick, () => host.Click("TranfserCodePop/m_btn_get"));
