@@ -4,7 +4,8 @@ using System.Collections.Generic;
 
 /// <summary>
 /// What the stand-in remembers of a role; a new role starts at level 10 (teams open there, the exp
-/// the role table asks for it) with 1000 diamonds, ball 1 as its picture and equip 1 (ids the CSV tables hold).
+/// the role table asks for it) with 2000 diamonds (a team, its rename and a donation among the
+/// rest), ball 1 as its picture and equip 1 (ids the CSV tables hold).
 /// </summary>
 public class StandInRole
 {
@@ -20,7 +21,7 @@ public class StandInRole
     public int lv = 10;
     public long exp = 4500;
     public long coin = 1000;
-    public int rmb = 1000;
+    public int rmb = 2000;
     public int power = 5;
     public int currentEquipId = 1;
     public int duanwei = 1;

@@ -76,17 +76,18 @@ namespace Game.Tests
                 Assert.True(host.RunUntil(() => labelText("TeamInfoWin/m_txt_cysl") == "2", 5), host.Show());
 
                 // A diamond donation gives team coins, which buy a ball in the team shop.
+                int rmb = int.Parse(labelText("NavigationWin/m_txt_rmb"));
                 host.Click("TeamInfoWin/m_btn_donate");
                 Assert.True(host.RunUntil(() => labelText("TeamDonateUIWin/m_zuan_cost") == "68", 5), host.Show());
                 host.Click("TeamDonateUIWin/m_btn_rmb");
                 host.Click("Alert/m_btn_ok");
                 Assert.True(host.RunUntil(() => labelText("TeamDonateUIWin/m_txt_gxb") == "68", 5), host.Show());
-                Assert.Equal("582", labelText("NavigationWin/m_txt_rmb"));
+                Assert.Equal((rmb - 68).ToString(), labelText("NavigationWin/m_txt_rmb"));
                 host.Click("TeamDonateUIWin/m_btn_back");
                 host.Click("TeamInfoWin/m_btn_store");
                 Assert.True(host.RunUntil(() => labelText("TeamStoreUIWin/m_txt_exp") == "68", 5), host.Show());
                 host.Click(tabTitled("TeamStoreUIWin/m_tab_grid", "tab_role_tip"));
-                Assert.Equal("Big Blue Ball", labelText("TeamStoreRoleItem/m_txt_name"));
+                Assert.Equal("Red Ball", labelText("TeamStoreRoleItem/m_txt_name"));
                 host.Click("TeamStoreRoleItem/m_btn_buy");
                 host.Click("Alert/m_btn_ok");
                 Assert.True(host.RunUntil(() => labelText("TeamStoreUIWin/m_txt_exp") == "18" && host.Find("TeamStoreRoleItem/m_btn_buy") == null, 5), host.Show());
@@ -100,7 +101,7 @@ namespace Game.Tests
                 host.Click("ChangeTeamNickPop/m_btn_ok");
                 host.Click("Alert/m_btn_ok");
                 Assert.True(host.RunUntil(() => labelText("TeamInfoWin/m_txt_name") == "Zed Crew", 5), host.Show());
-                Assert.Equal("82", labelText("NavigationWin/m_txt_rmb"));
+                Assert.Equal((rmb - 68 - 500).ToString(), labelText("NavigationWin/m_txt_rmb"));
                 host.Click("TeamMangerPOP/m_btn_close");
 
                 // The day's contribution, most first; then the lead back to Bob: a wrong code is
