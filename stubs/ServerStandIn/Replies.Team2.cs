@@ -21,12 +21,35 @@ public partial class Replies
 
     private Dictionary<StandInRole, string> mTeamCodes = new Dictionary<StandInRole, string>();
     private Random mCodeRandom = new Random();
+    private List<TeamGrowStaticVO> mTeamGrowTable;
+    private List<TeamShopStaticVO> mTeamShopTable;
+    private List<TeamTaskStaticVO> mTeamTaskTable;
+
+    /// <summary>team.csv, read once: the exp each team level needs.</summary>
+    private List<TeamGrowStaticVO> TeamGrowTable()
+    {
+        if (mTeamGrowTable == null)
+        {
+            mTeamGrowTable = ReadTable("team", TeamGrowStaticVO.Parse);
+        }
+        return mTeamGrowTable;
+    }
+
+    /// <summary>teamShop.csv, read once.</summary>
+    private List<TeamShopStaticVO> TeamShopTable()
+    {
+        if (mTeamShopTable == null)
+        {
+            mTeamShopTable = ReadTable("teamShop", TeamShopStaticVO.Parse);
+        }
+        return mTeamShopTable;
+    }
 
     /// <summary>The highest team.csv level whose exp the team has reached (1 with an empty table).</summary>
-    private static int TeamLevel(StandInTeam team)
+    private int TeamLevel(StandInTeam team)
     {
         int lv = 1;
-        foreach (TeamGrowStaticVO row in ReadTable("team", TeamGrowStaticVO.Parse))
+        foreach (TeamGrowStaticVO row in TeamGrowTable())
         {
             if (team.exp >= row.exp && row.id > lv)
             {
@@ -37,14 +60,14 @@ public partial class Replies
     }
 
     /// <summary>The exp of the next level, -1 at the top.</summary>
-    private static int TeamNextExp(StandInTeam team)
+    private int TeamNextExp(StandInTeam team)
     {
-        TeamGrowStaticVO next = ReadTable("team", TeamGrowStaticVO.Parse).Find(row => row.id == TeamLevel(team) + 1);
+        TeamGrowStaticVO next = TeamGrowTable().Find(row => row.id == TeamLevel(team) + 1);
         return next == null ? -1 : next.exp;
     }
 
     /// <summary>Members a team of this level takes: 20 at level 1, 5 more a level.</summary>
-    private static int TeamMaxNum(StandInTeam team)
+    private int TeamMaxNum(StandInTeam team)
     {
         return 15 + 5 * TeamLevel(team);
     }
@@ -213,7 +236,8 @@ public partial class Replies
 
     /// <summary>
     /// 24: the leader or a vice leader accepts (state 1) or refuses (0) an application; an accepted
-    /// role joins when it is still in no team and there is room. The applicant hears who answered (25).
+    /// role joins (it must still be in no team, and the team have room). The applicant hears who
+    /// answered (25).
     /// </summary>
     private void AnswerApplication(LobbyConnection conn, C2GSInviteResultAsk request)
     {
@@ -224,8 +248,13 @@ public partial class Replies
             conn.Reply(24, ErrServer, null);
             return;
         }
+        if (request.state == 1 && (mTeamOfRole.ContainsKey(role) || team.members.Count >= TeamMaxNum(team)))
+        {
+            conn.Reply(24, mTeamOfRole.ContainsKey(role) ? ErrServer : ErrorCode.TEAM_FULL, null);
+            return;
+        }
         team.applicants.Remove(role);
-        if (request.state == 1 && !mTeamOfRole.ContainsKey(role) && team.members.Count < TeamMaxNum(team))
+        if (request.state == 1)
         {
             team.members.Add(role);
             mTeamOfRole[role] = team;
@@ -402,7 +431,7 @@ public partial class Replies
         }
         GS2CGetTeamShopBack back = (GS2CGetTeamShopBack)Back(802, request);
         back.teamCoin = ValueOf(team.coins, conn.role);
-        foreach (TeamShopStaticVO row in ReadTable("teamShop", TeamShopStaticVO.Parse))
+        foreach (TeamShopStaticVO row in TeamShopTable())
         {
             if (row.goodstype == 0 && BallsOf(conn.role).Contains(row.goodsId))
             {
@@ -417,7 +446,7 @@ public partial class Replies
     {
         StandInTeam team;
         mTeamOfRole.TryGetValue(conn.role, out team);
-        TeamShopStaticVO row = ReadTable("teamShop", TeamShopStaticVO.Parse).Find(r => r.id == request.id);
+        TeamShopStaticVO row = TeamShopTable().Find(r => r.id == request.id);
         if (team == null || row == null || row.goodstype != 0 || BallsOf(conn.role).Contains(row.goodsId))
         {
             conn.Reply(803, ErrServer, null);
@@ -472,11 +501,10 @@ public partial class Replies
         }
         else if (team != null)
         {
-            List<ItemStaticVO> items = ReadTable("item", ItemStaticVO.Parse);
             Dictionary<int, int> owned = ItemsOf(conn.role);
             foreach (StItemInfo given in request.value)
             {
-                ItemStaticVO item = items.Find(i => i.id == given.id);
+                ItemStaticVO item = Item(given.id);
                 int num;
                 if (item == null || given.num <= 0 || !owned.TryGetValue(given.id, out num) || num < given.num
                     || team.material + value + given.num * item.guideValue > TeamMaterialMax)
@@ -522,7 +550,11 @@ public partial class Replies
             return;
         }
         GS2CGetTeamTaskBack back = (GS2CGetTeamTaskBack)Back(812, request);
-        foreach (TeamTaskStaticVO row in ReadTable("teamTask", TeamTaskStaticVO.Parse))
+        if (mTeamTaskTable == null)
+        {
+            mTeamTaskTable = ReadTable("teamTask", TeamTaskStaticVO.Parse);
+        }
+        foreach (TeamTaskStaticVO row in mTeamTaskTable)
         {
             int progress = row.id == 1 ? team.donations : (row.id == 2 ? team.members.Count : 0);
             progress = Math.Min(progress, (int)row.maxNum);
