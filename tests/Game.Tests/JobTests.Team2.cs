@@ -43,7 +43,6 @@ namespace Game.Tests
                 Assert.True(host.RunUntil(() => host.Show().Contains(Lang.Get("msg_handle_tip", "Bob", Lang.Get("msg_handle_state_1"))), 5), host.Show());
                 string bobCode = teamCode("Bob", () => bob.Ask(new C2GSGetTransferCodeAsk()));
                 bob.Ask(new C2GSTransferTeamLeaderAsk(zedId, bobCode));
-                host.RunFor(0.2f);
 
                 host.Click("TeamWin/m_btn_back");
                 Assert.True(host.RunUntil(() => labelText("TeamInfoWin/m_txt_name") == "Bob Crew" && labelText("TeamInfoWin/m_txt_zddz") == nick, 5), host.Show());
