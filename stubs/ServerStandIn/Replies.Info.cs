@@ -5,7 +5,8 @@ using SoyEngine;
 
 public partial class Replies
 {
-    // The first stage of each achievement chain in the game's own table, read once.
+    // The game's own achievement table by id, and the first stage of each chain, read once.
+    private Dictionary<int, AchievementStaticVO> mAchievements;
     private List<AchievementStaticVO> mAchievementStarts;
 
     // Diamonds a new nickname costs (ChangeNickPop asks the player for 80).
@@ -56,8 +57,6 @@ public partial class Replies
         }
         conn.Reply(701, 0, back);
     }
-
-    private Dictionary<int, AchievementStaticVO> mAchievements;
 
     private List<AchievementStaticVO> AchievementStarts()
     {
@@ -124,11 +123,12 @@ public partial class Replies
         PushRoleInfo(conn);
     }
 
-    /// <summary>35: 0 man, 1 woman.</summary>
+    /// <summary>35: 0 man, 1 woman; the push (29) is how the client's own role learns it.</summary>
     private void ChangeSex(LobbyConnection conn, C2GSChangeSexAsk request)
     {
         conn.role.sex = request.sex;
         conn.Reply(35, 0, Back(35, request));
+        PushRoleInfo(conn);
     }
 
     /// <summary>400: 1 hides the role's city from others (GetOtherRole), 0 shows it.</summary>
@@ -136,6 +136,7 @@ public partial class Replies
     {
         conn.role.ipState = request.ipState;
         conn.Reply(400, 0, Back(400, request));
+        PushRoleInfo(conn);
     }
 
     /// <summary>
