@@ -147,11 +147,11 @@ public partial class Replies
         conn.Reply(811, 0, back);
     }
 
-    /// <summary>Only the leader changes the notice.</summary>
+    /// <summary>The leader or a vice leader changes the notice (TeamMangerPOP lets both).</summary>
     private void ChangeNotice(LobbyConnection conn, C2GSChangeNoticeAsk request)
     {
-        StandInTeam team;
-        if (!mTeamOfRole.TryGetValue(conn.role, out team) || team.leader != conn.role)
+        StandInTeam team = LedTeam(conn.role, true);
+        if (team == null)
         {
             conn.Reply(805, ErrServer, null);
             return;
