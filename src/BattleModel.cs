@@ -174,6 +174,9 @@ public class BattleModel : Model, INoticeResponder
             case "remote_notice_PlayerDead":
                 onPlayerDead(note.Body as RemoteMessageVO);
                 break;
+            case "remote_notice_JoinBattleBack":
+                onJoinBattleBack(note.Body as RemoteMessageVO);
+                break;
             case "remote_notice_InviteGroupBack":
                 onInviteGroupBack(note.Body as RemoteMessageVO);
                 break;
@@ -830,6 +833,25 @@ public class BattleModel : Model, INoticeResponder
     public void DoInviteGroupAsk(List<long> ids)
     {
         Common.gServer.SendMsg(new C2GSInviteGroupAsk(ids));
+    }
+
+    /// <summary>The joined room is entered as a pushed room is.</summary>
+    void onJoinBattleBack(RemoteMessageVO data)
+    {
+        GS2CJoinBattleBack resp = data.MsgData as GS2CJoinBattleBack;
+        if (data.ErrorCode == 0)
+        {
+            isWatchGame = false;
+            mSelfRoleId = resp.roleId;
+            sendToGS.roleId = selfGameId;
+            sendToGS.roomId = resp.roomId;
+            sendToGS.key = string.Empty;
+            sendToGS.type = -1L;
+            gameIP = resp.ip;
+            gamePort = resp.port;
+            DoLinkBattleServer();
+            DoEnterRoomAsk();
+        }
     }
 
     public void DoJoinBattleAsk(long roleId, int rommtype)

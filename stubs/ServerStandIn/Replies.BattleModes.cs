@@ -1,4 +1,4 @@
-// Stands in for the game server's team-up for battle (groups and their invitations) and for watching or joining a role's game.
+// Stands in for the game server's team-up for battle (groups and their invitations).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -104,15 +104,6 @@ public partial class Replies
         conn.Reply(214, 0, Back(214, request));
     }
 
-    /// <summary>
-    /// 1006 and 13: the profiles say no role is in a room (GetOtherRole's roomType is -1), so
-    /// there is no game to watch or join.
-    /// </summary>
-    private void NoGameToWatch(LobbyConnection conn, int msgId)
-    {
-        conn.Reply(msgId, ErrServer, null);
-    }
-
     private string GroupOf(StandInRole role)
     {
         foreach (KeyValuePair<string, List<StandInRole>> group in mGroups)
@@ -189,7 +180,7 @@ public partial class Replies
     {
         foreach (BattleRoom room in mRooms.Values)
         {
-            if (room.role == role)
+            if (room.PlayerOf(role) != null)
             {
                 return room;
             }

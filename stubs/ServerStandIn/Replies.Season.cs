@@ -15,9 +15,8 @@ public partial class Replies
 
     private List<SeasonStaticVO> mSeasonTable;
 
-    private void SeasonScore(BattleRoom room)
+    private void SeasonScore(StandInRole role, LobbyConnection conn)
     {
-        StandInRole role = room.role;
         role.jifen += FirstPlaceScore;
         if (mSeasonTable == null)
         {
@@ -32,7 +31,7 @@ public partial class Replies
                 role.duanwei = vo.id;
             }
         }
-        PushRoleInfo(room.conn);
+        PushRoleInfo(conn);
     }
 
     /// <summary>2001: the asked role's title, score and place in the season list.</summary>

@@ -24,6 +24,8 @@ public partial class Replies
         st.teamId = team == null ? -1 : team.teamId;
         st.teamState = team == null ? -1 : (team.leader == role ? 1 : 0);
         st.teamName = team == null ? string.Empty : team.name;
+        st.teamExp = role.teamExp;
+        st.teamCoin = role.teamCoin;
     }
 
     private void GetCreatTeamInfo(LobbyConnection conn, IRemoteSender request)

@@ -4,7 +4,7 @@ using SoyEngine;
 /// <summary>
 /// The voice server is the relay in this process (VoiceRelay); BeginPlayBack names its address.
 /// A role turns voice on or off (2504), which its next RoleInfo carries; in a team room it may
-/// speak (2401). Telling teammates who speaks (2403-2405) needs a second client in the room.
+/// speak (2401).
 /// </summary>
 public partial class Replies
 {
@@ -22,15 +22,17 @@ public partial class Replies
         conn.Reply(2504, 0, Back(2504, request));
     }
 
-    /// <summary>2401: the sign to speak, only in a team room.</summary>
+    /// <summary>2401: the sign to speak, only in a team room while no one else speaks; the others are told (Replies.Battle2).</summary>
     private void GetSpeakSign(LobbyConnection conn, IRemoteSender request)
     {
-        BattleRoom room = RoomOf(conn);
-        if (room == null || room.roomType != (int)ERoomType.tz)
+        BattleRoom room;
+        RoomPlayer p = PlayerIn(conn, out room);
+        if (room == null || room.roomType != (int)ERoomType.tz || p.watched != null || (room.speaker != null && room.speaker != p))
         {
             conn.Reply(2401, ErrServer, null);
             return;
         }
         conn.Reply(2401, 0, Back(2401, request));
+        TellSpeaker(room, p);
     }
 }

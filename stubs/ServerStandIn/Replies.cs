@@ -215,12 +215,10 @@ public partial class Replies
             case 1404: BindValidation(conn, (C2GSBindValidationAsk)request); break;
             case 1405: RegisterValidation(conn, (C2GSRegisterValidationAsk)request); break;
             // battle modes
-            case 13: NoGameToWatch(conn, 13); break;
             case 205: InviteGroup(conn, (C2GSInviteGroupAsk)request); break;
             case 207: AcceptGroup(conn, (C2GSAcceptGroupAsk)request); break;
             case 210: GetAllowGroup(conn, request); break;
             case 214: ExitGroup(conn, request); break;
-            case 1006: NoGameToWatch(conn, 1006); break;
             case 1202: BuyPower(conn, request); break;
             case 1203: GetPowerTime(conn, request); break;
             // season and update
@@ -228,6 +226,14 @@ public partial class Replies
             // voice
             case 2401: GetSpeakSign(conn, request); break;
             case 2504: SetVoiceFlag(conn, (C2GSSetVoiceFlagAsk)request); break;
+            // battle with other players
+            case 13: JoinBattle(conn, (C2GSJoinBattleAsk)request); break;
+            case 106: CastSkill(conn, request); break;
+            case 110: Reborn(conn, request); break;
+            case 219: GetNewChouren(conn, (C2GSGetNewChourenAsk)request); break;
+            case 1006: WatchGame(conn, (C2GSWatchGame)request); break;
+            case 1200: VHModeReward(conn, request); break;
+            case 2505: PingbiRole(conn, (C2GSPingbiRole)request); break;
             default:
                 // 3000 GameInit, 3001 Version, 1009 ArrowFlag and the rest.
                 conn.Reply(msgId, 0, Back(msgId, request));

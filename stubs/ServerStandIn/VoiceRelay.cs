@@ -10,7 +10,7 @@ using PokeSockets;
 /// Reads each datagram as the game's MicInfo does (opCode, role id, int, the rest). opCode 2
 /// registers the role at the address it sends from (the int is its room, the rest its team), 3
 /// unregisters it, 1 is a piece of its speech, sent on as it came to the other roles registered in
-/// its room and team. Every datagram read is printed.
+/// its room and team who have not blocked it. Every datagram read is printed.
 /// </summary>
 public class VoiceRelay
 {
@@ -18,6 +18,8 @@ public class VoiceRelay
     private Dictionary<long, IPEndPoint> mAddrs = new Dictionary<long, IPEndPoint>();
     // "room/team" of each registered role.
     private Dictionary<long, string> mGroups = new Dictionary<long, string>();
+    // "hearer/speaker" for each speaker a role has blocked.
+    private HashSet<string> mBlocked = new HashSet<string>();
 
     /// <summary>The relay's own address, which BeginPlayBack names.</summary>
     public IPEndPoint address;
@@ -68,6 +70,30 @@ public class VoiceRelay
         }
     }
 
+    /// <summary>The hearer blocks the speaker (2505), or hears it again.</summary>
+    public void Block(long hearer, long speaker, bool block)
+    {
+        lock (mBlocked)
+        {
+            if (block)
+            {
+                mBlocked.Add(hearer + "/" + speaker);
+            }
+            else
+            {
+                mBlocked.Remove(hearer + "/" + speaker);
+            }
+        }
+    }
+
+    private bool Blocked(long hearer, long speaker)
+    {
+        lock (mBlocked)
+        {
+            return mBlocked.Contains(hearer + "/" + speaker);
+        }
+    }
+
     /// <summary>Sends the datagram to the other roles of the speaker's room and team; how many.</summary>
     private int Relay(long speaker, byte[] data)
     {
@@ -79,7 +105,7 @@ public class VoiceRelay
         int count = 0;
         foreach (KeyValuePair<long, string> other in mGroups)
         {
-            if (other.Key != speaker && other.Value == group)
+            if (other.Key != speaker && other.Value == group && !Blocked(other.Key, speaker))
             {
                 mUdp.Send(data, data.Length, mAddrs[other.Key]);
                 count++;
