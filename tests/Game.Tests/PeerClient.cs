@@ -38,8 +38,20 @@ namespace Game.Tests
         /// <summary>Sends the request and returns its reply's struct; an error reply fails.</summary>
         public IRemoteStruct Ask(IRemoteSender request)
         {
+            Send(request);
+            return Wait(request.msgId);
+        }
+
+        /// <summary>Sends the request without waiting (BeginPlay and a quit in battle are answered by pushes).</summary>
+        public void Send(IRemoteSender request)
+        {
             byte[] frame = BinaryProtocol.EncodeRemoteMessage(request);
             mStream.Write(frame, 0, frame.Length);
+        }
+
+        /// <summary>The struct of the next message msgId, reply or push, passing over the others; an error fails.</summary>
+        public IRemoteStruct Wait(int msgId)
+        {
             while (true)
             {
                 byte[] head = ReadFully(8);
@@ -47,7 +59,7 @@ namespace Game.Tests
                 GBinaryReader reader = new GBinaryReader(message);
                 int header = reader.ReadInt32();
                 RemoteMessageVO vo = BinaryProtocol.DecodeRemoteMessage(reader, reader.ReadInt32(), MyTools.BitFieldValue(header, 1) == 1);
-                if (vo.MsgId != request.msgId)
+                if (vo.MsgId != msgId)
                 {
                     continue;
                 }
