@@ -82,5 +82,45 @@ namespace Game.Tests
                 peerQuits(ann);
             }
         }
+    
+
+        /// <summary>
+        /// Joining and watching: Bea is in a solo battle; this player joins her room (the join
+        /// button of her profile card asks DoJoinBattleAsk with the room type the card shows) and
+        /// GameViewWin opens with her row and ball beside its own; Cid watches this player, the
+        /// watch count shows 1, and 0 again when he leaves; quitting shows both players in
+        /// BattleOverWin, and the back button returns to MainUIWin.
+        /// </summary>
+        [Fact]
+        public void Job18BattleJoinAFriendAndBeWatched()
+        {
+            string nick = labelText("MainUIWin/m_txt_nick");
+            long roleId = (Common.facade.RetrieveModel("InfoModel") as InfoModel).selfRoleVO.roleId;
+            using (PeerClient bea = new PeerClient(game.tcpPort))
+            using (PeerClient cid = new PeerClient(game.tcpPort))
+            {
+                bea.CreateRole("Bea");
+                cid.CreateRole("Cid");
+                peerEnters(bea, 0);
+                (Common.facade.RetrieveModel("BattleModel") as BattleModel).DoJoinBattleAsk(bea.roleId, 0);
+                Assert.True(host.RunUntil(() => host.Find("GameViewWin/m_list_rank") != null && childLabels("GameViewWin/m_list_rank", "m_txt_nick").Contains("Bea")
+                    && childLabels("GameViewWin/m_list_rank", "m_txt_nick").Contains(nick), 10), host.Show());
+                Assert.True(host.RunUntil(() => activeItems<SporeItem>("m_spore_layer") == 2, 5), host.Show());
+
+                GS2CWatchGame watch = (GS2CWatchGame)cid.Ask(new C2GSWatchGame(roleId));
+                cid.Ask(new C2GSEnterRoomAsk(new StEnterRoom(cid.roleId, watch.roomId, string.Empty, roleId)));
+                Assert.True(host.RunUntil(() => labelText("GameViewWin/m_txt_watch_count") == Lang.Get("m_watch_num_tip", 1), 5), host.Show());
+                cid.Ask(new C2GSQuitGameAsk());
+                Assert.True(host.RunUntil(() => labelText("GameViewWin/m_txt_watch_count") == Lang.Get("m_watch_num_tip", 0), 5), host.Show());
+
+                host.Click("GameViewWin/m_btn_quit");
+                Assert.True(host.RunUntil(() => host.Find("Alert/m_btn_ok") != null, 5), host.Show());
+                host.Click("Alert/m_btn_ok");
+                Assert.True(host.RunUntil(() => host.Find("BattleOverWin/m_grid_list") != null && host.Find("BattleOverWin/m_grid_list").transform.childCount == 2, 10), host.Show());
+                host.Click("BattleOverWin/m_btn_back");
+                Assert.True(host.RunUntil(() => host.Find("BattleOverWin") == null && labelText("MainUIWin/m_txt_nick") == nick, 10), host.Show());
+                peerQuits(bea);
+            }
+        }
     }
 }
