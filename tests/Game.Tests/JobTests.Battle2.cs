@@ -1,3 +1,6 @@
+using System.Net;
+using System.Net.Sockets;
+using PokeSockets;
 using UnityEngine;
 using Xunit;
 
@@ -5,13 +8,34 @@ namespace Game.Tests
 {
     public partial class JobTests
     {
-        /// <summary>A second player begins play in roomType and enters the room the lobby pushes, as the game does; its room id.</summary>
-        static int peerEnters(PeerClient peer, int roomType)
+        /// <summary>A second player begins play in roomType and enters the room the lobby pushes, as the game does; the battle's begin.</summary>
+        static GS2CBeginPlayBack peerEnters(PeerClient peer, int roomType)
         {
             peer.Send(new C2GSBeginPlayAsk(roomType));
             GS2CPushRoomInfo room = (GS2CPushRoomInfo)peer.Wait(1000);
-            peer.Ask(new C2GSEnterRoomAsk(new StEnterRoom(peer.roleId, room.roomId, string.Empty, -1)));
-            return room.roomId;
+            peer.Send(new C2GSEnterRoomAsk(new StEnterRoom(peer.roleId, room.roomId, string.Empty, -1)));
+            GS2CBeginPlayBack begin = (GS2CBeginPlayBack)peer.Wait(7);
+            peer.Wait(1001);
+            return begin;
+        }
+
+        /// <summary>Whether a ball named nick is on the battle stage.</summary>
+        bool ballShown(string nick)
+        {
+            GameObject view = host.Find("GameViewWin");
+            if (view == null)
+            {
+                return false;
+            }
+            foreach (Transform child in view.GetComponent<GameViewWinMediator>().m_battle_controller.m_spore_layer.transform)
+            {
+                SporeItem ball = child.GetComponent<SporeItem>();
+                if (child.gameObject.activeSelf && ball != null && ball.m_txtMesh_nick.Text == nick)
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         /// <summary>The peer quits its battle; the answer is its result.</summary>
@@ -50,7 +74,7 @@ namespace Game.Tests
             {
                 ann.CreateRole("Ann");
                 peerEnters(ann, 0);
-                Assert.True(host.RunUntil(() => activeItems<SporeItem>("m_spore_layer") == 2, 5), host.Show());
+                Assert.True(host.RunUntil(() => ballShown("Ann") && ballShown(nick), 5), host.Show());
                 Assert.True(host.RunUntil(() => childLabels("GameViewWin/m_list_rank", "m_txt_nick").Contains("Ann"), 5), host.Show());
 
                 for (int i = 0; i < 3; i++)
@@ -105,7 +129,7 @@ namespace Game.Tests
                 (Common.facade.RetrieveModel("BattleModel") as BattleModel).DoJoinBattleAsk(bea.roleId, 0);
                 Assert.True(host.RunUntil(() => host.Find("GameViewWin/m_list_rank") != null && childLabels("GameViewWin/m_list_rank", "m_txt_nick").Contains("Bea")
                     && childLabels("GameViewWin/m_list_rank", "m_txt_nick").Contains(nick), 10), host.Show());
-                Assert.True(host.RunUntil(() => activeItems<SporeItem>("m_spore_layer") == 2, 5), host.Show());
+                Assert.True(host.RunUntil(() => ballShown("Bea") && ballShown(nick), 5), host.Show());
 
                 GS2CWatchGame watch = (GS2CWatchGame)cid.Ask(new C2GSWatchGame(roleId));
                 cid.Ask(new C2GSEnterRoomAsk(new StEnterRoom(cid.roleId, watch.roomId, string.Empty, roleId)));
@@ -121,6 +145,76 @@ namespace Game.Tests
                 Assert.True(host.RunUntil(() => host.Find("BattleOverWin") == null && labelText("MainUIWin/m_txt_nick") == nick, 10), host.Show());
                 peerQuits(bea);
             }
+        }
+    
+
+        /// <summary>
+        /// Voice between players in a team battle: Dan comes into this player's team room; the
+        /// battle settings turn voice on (this role registers with the relay); Dan takes the sign
+        /// to speak, so his name shows as the speaker with the block button, and his voice goes
+        /// through the relay to this player; blocking him turns the button to unblock and his
+        /// next piece reaches no one; voice goes off again, and the quit returns to MainUIWin.
+        /// </summary>
+        [Fact]
+        public void Job19BattleVoiceFromAnotherPlayerAndBlock()
+        {
+            string nick = labelText("MainUIWin/m_txt_nick");
+            host.Click("MainUIWin/m_btn_tzf");
+            host.Click("TeamBattleWin/m_btn_start");
+            Assert.True(host.RunUntil(() => host.Find("GameViewWin/m_btn_speak") != null, 10), host.Show());
+            BattleModel battle = Common.facade.RetrieveModel("BattleModel") as BattleModel;
+            int roomId = battle.sendToGS.roomId;
+            using (PeerClient dan = new PeerClient(game.tcpPort))
+            using (UdpClient danVoice = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                dan.CreateRole("Dan");
+                GS2CBeginPlayBack begin = peerEnters(dan, (int)ERoomType.tz);
+                Assert.True(host.RunUntil(() => ballShown("Dan") && ballShown(nick), 5), host.Show());
+
+                host.Click("GameViewWin/m_btn_set");
+                Assert.True(host.RunUntil(() => host.Find("SettingBattleWin/m_go_voice_close") != null, 5), host.Show());
+                host.Click("SettingBattleWin/m_btn_voice");
+                Assert.True(host.RunUntil(() => host.Find("SettingBattleWin/m_go_voice_open") != null, 5), host.Show());
+                host.Click("SettingBattleWin/m_btn_close");
+                Assert.True(host.RunUntil(() => serverLine(l => l == "udp <- register role " + battle.selfRoleId + " room " + roomId + " team 0"), 5), string.Join("\n", game.serverLines));
+
+                IPEndPoint relay = new IPEndPoint(IPAddress.Parse(begin.voiceIp), begin.voicePort);
+                danVoice.Send(micInfo(2, dan.roleId, roomId, new byte[4]), relay);
+                Assert.True(host.RunUntil(() => serverLine(l => l == "udp <- register role " + dan.roleId + " room " + roomId + " team 0"), 5), string.Join("\n", game.serverLines));
+                dan.Ask(new C2GSGetSpeakSignAsk());
+                Assert.True(host.RunUntil(() => labelText("GameViewWin/m_txt_speaker") == "Dan", 5), host.Show());
+                Assert.Equal(Lang.Get("m_lb_speaker_pingbi"), labelText("GameViewWin/m_lable_pingbi"));
+                danVoice.Send(micInfo(1, dan.roleId, 1, new byte[1600]), relay);
+                Assert.True(host.RunUntil(() => serverLine(l => l == "udp <- voice role " + dan.roleId + " offset 1 bytes 1600 relayed to 1"), 5), string.Join("\n", game.serverLines));
+
+                host.Click("GameViewWin/m_btn_pingbi");
+                Assert.True(host.RunUntil(() => labelText("GameViewWin/m_lable_pingbi") == Lang.Get("m_lb_speaker_not_pingbi"), 5), host.Show());
+                danVoice.Send(micInfo(1, dan.roleId, 2, new byte[1600]), relay);
+                Assert.True(host.RunUntil(() => serverLine(l => l == "udp <- voice role " + dan.roleId + " offset 2 bytes 1600 relayed to 0"), 5), string.Join("\n", game.serverLines));
+
+                host.Click("GameViewWin/m_btn_set");
+                host.Click("SettingBattleWin/m_btn_voice");
+                Assert.True(host.RunUntil(() => host.Find("SettingBattleWin/m_go_voice_close") != null, 5), host.Show());
+                host.Click("SettingBattleWin/m_btn_close");
+                host.Click("GameViewWin/m_btn_quit");
+                Assert.True(host.RunUntil(() => host.Find("Alert/m_btn_ok") != null, 5), host.Show());
+                host.Click("Alert/m_btn_ok");
+                Assert.True(host.RunUntil(() => host.Find("BattleOverWin/m_btn_back") != null, 10), host.Show());
+                host.Click("BattleOverWin/m_btn_back");
+                Assert.True(host.RunUntil(() => host.Find("BattleOverWin") == null && labelText("MainUIWin/m_txt_nick") == nick, 10), host.Show());
+                peerQuits(dan);
+            }
+        }
+
+        /// <summary>A datagram as the game's MicInfo reads it: opCode, role id, the int, the rest.</summary>
+        static byte[] micInfo(byte opCode, long roleId, int offset, byte[] rest)
+        {
+            GBinaryWriter writer = new GBinaryWriter();
+            writer.WriteByte(opCode);
+            writer.WriteInt64(roleId);
+            writer.WriteInt32(offset);
+            writer.WriteBytes(rest);
+            return writer.buff.ToArray();
         }
     }
 }
