@@ -38,6 +38,20 @@ namespace Game.Tests
             return false;
         }
 
+        /// <summary>The active children of the layer that carry T.</summary>
+        static int shown<T>(GameObject layer) where T : Component
+        {
+            int count = 0;
+            foreach (Transform child in layer.transform)
+            {
+                if (child.gameObject.activeSelf && child.GetComponent<T>() != null)
+                {
+                    count++;
+                }
+            }
+            return count;
+        }
+
         /// <summary>The peer quits its battle; the answer is its result.</summary>
         static void peerQuits(PeerClient peer)
         {
@@ -48,7 +62,7 @@ namespace Game.Tests
         /// <summary>
         /// Battle with another player: the battle settings open from the game view and turn split
         /// on and off; Ann begins a solo battle too and comes into the same room, her ball and
-        /// rank row show; three shots make this ball smaller than hers, she eats it: the kill line
+        /// rank row show beside the room's four thorns; three shots make this ball smaller than hers, she eats it: the kill line
         /// shows and GameOverPop says who ate it; Ann moves away, the revive (after its confirm)
         /// costs 10 diamonds and brings the ball back as it was eaten; quitting shows both
         /// players in BattleOverWin, and the back button returns to MainUIWin.
@@ -76,6 +90,8 @@ namespace Game.Tests
                 peerEnters(ann, 0);
                 Assert.True(host.RunUntil(() => ballShown("Ann") && ballShown(nick), 5), host.Show());
                 Assert.True(host.RunUntil(() => childLabels("GameViewWin/m_list_rank", "m_txt_nick").Contains("Ann"), 5), host.Show());
+                GameViewWinMediator view = host.Find("GameViewWin").GetComponent<GameViewWinMediator>();
+                Assert.Equal(4, shown<ThornItem>(view.m_battle_controller.m_thorn_layer));
 
                 for (int i = 0; i < 3; i++)
                 {
@@ -149,7 +165,8 @@ namespace Game.Tests
     
 
         /// <summary>
-        /// Voice between players in a team battle: Dan comes into this player's team room; the
+        /// Voice between players in a team battle: Dan comes into this player's team room (his
+        /// direction shows as a team-mate's); the
         /// battle settings turn voice on (this role registers with the relay); Dan takes the sign
         /// to speak, so his name shows as the speaker with the block button, and his voice goes
         /// through the relay to this player; blocking him turns the button to unblock and his
@@ -170,6 +187,8 @@ namespace Game.Tests
                 dan.CreateRole("Dan");
                 GS2CBeginPlayBack begin = peerEnters(dan, (int)ERoomType.tz);
                 Assert.True(host.RunUntil(() => ballShown("Dan") && ballShown(nick), 5), host.Show());
+                // The team-mate's direction.
+                Assert.True(host.RunUntil(() => shown<TeamDireItem>(host.Find("GameViewWin").GetComponent<GameViewWinMediator>().m_team_layer) == 1, 5), host.Show());
 
                 host.Click("GameViewWin/m_btn_set");
                 Assert.True(host.RunUntil(() => host.Find("SettingBattleWin/m_go_voice_close") != null, 5), host.Show());
