@@ -61,9 +61,9 @@ namespace Game.Tests
 
         /// <summary>
         /// Battle with another player: the battle settings open from the game view and turn split
-        /// on and off; Ann begins a solo battle too and comes into the same room, her ball and
+        /// on and off; Amy begins a solo battle too and comes into the same room, her ball and
         /// rank row show beside the room's four thorns; three shots make this ball smaller than hers, she eats it: the kill line
-        /// shows and GameOverPop says who ate it; Ann moves away, the revive (after its confirm)
+        /// shows and GameOverPop says who ate it; Amy moves away, the revive (after its confirm)
         /// costs 10 diamonds and brings the ball back as it was eaten; quitting shows both
         /// players in BattleOverWin, and the back button returns to MainUIWin.
         /// </summary>
@@ -84,12 +84,12 @@ namespace Game.Tests
             host.Click("SettingBattleWin/m_btn_close");
             Assert.True(host.RunUntil(() => host.Find("SettingBattleWin") == null, 2), host.Show());
 
-            using (PeerClient ann = new PeerClient(game.tcpPort))
+            using (PeerClient amy = new PeerClient(game.tcpPort))
             {
-                ann.CreateRole("Ann");
-                peerEnters(ann, 0);
-                Assert.True(host.RunUntil(() => ballShown("Ann") && ballShown(nick), 5), host.Show());
-                Assert.True(host.RunUntil(() => childLabels("GameViewWin/m_list_rank", "m_txt_nick").Contains("Ann"), 5), host.Show());
+                amy.CreateRole("Amy");
+                peerEnters(amy, 0);
+                Assert.True(host.RunUntil(() => ballShown("Amy") && ballShown(nick), 5), host.Show());
+                Assert.True(host.RunUntil(() => childLabels("GameViewWin/m_list_rank", "m_txt_nick").Contains("Amy"), 5), host.Show());
                 GameViewWinMediator view = host.Find("GameViewWin").GetComponent<GameViewWinMediator>();
                 Assert.Equal(4, shown<ThornItem>(view.m_battle_controller.m_thorn_layer));
 
@@ -99,11 +99,11 @@ namespace Game.Tests
                     host.RunFor(0.1f);
                 }
                 Assert.True(host.RunUntil(() => host.Find("GameOverPop/m_txt_title") != null, 5), host.Show());
-                Assert.Equal(Lang.Get("player_eat_tip", "Ann"), labelText("GameOverPop/m_txt_title"));
+                Assert.Equal(Lang.Get("player_eat_tip", "Amy"), labelText("GameOverPop/m_txt_title"));
                 Assert.Equal(Lang.Get("m_txt_fuhuo_left_tip", 1), labelText("GameOverPop/m_txt_left"));
-                Assert.Contains("Ann", childLabels("GameViewWin/m_layer_msg", "m_txt_hunt"));
+                Assert.Contains("Amy", childLabels("GameViewWin/m_layer_msg", "m_txt_hunt"));
 
-                ann.Send(new C2GSMoveAsk(200000, 0));
+                amy.Send(new C2GSMoveAsk(200000, 0));
                 host.RunFor(1f);
                 int rmb = info.selfRoleVO.rmb;
                 host.Click("GameOverPop/m_btn_fuhuo");
@@ -119,7 +119,7 @@ namespace Game.Tests
                 Assert.Equal(nick, labelText("BattleOverWin/selfItem/m_txt_nick"));
                 host.Click("BattleOverWin/m_btn_back");
                 Assert.True(host.RunUntil(() => host.Find("BattleOverWin") == null && labelText("MainUIWin/m_txt_nick") == nick, 10), host.Show());
-                peerQuits(ann);
+                peerQuits(amy);
             }
         }
     
