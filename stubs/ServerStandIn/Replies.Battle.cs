@@ -31,6 +31,9 @@ public partial class Replies
 
     // Diamonds for one energy (BattleBeginPop checks the same price).
     private const int EnergyPrice = 20;
+    // Energy a new role has, to which it comes back one point every PowerSeconds.
+    private const int MaxPower = 5;
+    private const int PowerSeconds = 600;
 
     private Dictionary<int, BattleRoom> mRooms = new Dictionary<int, BattleRoom>();
     private int mNextRoomId = 1;
@@ -45,6 +48,7 @@ public partial class Replies
         if (request.roomType == (int)ERoomType.gs)
         {
             // The expert room costs one energy (BattleBeginPop: x1), which the client is told.
+            Refill(conn.role);
             conn.role.power--;
             PushRoleInfo(conn);
         }
@@ -104,10 +108,37 @@ public partial class Replies
         PushRoleInfo(conn);
     }
 
-    /// <summary>1203: energy does not refill by itself here, so there is no next point (-1 stops the client asking).</summary>
+    /// <summary>
+    /// 1203: seconds to the next energy point; -1 (the client stops asking) when the energy is
+    /// full. Points come back one every PowerSeconds up to MaxPower, and the client is told (29).
+    /// </summary>
     private void GetPowerTime(LobbyConnection conn, IRemoteSender request)
     {
-        conn.Reply(1203, 0, new GS2CGetPowerTimeBack(-1));
+        if (conn.role == null)
+        {
+            conn.Reply(1203, ErrServer, null);
+            return;
+        }
+        if (Refill(conn.role))
+        {
+            PushRoleInfo(conn);
+        }
+        int left = conn.role.power >= MaxPower ? -1 : PowerSeconds - (int)(DateTime.UtcNow - conn.role.powerFrom).TotalSeconds;
+        conn.Reply(1203, 0, new GS2CGetPowerTimeBack(left));
+    }
+
+    /// <summary>The points come back since powerFrom; whether any did.</summary>
+    private static bool Refill(StandInRole role)
+    {
+        if (role.power >= MaxPower)
+        {
+            role.powerFrom = DateTime.UtcNow;
+            return false;
+        }
+        int gained = (int)(DateTime.UtcNow - role.powerFrom).TotalSeconds / PowerSeconds;
+        role.power = Math.Min(MaxPower, role.power + gained);
+        role.powerFrom = role.powerFrom.AddSeconds(gained * PowerSeconds);
+        return gained > 0;
     }
 
     /// <summary>
