@@ -65,7 +65,8 @@ namespace Game.Tests
         /// rank row show beside the room's four thorns; three shots make this ball smaller than hers, she eats it: the kill line
         /// shows and GameOverPop says who ate it; Amy moves away, the revive (after its confirm)
         /// costs 10 diamonds and brings the ball back as it was eaten; quitting shows both
-        /// players in BattleOverWin, and the back button returns to MainUIWin.
+        /// players in BattleOverWin, and the back button returns to MainUIWin; FriendUIWin's
+        /// enemies tab lists Amy.
         /// </summary>
         [Fact]
         public void Job17BattleWithAnotherPlayerEatenAndReborn()
@@ -121,8 +122,14 @@ namespace Game.Tests
                 Assert.True(host.RunUntil(() => host.Find("BattleOverWin") == null && labelText("MainUIWin/m_txt_nick") == nick, 10), host.Show());
                 peerQuits(amy);
             }
+            // Amy is now among this role's enemies.
+            host.Click("MainUIWin/m_btn_qz");
+            Assert.True(host.RunUntil(() => tabTitled("FriendUIWin/m_tab_grid", "enemy_tip") != null, 5), host.Show());
+            host.Click(tabTitled("FriendUIWin/m_tab_grid", "enemy_tip"));
+            Assert.True(host.RunUntil(() => labelText("FriendUIWin/m_looper_view/m_element_grid/FriendItem/m_txt_name") == "Amy", 5), host.Show());
+            host.Click("FriendUIWin/m_btn_back");
+            Assert.True(host.RunUntil(() => host.Find("FriendUIWin") == null && labelText("MainUIWin/m_txt_nick") == nick, 5), host.Show());
         }
-    
 
         /// <summary>
         /// Joining and watching: Bea is in a solo battle; this player joins her room (the join
