@@ -46,6 +46,8 @@ public class BattleRoom
     public int roomType;
     public List<RoomPlayer> players = new List<RoomPlayer>();
     public List<RoomPlayer> watchers = new List<RoomPlayer>();
+    /// <summary>Players who left before the end, still ranked in the results.</summary>
+    public List<RoomPlayer> gone = new List<RoomPlayer>();
     public bool ended = false;
     public bool running = false;
     public DateTime endAt;
@@ -90,6 +92,7 @@ public class BattleRoom
         {
             p = new RoomPlayer(role);
             players.Add(p);
+            gone.RemoveAll(g => g.role == role);
             Start(p, StartRadius);
         }
         return p;
@@ -439,14 +442,11 @@ public class BattleRoom
         return true;
     }
 
-    /// <summary>The result for p: every player ranked by max weight, exp and coin one per food eaten.</summary>
+    /// <summary>The result for p: every player of the room, there or gone, ranked by max weight; exp and coin one per food eaten.</summary>
     public GS2CGameEnd Result(RoomPlayer p)
     {
         List<RoomPlayer> ranked = new List<RoomPlayer>(players);
-        if (!ranked.Contains(p))
-        {
-            ranked.Add(p);
-        }
+        ranked.AddRange(gone);
         ranked.Sort((a, b) => b.weightMax.CompareTo(a.weightMax));
         List<StBattleEndInfo> ranks = new List<StBattleEndInfo>();
         List<int> sex = new List<int>();

@@ -364,6 +364,7 @@ public partial class Replies
         GS2CGameEnd end = room.Result(p);
         GS2CVHModeReward vh = room.VHResult(p);
         room.players.Remove(p);
+        room.gone.Add(p);
         StandInRole role = p.role;
         role.exp += p.eat;
         role.coin += p.eat;
