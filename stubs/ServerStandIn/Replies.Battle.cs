@@ -174,6 +174,7 @@ public partial class Replies
         }
         p.conn = conn;
         conn.role = p.role;
+        Online(conn);
         if (first)
         {
             BeginFor(room, p);

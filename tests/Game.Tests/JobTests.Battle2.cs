@@ -142,20 +142,20 @@ namespace Game.Tests
         public void Job18BattleJoinAFriendAndBeWatched()
         {
             string nick = labelText("MainUIWin/m_txt_nick");
-            long roleId = (Common.facade.RetrieveModel("InfoModel") as InfoModel).selfRoleVO.roleId;
+            BattleModel battle = Common.facade.RetrieveModel("BattleModel") as BattleModel;
             using (PeerClient bea = new PeerClient(game.tcpPort))
             using (PeerClient cid = new PeerClient(game.tcpPort))
             {
                 bea.CreateRole("Bea");
                 cid.CreateRole("Cid");
                 peerEnters(bea, 0);
-                (Common.facade.RetrieveModel("BattleModel") as BattleModel).DoJoinBattleAsk(bea.roleId, 0);
+                battle.DoJoinBattleAsk(bea.roleId, 0);
                 Assert.True(host.RunUntil(() => host.Find("GameViewWin/m_list_rank") != null && childLabels("GameViewWin/m_list_rank", "m_txt_nick").Contains("Bea")
                     && childLabels("GameViewWin/m_list_rank", "m_txt_nick").Contains(nick), 10), host.Show());
                 Assert.True(host.RunUntil(() => ballShown("Bea") && ballShown(nick), 5), host.Show());
 
-                GS2CWatchGame watch = (GS2CWatchGame)cid.Ask(new C2GSWatchGame(roleId));
-                cid.Ask(new C2GSEnterRoomAsk(new StEnterRoom(cid.roleId, watch.roomId, string.Empty, roleId)));
+                GS2CWatchGame watch = (GS2CWatchGame)cid.Ask(new C2GSWatchGame(battle.selfRoleId));
+                cid.Ask(new C2GSEnterRoomAsk(new StEnterRoom(cid.roleId, watch.roomId, string.Empty, battle.selfRoleId)));
                 Assert.True(host.RunUntil(() => labelText("GameViewWin/m_txt_watch_count") == Lang.Get("m_watch_num_tip", 1), 5), host.Show());
                 cid.Ask(new C2GSQuitGameAsk());
                 Assert.True(host.RunUntil(() => labelText("GameViewWin/m_txt_watch_count") == Lang.Get("m_watch_num_tip", 0), 5), host.Show());
