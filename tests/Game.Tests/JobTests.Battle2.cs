@@ -132,9 +132,8 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// Joining and watching: Bea is in a solo battle; this player joins her room (the join
-        /// button of her profile card asks DoJoinBattleAsk with the room type the card shows) and
-        /// GameViewWin opens with her row and ball beside its own; Cid watches this player, the
+        /// Joining and watching: Bea is in a solo battle; this player finds her (FriendUIWin's
+        /// search), her card's join button is open and joins her room: GameViewWin opens with her row and ball beside its own; Cid watches this player, the
         /// watch count shows 1, and 0 again when he leaves; quitting shows both players in
         /// BattleOverWin, and the back button returns to MainUIWin.
         /// </summary>
@@ -149,7 +148,17 @@ namespace Game.Tests
                 bea.CreateRole("Bea");
                 cid.CreateRole("Cid");
                 peerEnters(bea, 0);
-                battle.DoJoinBattleAsk(bea.roleId, 0);
+                const string row = "m_looper_view/m_element_grid/FriendItem";
+                host.Click("MainUIWin/m_btn_qz");
+                Assert.True(host.RunUntil(() => host.Find("FriendUIWin/m_btn_add") != null, 5), host.Show());
+                host.Click("FriendUIWin/m_btn_add");
+                host.Type("FriendSearchPop/m_name_input", "Bea");
+                host.Click("FriendSearchPop/m_btn_search");
+                Assert.True(host.RunUntil(() => labelText("FriendSearchPop/" + row + "/m_txt_name") == "Bea", 5), host.Show());
+                host.Click("FriendSearchPop/" + row);
+                Assert.True(host.RunUntil(() => labelText("RankRoleInfoPop/m_txt_name") == "Bea", 5), host.Show());
+                Assert.True(host.Find("RankRoleInfoPop/m_btn_add").GetComponent<UIButton>().isEnabled);
+                host.Click("RankRoleInfoPop/m_btn_add");
                 Assert.True(host.RunUntil(() => host.Find("GameViewWin/m_list_rank") != null && childLabels("GameViewWin/m_list_rank", "m_txt_nick").Contains("Bea")
                     && childLabels("GameViewWin/m_list_rank", "m_txt_nick").Contains(nick), 10), host.Show());
                 Assert.True(host.RunUntil(() => ballShown("Bea") && ballShown(nick), 5), host.Show());
@@ -166,6 +175,8 @@ namespace Game.Tests
                 Assert.True(host.RunUntil(() => host.Find("BattleOverWin/m_grid_list") != null && host.Find("BattleOverWin/m_grid_list").transform.childCount == 2, 10), host.Show());
                 host.Click("BattleOverWin/m_btn_back");
                 Assert.True(host.RunUntil(() => host.Find("BattleOverWin") == null && labelText("MainUIWin/m_txt_nick") == nick, 10), host.Show());
+                Assert.Null(host.Find("RankRoleInfoPop"));
+                Assert.Null(host.Find("FriendUIWin"));
                 peerQuits(bea);
             }
         }
