@@ -380,8 +380,9 @@ public partial class Replies
         {
             SeasonScore(role, p.conn);
         }
-        if (room.roomType == (int)ERoomType.gs)
+        if (room.roomType == (int)ERoomType.gs && (!result || p.conn == null))
         {
+            // Kept for the player to collect (1200) when it comes back.
             role.vhResult = vh;
         }
         if (result && p.conn != null)

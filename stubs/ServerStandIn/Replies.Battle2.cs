@@ -44,7 +44,7 @@ public partial class Replies
         conn.Reply(13, 0, new GS2CJoinBattleBack(conn.role.roleId, room.roomId, self.Address.ToString(), self.Port));
     }
 
-    /// <summary>1200: the role's last expert result; none yet is an error.</summary>
+    /// <summary>1200: the expert result the role's client never got (it was gone), handed once; none is an error.</summary>
     private void VHModeReward(LobbyConnection conn, IRemoteSender request)
     {
         if (conn.role == null || conn.role.vhResult == null)
@@ -52,7 +52,9 @@ public partial class Replies
             conn.Reply(1200, ErrServer, null);
             return;
         }
-        conn.Reply(1200, 0, conn.role.vhResult);
+        GS2CVHModeReward vh = conn.role.vhResult;
+        conn.role.vhResult = null;
+        conn.Reply(1200, 0, vh);
     }
 
     /// <summary>219: the roles that ate this role, the last first, with how often, page count of num.</summary>

@@ -25,8 +25,9 @@ public class StandInRole
     public string addr = string.Empty;
     public int winCount = 0, maxWeight = 0, killNum = 0, jifen = 0;
     public int voiceFlag = 0;
-    // Battles with other players: who ate this role and how often (219), its last expert result
-    // (1200), its share of its team's exp and coin from its battles, its energy coming back (1203).
+    // Battles with other players: who ate this role and how often (219), the expert result its
+    // client never got (1200), its share of its team's exp and coin from its battles, its energy
+    // coming back (1203).
     public System.Collections.Generic.Dictionary<StandInRole, int> enemies = new System.Collections.Generic.Dictionary<StandInRole, int>();
     public GS2CVHModeReward vhResult;
     public int teamExp = 0, teamCoin = 0;
