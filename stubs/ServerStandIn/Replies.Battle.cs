@@ -196,14 +196,14 @@ public partial class Replies
         }
     }
 
-    /// <summary>7 BeginPlayBack: the room, the time left, the skill's cooldown and the voice relay; the client sees the room anew.</summary>
+    /// <summary>7 BeginPlayBack: the room, the time left, the skill's cooldown left and the voice relay; the client sees the room anew.</summary>
     private void BeginFor(BattleRoom room, RoomPlayer p)
     {
         GS2CBeginPlayBack back = (GS2CBeginPlayBack)Back(7, null);
         back.roleId = p.view.role.roleId;
         back.nickname = p.view.role.nickname;
         back.endTime = room.left;
-        back.skillCD = BattleRoom.SkillCd;
+        back.skillCD = (int)Math.Max(0, Math.Ceiling((p.view.skillReadyAt - DateTime.UtcNow).TotalSeconds));
         back.bord_x = BattleRoom.Size;
         back.bord_y = BattleRoom.Size;
         back.screenLength = BattleRoom.ScreenLength;

@@ -184,7 +184,7 @@ namespace Game.Tests
 
         /// <summary>
         /// Voice between players in a team battle: Dan comes into this player's team room (his
-        /// direction shows as a team-mate's); the
+        /// direction shows as a team-mate's); the skill starts its cooldown; the
         /// battle settings turn voice on (this role registers with the relay); Dan takes the sign
         /// to speak, so his name shows as the speaker with the block button, and his voice goes
         /// through the relay to this player; blocking him turns the button to unblock and his
@@ -207,6 +207,10 @@ namespace Game.Tests
                 Assert.True(host.RunUntil(() => ballShown("Dan") && ballShown(nick), 5), host.Show());
                 // The team-mate's direction.
                 Assert.True(host.RunUntil(() => shown<TeamDireItem>(host.Find("GameViewWin").GetComponent<GameViewWinMediator>().m_team_layer) == 1, 5), host.Show());
+                // The equip's skill, then its cooldown.
+                Assert.Equal(string.Empty, labelText("GameViewWin/m_txt_skillcd"));
+                host.Click("GameViewWin/m_btn_skill");
+                Assert.True(host.RunUntil(() => labelText("GameViewWin/m_txt_skillcd").StartsWith(Lang.Get("cooldown_tip")), 5), host.Show());
 
                 host.Click("GameViewWin/m_btn_set");
                 Assert.True(host.RunUntil(() => host.Find("SettingBattleWin/m_go_voice_close") != null, 5), host.Show());
