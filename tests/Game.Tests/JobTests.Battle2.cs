@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
 using PokeSockets;
@@ -256,6 +257,44 @@ namespace Game.Tests
             writer.WriteInt32(offset);
             writer.WriteBytes(rest);
             return writer.buff.ToArray();
+        }
+    
+
+        /// <summary>
+        /// A group's team battle: Eve invites this player into her group, it accepts (TeamBattleWin
+        /// lists both); her start brings both into one team room: GameViewWin opens with her ball
+        /// beside this one; the quit returns through BattleOverWin, and leaving the group to
+        /// MainUIWin.
+        /// </summary>
+        [Fact]
+        public void Job20BattleGroupMembersComeIntoTheLeadersTeamRoom()
+        {
+            string nick = labelText("MainUIWin/m_txt_nick");
+            BattleModel battle = Common.facade.RetrieveModel("BattleModel") as BattleModel;
+            using (PeerClient eve = new PeerClient(game.tcpPort))
+            {
+                eve.CreateRole("Eve");
+                eve.Ask(new C2GSGetAllowGroupAsk());
+                eve.Ask(new C2GSInviteGroupAsk(new List<long> { battle.selfRoleId }));
+                Assert.True(host.RunUntil(() => host.Find("InvitationPop/m_btn_ok") != null, 5), host.Show());
+                host.Click("InvitationPop/m_btn_ok");
+                Assert.True(host.RunUntil(() => host.Find("TeamBattleWin") != null && childLabels("TeamBattleWin/m_list_grid", "m_txt_name").Count == 2, 5), host.Show());
+
+                peerEnters(eve, (int)ERoomType.tz);
+                Assert.True(host.RunUntil(() => ballShown("Eve") && ballShown(nick), 10), host.Show());
+
+                host.Click("GameViewWin/m_btn_quit");
+                Assert.True(host.RunUntil(() => host.Find("Alert/m_btn_ok") != null, 5), host.Show());
+                host.Click("Alert/m_btn_ok");
+                Assert.True(host.RunUntil(() => host.Find("BattleOverWin/m_btn_back") != null, 10), host.Show());
+                host.Click("BattleOverWin/m_btn_back");
+                Assert.True(host.RunUntil(() => host.Find("BattleOverWin") == null && host.Find("MainUIWin/m_btn_tzf") != null, 10), host.Show());
+                peerQuits(eve);
+            }
+            host.Click("MainUIWin/m_btn_tzf");
+            Assert.True(host.RunUntil(() => host.Find("TeamBattleWin/m_btn_end") != null, 5), host.Show());
+            host.Click("TeamBattleWin/m_btn_end");
+            Assert.True(host.RunUntil(() => host.Find("TeamBattleWin") == null && labelText("MainUIWin/m_txt_nick") == nick, 5), host.Show());
         }
     }
 }
