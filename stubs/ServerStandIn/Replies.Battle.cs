@@ -414,7 +414,7 @@ public partial class Replies
         }
     }
 
-    /// <summary>The eaten player hears its death (108), everyone the kill (1003) and the hunter's count (1004), the hunter its own (1005).</summary>
+    /// <summary>The eaten player and its spectators hear its death (108), everyone the kill (1003) and the hunter's count (1004), the hunter its own (1005).</summary>
     private void Died(BattleRoom room, RoomPlayer prey, RoomPlayer hunter)
     {
         int times;
@@ -424,9 +424,13 @@ public partial class Replies
         {
             prey.lives--;
         }
-        if (prey.conn != null)
+        GS2CPlayerDead dead = new GS2CPlayerDead(prey.kills, prey.weightMax, prey.eat, prey.eat, hunter.role.nickname, BattleRoom.RebornCount - prey.reborns);
+        foreach (RoomPlayer c in room.Clients())
         {
-            prey.conn.Push(108, 0, new GS2CPlayerDead(prey.kills, prey.weightMax, prey.eat, prey.eat, hunter.role.nickname, BattleRoom.RebornCount - prey.reborns));
+            if (c == prey || c.watched == prey)
+            {
+                c.conn.Push(108, 0, dead);
+            }
         }
         List<StKillInfo> kills = new List<StKillInfo>();
         kills.Add(new StKillInfo(1, hunter.role.roleId, prey.role.roleId));
