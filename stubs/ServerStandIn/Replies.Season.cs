@@ -2,8 +2,8 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// A solo battle's end gives the role FirstPlaceScore season points (it is alone in the room, so
-/// always first), its title (duanwei) becomes the highest row of season.csv whose score it has
+/// A solo battle's end gives the role FirstPlaceScore season points (every place scores as the
+/// first: no table says otherwise), its title (duanwei) becomes the highest row of season.csv whose score it has
 /// reached, and a RefreshRoleInfo (29) tells the client before the result does, so InfoModel
 /// shows SeasonJifenShow. The season record (2001) is this run's one season.
 /// </summary>
