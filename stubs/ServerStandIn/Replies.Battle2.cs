@@ -6,8 +6,8 @@ using System.Net;
 /// A role in a room (not yet dead) can be watched (1006: the spectator enters its room and sees
 /// what it sees) or joined (13: the asker enters its room as a player, if there is space). A role
 /// eaten remembers who ate it (219). In a room a speaker is pushed to the others (2405) with
-/// whether each has blocked it (2505), and when its five seconds are over they may speak again
-/// (2404). A role's battle adds what it ate to its share of its team's exp and coin.
+/// whether each has blocked it (2505) and may follow it (2407), and when its five seconds are
+/// over they may speak again (2404). A role's battle adds what it ate to its share of its team's exp and coin.
 /// </summary>
 public partial class Replies
 {
@@ -96,6 +96,24 @@ public partial class Replies
         }
         mVoiceRelay.Block(p.role.roleId, request.roleId, request.state == 1);
         conn.Reply(2505, 0, Back(2505, request));
+    }
+
+    /// <summary>2407: follows the speaker, who is told (221) as a follow from the friends list tells it.</summary>
+    private void SpeakGuanzhu(LobbyConnection conn, C2GSSpeakGuanzhuAsk request)
+    {
+        StandInRole other = RoleById(request.roleId);
+        if (conn.role == null || other == null || other == conn.role)
+        {
+            conn.Reply(2407, ErrServer, null);
+            return;
+        }
+        List<StandInRole> follows = ListOf(mFollows, conn.role);
+        if (!follows.Contains(other))
+        {
+            follows.Add(other);
+        }
+        conn.Reply(2407, 0, Back(2407, request));
+        PushTo(other, 221, new GS2CSendGuanzhuInfo(conn.role.nickname, conn.role.roleId));
     }
 
     /// <summary>The speaker is pushed to the others in its room (2405); after SpeakSeconds they may speak again (2404).</summary>

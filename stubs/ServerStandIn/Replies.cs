@@ -233,6 +233,7 @@ public partial class Replies
             case 219: GetNewChouren(conn, (C2GSGetNewChourenAsk)request); break;
             case 1006: WatchGame(conn, (C2GSWatchGame)request); break;
             case 1200: VHModeReward(conn, request); break;
+            case 2407: SpeakGuanzhu(conn, (C2GSSpeakGuanzhuAsk)request); break;
             case 2505: PingbiRole(conn, (C2GSPingbiRole)request); break;
             default:
                 // 3000 GameInit, 3001 Version, 1009 ArrowFlag and the rest.

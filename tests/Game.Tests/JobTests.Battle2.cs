@@ -187,8 +187,8 @@ namespace Game.Tests
         /// Voice between players in a team battle: Dan comes into this player's team room (his
         /// direction shows as a team-mate's); the skill starts its cooldown; the
         /// battle settings turn voice on (this role registers with the relay); Dan takes the sign
-        /// to speak, so his name shows as the speaker with the block button, and his voice goes
-        /// through the relay to this player; blocking him turns the button to unblock and his
+        /// to speak, so his name shows as the speaker with the follow and block buttons, and his
+        /// voice goes through the relay to this player; following him tells him; blocking him turns the button to unblock and his
         /// next piece reaches no one; voice goes off again, and the quit returns to MainUIWin.
         /// </summary>
         [Fact]
@@ -229,6 +229,9 @@ namespace Game.Tests
                 danVoice.Send(micInfo(1, dan.roleId, 1, new byte[1600]), relay);
                 Assert.True(host.RunUntil(() => serverLine(l => l == "udp <- voice role " + dan.roleId + " offset 1 bytes 1600 relayed to 1"), 5), string.Join("\n", game.serverLines));
 
+                host.Click("GameViewWin/m_btn_guanzhu");
+                Assert.True(host.RunUntil(() => host.Find("GameViewWin/m_btn_guanzhu") == null, 5), host.Show());
+                Assert.Equal(nick, ((GS2CSendGuanzhuInfo)dan.Wait(221)).nickname);
                 host.Click("GameViewWin/m_btn_pingbi");
                 Assert.True(host.RunUntil(() => labelText("GameViewWin/m_lable_pingbi") == Lang.Get("m_lb_speaker_not_pingbi"), 5), host.Show());
                 danVoice.Send(micInfo(1, dan.roleId, 2, new byte[1600]), relay);
