@@ -299,5 +299,68 @@ namespace Game.Tests
             host.Click("TeamBattleWin/m_btn_end");
             Assert.True(host.RunUntil(() => host.Find("TeamBattleWin") == null && labelText("MainUIWin/m_txt_nick") == nick, 5), host.Show());
         }
+    
+
+        /// <summary>
+        /// A team member's battle adds to its share of the team: this player makes a team; in a
+        /// team battle a finger steers its ball to food, which it eats; quitting shows TeamGxShow
+        /// with the exp and coin the team got from it over the result; the team is dissolved again.
+        /// </summary>
+        [Fact]
+        public void Job21BattleGivesTheTeamItsShare()
+        {
+            string nick = labelText("MainUIWin/m_txt_nick");
+            host.Click("MainUIWin/m_btn_team");
+            Assert.True(host.RunUntil(() => host.Find("TeamWin/m_none") != null, 5), host.Show());
+            host.Click(tabTitled("TeamWin/m_tab_grid_none", "m_team_tab_type_create"));
+            Assert.True(host.RunUntil(() => host.Find("CreateTeamPop/m_input_name") != null, 5), host.Show());
+            host.Type("CreateTeamPop/m_input_name", "Zed Crew");
+            host.Type("CreateTeamPop/m_input_notice", "Eat");
+            host.Click("CreateTeamPop/m_btn_rmb");
+            Assert.True(host.RunUntil(() => labelText("TeamInfoWin/m_txt_name") == "Zed Crew", 5), host.Show());
+            host.Click("TeamInfoWin/m_btn_back");
+            Assert.True(host.RunUntil(() => host.Find("TeamInfoWin") == null && host.Find("MainUIWin/m_btn_tzf") != null, 5), host.Show());
+
+            host.Click("MainUIWin/m_btn_tzf");
+            host.Click("TeamBattleWin/m_btn_start");
+            Assert.True(host.RunUntil(() => ballShown(nick) && labelText("GameViewWin/m_txt_weight") == MyTools.WeightFormat(25), 10), host.Show());
+            GameViewWinMediator view = host.Find("GameViewWin").GetComponent<GameViewWinMediator>();
+            Vector3 food = Vector3.zero;
+            float best = float.MaxValue;
+            foreach (Transform f in view.m_battle_controller.m_food_layer.transform)
+            {
+                if (f.gameObject.activeSelf && f.GetComponent<FoodItem>() != null && f.localPosition.magnitude < best)
+                {
+                    best = f.localPosition.magnitude;
+                    food = f.localPosition;
+                }
+            }
+            Vector3 way = new Vector3(food.x, food.y, 0f).normalized * 100f;
+            host.Drag(640f, 360f, 640f + way.x, 360f + way.y);
+            Assert.True(host.RunUntil(() => labelText("GameViewWin/m_txt_weight") != MyTools.WeightFormat(25), 8), host.Show());
+
+            host.Click("GameViewWin/m_btn_quit");
+            Assert.True(host.RunUntil(() => host.Find("Alert/m_btn_ok") != null, 5), host.Show());
+            host.Click("Alert/m_btn_ok");
+            Assert.True(host.RunUntil(() => host.Find("TeamGxShow/m_txt_gx_add") != null, 10), host.Show());
+            Assert.NotEqual("+0", labelText("TeamGxShow/m_txt_gx_add"));
+            Assert.Equal(labelText("TeamGxShow/m_txt_gx_add"), labelText("TeamGxShow/m_txt_gxb_add"));
+            Assert.True(host.RunUntil(() => host.Find("BattleOverWin/m_btn_back") != null, 10), host.Show());
+            host.Click("BattleOverWin/m_btn_back");
+            Assert.True(host.RunUntil(() => host.Find("BattleOverWin") == null && host.Find("MainUIWin/m_btn_team") != null, 10), host.Show());
+
+            host.Click("MainUIWin/m_btn_team");
+            Assert.True(host.RunUntil(() => host.Find("TeamInfoWin/m_btn_manager") != null, 5), host.Show());
+            host.Click("TeamInfoWin/m_btn_manager");
+            Assert.True(host.RunUntil(() => host.Find("TeamMangerPOP/m_btn_dissolve") != null, 5), host.Show());
+            host.Click("TeamMangerPOP/m_btn_dissolve");
+            Assert.True(host.RunUntil(() => host.Find("QuitCodePop") != null, 5), host.Show());
+            host.Click("QuitCodePop/m_btn_get");
+            host.Type("QuitCodePop/m_input_code", "4321");
+            host.Click("QuitCodePop/m_btn_ok");
+            Assert.True(host.RunUntil(() => host.Find("TeamWin/m_none") != null, 5), host.Show());
+            host.Click("TeamWin/m_btn_back");
+            Assert.True(host.RunUntil(() => host.Find("TeamWin") == null && labelText("MainUIWin/m_txt_nick") == nick, 5), host.Show());
+        }
     }
 }
