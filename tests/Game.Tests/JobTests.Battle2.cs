@@ -63,11 +63,11 @@ namespace Game.Tests
         /// <summary>
         /// Battle with another player: the battle settings open from the game view and turn split
         /// on and off; Amy begins a solo battle too and comes into the same room, her ball and
-        /// rank row show beside the room's four thorns; three shots make this ball smaller than hers, she eats it: the kill line
-        /// shows and GameOverPop says who ate it; Amy moves away, the revive (after its confirm)
-        /// costs 10 diamonds and brings the ball back as it was eaten; quitting shows both
-        /// players in BattleOverWin, and the back button returns to MainUIWin; FriendUIWin's
-        /// enemies tab lists Amy.
+        /// rank row show beside the room's four thorns; three shots make this ball smaller than
+        /// hers, she eats it: the kill line shows and GameOverPop says who ate it; Amy moves
+        /// away, the revive (after its confirm) costs 10 diamonds and brings the ball back as it
+        /// was eaten; quitting shows both players in BattleOverWin, and the back button returns
+        /// to MainUIWin; FriendUIWin's enemies tab lists Amy.
         /// </summary>
         [Fact]
         public void Job17BattleWithAnotherPlayerEatenAndReborn()
