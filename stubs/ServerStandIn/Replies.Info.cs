@@ -180,15 +180,13 @@ public partial class Replies
     private List<KeyValuePair<int, long>> mLevels;
 
     /// <summary>
-    /// At a battle's end (Replies.Battle): the battle counts as won (the result shows the role
-    /// first), its foods count to the food achievements, and the exp it paid raises the level by
-    /// the role table.
+    /// At a player's battle end (Replies.Battle, which counts the win when the result shows the
+    /// role first): its foods count to the food achievements, and the exp it paid raises the level
+    /// by the role table.
     /// </summary>
-    private void RoleAtBattleEnd(BattleRoom room)
+    private void RoleAtBattleEnd(StandInRole role, int eat)
     {
-        StandInRole role = room.role;
-        role.winCount++;
-        role.eatCount += room.eat;
+        role.eatCount += eat;
         if (mLevels == null)
         {
             mLevels = ReadTable("role", (csv, i) => new KeyValuePair<int, long>(int.Parse(csv.GetTableValue(i, "lv")), long.Parse(csv.GetTableValue(i, "exp"))));

@@ -25,6 +25,8 @@ public partial class Replies
         st.teamId = team == null ? -1 : team.teamId;
         st.teamState = team == null ? -1 : TeamJob(team, role);
         st.teamName = team == null ? string.Empty : team.name;
+        st.teamExp = role.teamExp;
+        st.teamCoin = role.teamCoin;
     }
 
     private void GetCreatTeamInfo(LobbyConnection conn, IRemoteSender request)
