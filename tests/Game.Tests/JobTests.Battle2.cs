@@ -355,8 +355,8 @@ namespace Game.Tests
             Assert.True(host.RunUntil(() => host.Find("TeamMangerPOP/m_btn_dissolve") != null, 5), host.Show());
             host.Click("TeamMangerPOP/m_btn_dissolve");
             Assert.True(host.RunUntil(() => host.Find("QuitCodePop") != null, 5), host.Show());
-            host.Click("QuitCodePop/m_btn_get");
-            host.Type("QuitCodePop/m_input_code", "4321");
+            string code = teamCode(nick, () => host.Click("QuitCodePop/m_btn_get"));
+            host.Type("QuitCodePop/m_input_code", code);
             host.Click("QuitCodePop/m_btn_ok");
             Assert.True(host.RunUntil(() => host.Find("TeamWin/m_none") != null, 5), host.Show());
             host.Click("TeamWin/m_btn_back");

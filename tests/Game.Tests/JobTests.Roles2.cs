@@ -34,7 +34,8 @@ namespace Game.Tests
             host.Click("CostInfoPop/m_btn_hecheng");
             Assert.True(host.RunUntil(() => labelText("CostComposePop/m_list_grid/CostItem/m_txt_num") == "[00ff00]4/3[-]", 5), host.Show());
             host.Click("CostComposePop/m_btn_hecheng");
-            Assert.True(host.RunUntil(() => host.Find("CostComposePop/m_list_grid/CostItem") == null, 5), host.Show());
+            // The item change the reply flags refreshes the open list: three Gold Dust used up.
+            Assert.True(host.RunUntil(() => labelText("CostComposePop/m_list_grid/CostItem/m_txt_num") == "[ff0000]1/3[-]", 5), host.Show());
             host.Click("CostComposePop/m_btn_close");
             host.Click("CostInfoPop/m_btn_close");
             host.Click("EvolveRoleUIWin/m_btn_back");
