@@ -5,10 +5,9 @@ using System.Collections.Generic;
 /// Every message to a role but 29 ends with its state bits, which GameManager turns into the
 /// gm_player_*_update notices: a bit is on while the role has something new of that kind,
 /// computed here from the stand-in's own state, and goes off once the client asks for the thing
-/// (the request for it, or the seen flag the client sends with a request). The bits whose state
-/// the stand-in does not keep stay 0: 2 follow, 4 enemies, 5 notice, 7 achievement, 9 team,
-/// 10 team applications, 16 chest, 17 free nickname change, 18 season,
-/// 19 system notice, 21 vote, 22 leader changed.
+/// (the request for it, or the seen flag the client sends with a request); Replies.State2 holds
+/// 4, 7, 9, 10, 19, 21 and 22. The bits whose state the stand-in does not keep stay 0: 2 follow,
+/// 5 notice, 16 chest, 17 free nickname change, 18 season.
 /// </summary>
 public partial class Replies
 {
@@ -42,6 +41,7 @@ public partial class Replies
         bits |= Bit(14, Mailbox(role).Exists(m => m.isOpen == 0 && m.id > mailSeen));
         bits |= Bit(15, ChatUnread(role, 5));
         bits |= Bit(12, role.vhResult != null);
+        bits |= StateBits2(role);
         return bits;
     }
 
@@ -83,6 +83,7 @@ public partial class Replies
                 mMailSeen[role] = mail.id;
             }
         }
+        Asked2(role, msgId, flags);
     }
 
     private static int Bit(int bit, bool on)

@@ -394,6 +394,7 @@ public partial class Replies
         team.vices.Remove(role);
         team.members.Remove(role);
         team.members.Insert(0, role);
+        mLeaderSeen[conn.role] = new KeyValuePair<StandInTeam, StandInRole>(team, role);
         PushRoleInfoTo(role);
         PushRoleInfo(conn);
         conn.Reply(829, 0, Back(829, request));

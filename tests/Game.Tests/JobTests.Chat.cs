@@ -17,8 +17,10 @@ namespace Game.Tests
 
             host.Type("ChatUIWin/m_input", "Hello all");
             host.Click("ChatUIWin/m_btn_send");
-            Assert.True(host.RunUntil(() => labelText("ChatUIWin/m_table_list/ChatItem/m_txt_info") == "Hello all", 5), host.Show());
-            Assert.Equal(nick, labelText("ChatUIWin/m_table_list/ChatItem/m_txt_name"));
+            // The system notice's line comes first.
+            Assert.True(host.RunUntil(() => childLabels("ChatUIWin/m_table_list", "m_txt_info").Contains("Hello all"), 5), host.Show());
+            int row = childLabels("ChatUIWin/m_table_list", "m_txt_info").IndexOf("Hello all");
+            Assert.Equal(nick, childLabels("ChatUIWin/m_table_list", "m_txt_name")[row]);
             Assert.True(host.RunUntil(() => labelText("ChatUIWin/m_txt_count") == "9", 5), host.Show());
             Assert.Equal(string.Empty, inputValue("ChatUIWin/m_input"));
 

@@ -70,7 +70,8 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// Start-up, preload and version check, static data, login and create role on a new device.
+        /// Start-up, preload and version check, static data, login and create role on a new device;
+        /// the system notice shows once.
         /// </summary>
         [Fact]
         public void Job01StartUpNewDeviceTypesNicknameAndReachesMainUIWin()
@@ -86,6 +87,10 @@ namespace Game.Tests
             host.Type("LoginWin/m_input_nick", "Zed");
             host.Click("LoginWin/m_btn_login");
             Assert.True(host.RunUntil(() => labelText("MainUIWin/m_txt_nick") == "Zed", 20), host.Show());
+            // A new role has not had the system notice: its state bit (19) opens it.
+            Assert.True(host.RunUntil(() => labelText("SendNoticePop/m_txt_desc") == "The stand-in server is up. Be kind in chat.", 5), host.Show());
+            host.Click("SendNoticePop/m_btn_close");
+            Assert.True(host.RunUntil(() => host.Find("SendNoticePop") == null, 5), host.Show());
         }
     }
 }
