@@ -67,7 +67,7 @@ namespace Game.Tests
         /// hers, she eats it: the kill line shows and GameOverPop says who ate it; Amy moves
         /// away, the revive (after its confirm) costs 10 diamonds and brings the ball back as it
         /// was eaten; quitting shows both players in BattleOverWin, and the back button returns
-        /// to MainUIWin; FriendUIWin's enemies tab lists Amy.
+        /// to MainUIWin; FriendUIWin's enemies tab, marked as new, lists Amy.
         /// </summary>
         [Fact]
         public void Job17BattleWithAnotherPlayerEatenAndReborn()
@@ -123,11 +123,12 @@ namespace Game.Tests
                 Assert.True(host.RunUntil(() => host.Find("BattleOverWin") == null && labelText("MainUIWin/m_txt_nick") == nick, 10), host.Show());
                 peerQuits(amy);
             }
-            // Amy is now among this role's enemies.
+            // Amy is now among this role's enemies, new to it: the enemies tab is marked until opened (state bit 4).
             host.Click("MainUIWin/m_btn_qz");
-            Assert.True(host.RunUntil(() => tabTitled("FriendUIWin/m_tab_grid", "enemy_tip") != null, 5), host.Show());
+            Assert.True(host.RunUntil(() => tabTitled("FriendUIWin/m_tab_grid", "enemy_tip") != null && host.Find("FriendUIWin/m_s_chouren") != null, 5), host.Show());
             host.Click(tabTitled("FriendUIWin/m_tab_grid", "enemy_tip"));
             Assert.True(host.RunUntil(() => labelText("FriendUIWin/m_looper_view/m_element_grid/FriendItem/m_txt_name") == "Amy", 5), host.Show());
+            Assert.True(host.RunUntil(() => host.Find("FriendUIWin/m_s_chouren") == null, 5), host.Show());
             host.Click("FriendUIWin/m_btn_back");
             Assert.True(host.RunUntil(() => host.Find("FriendUIWin") == null && labelText("MainUIWin/m_txt_nick") == nick, 5), host.Show());
         }

@@ -101,9 +101,9 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// Mail: feedback typed and sent reaches the stand-in and counts one of three; on the
-        /// votes tab, after Bob voted for the second option, this role votes for the first and the
-        /// poll shows each option's share.
+        /// Mail: feedback typed and sent reaches the stand-in and counts one of three; the votes
+        /// tab, marked until opened, lists the poll: after Bob voted for the second option, this
+        /// role votes for the first and the poll shows each option's share.
         /// </summary>
         [Fact]
         public void Job18MailFeedbackSentAndVoteCounted()
@@ -114,6 +114,8 @@ namespace Game.Tests
                 bob.Ask(new C2GSVoteResultAsk(1, 1));
                 host.Click("MainUIWin/m_btn_mail");
                 Assert.True(host.RunUntil(() => labelText("MailWin/m_txt_num") != null && labelText("MailWin/m_txt_num").EndsWith("/50"), 5), host.Show());
+                // The poll not yet opened marks the votes tab (state bit 21).
+                Assert.NotNull(host.Find("MailWin/m_msg_vote"));
                 host.Click("MailWin/m_btn_yjfk");
                 Assert.True(host.RunUntil(() => labelText("SendMailPop/m_txt_tip") == Lang.Get("m_send_to_gm_num_tip", 3, 0, 3), 5), host.Show());
                 host.Type("SendMailPop/m_input_msg", "More maps please");
@@ -127,7 +129,7 @@ namespace Game.Tests
                 host.Click("SendMailPop/m_btn_close");
 
                 host.Click(tabTitled("MailWin/m_grid_tab", "m_vote_tip"));
-                Assert.True(host.RunUntil(() => labelText("VoteItem/m_txt_title") == "Next mode", 5), host.Show());
+                Assert.True(host.RunUntil(() => labelText("VoteItem/m_txt_title") == "Next mode" && host.Find("MailWin/m_msg_vote") == null, 5), host.Show());
                 host.Click("VoteItem");
                 Assert.True(host.RunUntil(() => childLabels("VoteInfoPop/m_opt_grid", "m_txt_content").Count == 3, 5), host.Show());
                 host.Click("VoteInfoPop/m_opt_grid/VoteOptItem");

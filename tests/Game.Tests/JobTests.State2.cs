@@ -43,6 +43,8 @@ namespace Game.Tests
                 eve.Ask(new C2GSApplyTeamAsk(teamId));
                 host.Click("MainUIWin/m_btn_team");
                 Assert.True(host.RunUntil(() => host.Show().Contains(Lang.Get("m_team_leader_succ")) && host.Find("TeamInfoWin/m_s_apply_tip") != null, 5), host.Show());
+                // The new leader's team is asked again; then its buttons are a leader's.
+                Assert.True(host.RunUntil(() => !Common.gServer.isSending && host.Find("TeamInfoWin/m_btn_apply") != null, 5), host.Show());
                 host.Click("TeamInfoWin/m_btn_apply");
                 Assert.True(host.RunUntil(() => labelText("TeamApplyItem/m_txt_nick") == "Eve", 5), host.Show());
                 host.Click("TeamApplyWin/m_btn_back");

@@ -107,7 +107,9 @@ namespace Game.Tests
             host.Click("StoreUIWin/m_btn_back");
             Assert.True(host.RunUntil(() => host.Find("MainUIWin") != null && host.Find("StoreUIWin") == null, 5), host.Show());
             host.Click("MainUIWin/m_btn_skill");
-            Assert.True(host.RunUntil(() => host.Show().Contains("m_txt_name: " + name) && host.Show().Contains(Lang.Get("txt_left_count", equip.vo.local.num)), 5), host.Show());
+            // The new equip's state bit asks the list again (30): its answer comes before the fold.
+            Assert.True(host.RunUntil(() => host.Show().Contains("m_txt_name: " + name) && host.Show().Contains(Lang.Get("txt_left_count", equip.vo.local.num))
+                && !Common.gServer.isSending, 5), host.Show());
             host.Click("MainUIWin/m_btn_in");
             Assert.True(host.RunUntil(() => host.Find("RoleAndSkillWin") == null, 5), host.Show());
         }
