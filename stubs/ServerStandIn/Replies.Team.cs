@@ -64,10 +64,9 @@ public partial class Replies
 
     private void GetTeamInterface(LobbyConnection conn, IRemoteSender request)
     {
-        StandInTeam team;
-        if (!mTeamOfRole.TryGetValue(conn.role, out team))
+        StandInTeam team = OwnTeam(conn, 801);
+        if (team == null)
         {
-            conn.Reply(801, ErrServer, null);
             return;
         }
         GS2CGetTeamInterfaceBack back = (GS2CGetTeamInterfaceBack)Back(801, request);
@@ -122,10 +121,9 @@ public partial class Replies
     /// <summary>The members of the role's team, the leader (position 1) first.</summary>
     private void GetTeamRoleRank(LobbyConnection conn, IRemoteSender request)
     {
-        StandInTeam team;
-        if (!mTeamOfRole.TryGetValue(conn.role, out team))
+        StandInTeam team = OwnTeam(conn, 811);
+        if (team == null)
         {
-            conn.Reply(811, ErrServer, null);
             return;
         }
         GS2CGetTeamRoleRankBack back = (GS2CGetTeamRoleRankBack)Back(811, request);
@@ -168,10 +166,9 @@ public partial class Replies
     /// </summary>
     private void ExitTeam(LobbyConnection conn, C2GSExitTeamAsk request)
     {
-        StandInTeam team;
-        if (!mTeamOfRole.TryGetValue(conn.role, out team))
+        StandInTeam team = OwnTeam(conn, 19);
+        if (team == null)
         {
-            conn.Reply(19, ErrServer, null);
             return;
         }
         if (team.leader == conn.role && !TakeTeamCode(conn.role, request.code))

@@ -97,6 +97,17 @@ public partial class Replies
         return team;
     }
 
+    /// <summary>The role's team; with none, msgId is answered with ErrServer and null comes back.</summary>
+    private StandInTeam OwnTeam(LobbyConnection conn, int msgId)
+    {
+        StandInTeam team;
+        if (!mTeamOfRole.TryGetValue(conn.role, out team))
+        {
+            conn.Reply(msgId, ErrServer, null);
+        }
+        return team;
+    }
+
     /// <summary>The role's changed record to its own connection, when it is online.</summary>
     private void PushRoleInfoTo(StandInRole role)
     {
@@ -402,10 +413,9 @@ public partial class Replies
     /// <summary>818: the members by their contribution, most first.</summary>
     private void GetTeamDailyRank(LobbyConnection conn, IRemoteSender request)
     {
-        StandInTeam team;
-        if (!mTeamOfRole.TryGetValue(conn.role, out team))
+        StandInTeam team = OwnTeam(conn, 818);
+        if (team == null)
         {
-            conn.Reply(818, ErrServer, null);
             return;
         }
         GS2CGetTeamDailyRankBack back = (GS2CGetTeamDailyRankBack)Back(818, request);
@@ -423,10 +433,9 @@ public partial class Replies
     /// <summary>802: the role's team coins; the shop rows whose ball the role owns are taken.</summary>
     private void GetTeamShop(LobbyConnection conn, IRemoteSender request)
     {
-        StandInTeam team;
-        if (!mTeamOfRole.TryGetValue(conn.role, out team))
+        StandInTeam team = OwnTeam(conn, 802);
+        if (team == null)
         {
-            conn.Reply(802, ErrServer, null);
             return;
         }
         GS2CGetTeamShopBack back = (GS2CGetTeamShopBack)Back(802, request);
@@ -465,10 +474,9 @@ public partial class Replies
     /// <summary>823: diamond donations left today, the team's material and its cap, the role's contribution and its cap.</summary>
     private void GetGuideDonateInfo(LobbyConnection conn, IRemoteSender request)
     {
-        StandInTeam team;
-        if (!mTeamOfRole.TryGetValue(conn.role, out team))
+        StandInTeam team = OwnTeam(conn, 823);
+        if (team == null)
         {
-            conn.Reply(823, ErrServer, null);
             return;
         }
         GS2CGetGuideDonateInfoBack back = (GS2CGetGuideDonateInfoBack)Back(823, request);
@@ -543,10 +551,9 @@ public partial class Replies
     /// </summary>
     private void GetTeamTask(LobbyConnection conn, IRemoteSender request)
     {
-        StandInTeam team;
-        if (!mTeamOfRole.TryGetValue(conn.role, out team))
+        StandInTeam team = OwnTeam(conn, 812);
+        if (team == null)
         {
-            conn.Reply(812, ErrServer, null);
             return;
         }
         GS2CGetTeamTaskBack back = (GS2CGetTeamTaskBack)Back(812, request);
