@@ -120,14 +120,7 @@ public partial class Replies
             conn.Reply(1502, ErrServer, null);
             return;
         }
-        if (mSevenTable == null)
-        {
-            mSevenTable = new Dictionary<int, SevenStaticVO>();
-            foreach (SevenStaticVO vo in ReadTable("sign", SevenStaticVO.Parse))
-            {
-                mSevenTable[vo.id] = vo;
-            }
-        }
+        ReadTableOnce(ref mSevenTable, "sign", SevenStaticVO.Parse, vo => vo.id);
         taken.Add(DateTime.Today);
         SevenStaticVO row = mSevenTable[taken.Count];
         foreach (RewardDropVO reward in row.rewardList)

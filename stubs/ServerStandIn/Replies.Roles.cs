@@ -109,14 +109,7 @@ public partial class Replies
 
     private BallSaticVO Ball(int id)
     {
-        if (mBallTable == null)
-        {
-            mBallTable = new Dictionary<int, BallSaticVO>();
-            foreach (BallSaticVO vo in ReadTable("ball", BallSaticVO.Parse))
-            {
-                mBallTable[vo.id] = vo;
-            }
-        }
+        ReadTableOnce(ref mBallTable, "ball", BallSaticVO.Parse, vo => vo.id);
         BallSaticVO ball;
         mBallTable.TryGetValue(id, out ball);
         return ball;
@@ -124,14 +117,7 @@ public partial class Replies
 
     private ItemStaticVO Item(int id)
     {
-        if (mItemTable == null)
-        {
-            mItemTable = new Dictionary<int, ItemStaticVO>();
-            foreach (ItemStaticVO vo in ReadTable("item", ItemStaticVO.Parse))
-            {
-                mItemTable[vo.id] = vo;
-            }
-        }
+        ReadTableOnce(ref mItemTable, "item", ItemStaticVO.Parse, vo => vo.id);
         ItemStaticVO item;
         mItemTable.TryGetValue(id, out item);
         return item;

@@ -20,14 +20,7 @@ public partial class Replies
 
     private void BuyItemShop(LobbyConnection conn, C2GSBuyItemShopAsk request)
     {
-        if (mItemShopTable == null)
-        {
-            mItemShopTable = new Dictionary<int, ItemShopStaticVO>();
-            foreach (ItemShopStaticVO vo in ReadTable("itemShop", ItemShopStaticVO.Parse))
-            {
-                mItemShopTable[vo.id] = vo;
-            }
-        }
+        ReadTableOnce(ref mItemShopTable, "itemShop", ItemShopStaticVO.Parse, vo => vo.id);
         ItemShopStaticVO row;
         if (!mItemShopTable.TryGetValue(request.id, out row) || request.num <= 0)
         {

@@ -30,14 +30,7 @@ public partial class Replies
     /// <summary>A coin pack of the buyCoin table: its rmbNum diamonds for its coinNum coins.</summary>
     private void BuyCoin(LobbyConnection conn, C2GSBuyCoinAsk request)
     {
-        if (mBuyCoinTable == null)
-        {
-            mBuyCoinTable = new Dictionary<int, BuyCoinStaticVO>();
-            foreach (BuyCoinStaticVO vo in ReadTable("buyCoin", BuyCoinStaticVO.Parse))
-            {
-                mBuyCoinTable[vo.id] = vo;
-            }
-        }
+        ReadTableOnce(ref mBuyCoinTable, "buyCoin", BuyCoinStaticVO.Parse, vo => vo.id);
         BuyCoinStaticVO row;
         if (!mBuyCoinTable.TryGetValue(request.id, out row))
         {
@@ -113,14 +106,7 @@ public partial class Replies
     /// <summary>2103: a spore row for sale (coinType 0 coins, 1 diamonds) at its price, for its time.</summary>
     private void BuySpore(LobbyConnection conn, C2GSBuySporeAsk request)
     {
-        if (mSporeTable == null)
-        {
-            mSporeTable = new Dictionary<int, SporeStaticVO>();
-            foreach (SporeStaticVO vo in ReadTable("spore", SporeStaticVO.Parse))
-            {
-                mSporeTable[vo.id] = vo;
-            }
-        }
+        ReadTableOnce(ref mSporeTable, "spore", SporeStaticVO.Parse, vo => vo.id);
         SporeStaticVO row;
         Dictionary<int, DateTime> owned = Of(mSporesByRole, conn.role);
         DateTime end;
@@ -173,14 +159,7 @@ public partial class Replies
     /// </summary>
     private void BuyEquip(LobbyConnection conn, C2GSBuyEquipAsk request)
     {
-        if (mEquipShopTable == null)
-        {
-            mEquipShopTable = new Dictionary<int, EquipStoreStaticVO>();
-            foreach (EquipStoreStaticVO vo in ReadTable("equipShop", EquipStoreStaticVO.Parse))
-            {
-                mEquipShopTable[vo.itemId] = vo;
-            }
-        }
+        ReadTableOnce(ref mEquipShopTable, "equipShop", EquipStoreStaticVO.Parse, vo => vo.itemId);
         EquipStoreStaticVO row;
         Dictionary<int, int> uses = Of(mEquipUses, conn.role);
         List<int> owned = EquipsOf(conn.role);

@@ -470,6 +470,19 @@ public partial class Replies
         return rows;
     }
 
+    /// <summary>The first time only, the rows of a table (ReadTable) into table by their key.</summary>
+    private static void ReadTableOnce<T>(ref Dictionary<int, T> table, string name, Func<CSVReader, int, T> parse, Func<T, int> key)
+    {
+        if (table == null)
+        {
+            table = new Dictionary<int, T>();
+            foreach (T row in ReadTable(name, parse))
+            {
+                table[key(row)] = row;
+            }
+        }
+    }
+
     private void Advertisement(LobbyConnection conn, IRemoteSender request)
     {
         GS2CAdvertisementBack back = (GS2CAdvertisementBack)Back(2501, request);
