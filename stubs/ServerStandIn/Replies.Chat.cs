@@ -199,13 +199,8 @@ public partial class Replies
         {
             conn.role.radio--;
         }
-        else if (conn.role.rmb >= mHornRow.price)
+        else if (!Pay(conn, 1602, false, mHornRow.price))
         {
-            conn.role.rmb -= mHornRow.price;
-        }
-        else
-        {
-            conn.Reply(1602, ErrRmbLess, null);
             return;
         }
         PushRoleInfo(conn);

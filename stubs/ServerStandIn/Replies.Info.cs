@@ -25,12 +25,10 @@ public partial class Replies
             conn.Reply(37, ErrServer, null);
             return;
         }
-        if (conn.role.rmb < NicknamePrice)
+        if (!Pay(conn, 37, false, NicknamePrice))
         {
-            conn.Reply(37, ErrRmbLess, null);
             return;
         }
-        conn.role.rmb -= NicknamePrice;
         conn.role.nickname = request.nickname;
         conn.Reply(37, 0, Back(37, request));
         PushRoleInfo(conn);

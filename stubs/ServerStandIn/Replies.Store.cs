@@ -28,24 +28,9 @@ public partial class Replies
             return;
         }
         StandInRole role = conn.role;
-        int cost = row.price * request.num;
-        if (row.costType == 1)
+        if (!Pay(conn, 2302, row.costType == 1, row.price * request.num))
         {
-            if (role.coin < cost)
-            {
-                conn.Reply(2302, ErrCoinLess, null);
-                return;
-            }
-            role.coin -= cost;
-        }
-        else
-        {
-            if (role.rmb < cost)
-            {
-                conn.Reply(2302, ErrRmbLess, null);
-                return;
-            }
-            role.rmb -= cost;
+            return;
         }
         if (!SocialItemBought(role, row.type, request.num))
         {
