@@ -29,8 +29,7 @@ namespace Game.Tests
                 host.Click("ChatUIWin/m_btn_close");
                 Assert.True(host.RunUntil(() => host.Find("ChatUIWin") == null && host.Find("MainUIWin/m_btn_chat") != null, 5), host.Show());
 
-                GS2CSelectRoleBack found = (GS2CSelectRoleBack)bob.Ask(new C2GSSelectRoleAsk(nick, 0));
-                long zedId = found.roleList.Find(r => r.nickname == nick).roleId;
+                long zedId = roleIdOf(bob, nick);
                 bob.Ask(new C2GSGuanzhuAsk(zedId, 1));
                 Assert.True(host.RunUntil(() => labelText("FollowPop/m_txt_name") == "Bob", 5), host.Show());
                 // Each tip shows 3 s, then the pop slides out and closes.
@@ -46,6 +45,13 @@ namespace Game.Tests
                 host.Click("TeamBattleWin/m_btn_end");
                 Assert.True(host.RunUntil(() => host.Find("TeamBattleWin") == null && host.Find("MainUIWin/m_btn_xsf") != null, 5), host.Show());
             }
+        }
+
+        /// <summary>The role id of the role named nick, as the peer finds it by that name (SelectRole).</summary>
+        long roleIdOf(PeerClient peer, string nick)
+        {
+            GS2CSelectRoleBack found = (GS2CSelectRoleBack)peer.Ask(new C2GSSelectRoleAsk(nick, 0));
+            return found.roleList.Find(r => r.nickname == nick).roleId;
         }
 
         /// <summary>The text of the label at path under each child of parent that has it, in order.</summary>

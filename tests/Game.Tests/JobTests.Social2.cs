@@ -22,8 +22,7 @@ namespace Game.Tests
             {
                 bob.CreateRole("Bob");
                 bob.Ask(new C2GSBuyItemShopAsk(4, 2));
-                GS2CSelectRoleBack found = (GS2CSelectRoleBack)bob.Ask(new C2GSSelectRoleAsk(nick, 0));
-                long zedId = found.roleList.Find(r => r.nickname == nick).roleId;
+                long zedId = roleIdOf(bob, nick);
                 bob.Ask(new C2GSCreateTeamAsk("Bloom", "Hello", 1));
                 bob.Ask(new C2GSSendFlowerAsk(zedId, 1));
                 Assert.True(host.RunUntil(() => labelText("ReceiveFlowerPop/m_txt_name") == "Bob", 5), host.Show());
@@ -49,12 +48,7 @@ namespace Game.Tests
                 host.Click("SocialUIWin/m_btn_close");
                 Assert.True(host.RunUntil(() => host.Find("SocialUIWin") == null && host.Find("FlowerPop") == null, 5), host.Show());
 
-                host.Click("MainUIWin/m_btn_phb");
-                Assert.True(host.RunUntil(() => host.Find("RankSeasonWin/m_btn_zan") != null, 5), host.Show());
-                host.Click("RankSeasonWin/m_btn_zan");
-                Assert.True(host.RunUntil(() => host.Find("ZanRankUIWin/m_tab_grid") != null, 5), host.Show());
-                host.Click(tabTitled("ZanRankUIWin/m_tab_grid", "m_flower_tab_thb_tip"));
-                Assert.True(host.RunUntil(() => rankPlace("ZanRankUIWin/m_rank_grid", "Bob") == 1, 5), host.Show());
+                flowerRankWithBobFirst();
                 Assert.Equal("x1", labelText("ZanRankUIWin/m_rank_grid/FlowerRankItem/m_txt_count"));
 
                 // Bob's row opens his card: liked, then the like button opens FlowerPop's send tab;
@@ -77,12 +71,7 @@ namespace Game.Tests
                 Assert.True(host.RunUntil(() => host.Find("MainUIWin/m_btn_phb") != null && host.Find("StoreUIWin") == null, 5), host.Show());
 
                 // Back on Bob's card, liked already, the like button opens the send tab: one sent.
-                host.Click("MainUIWin/m_btn_phb");
-                Assert.True(host.RunUntil(() => host.Find("RankSeasonWin/m_btn_zan") != null, 5), host.Show());
-                host.Click("RankSeasonWin/m_btn_zan");
-                Assert.True(host.RunUntil(() => host.Find("ZanRankUIWin/m_tab_grid") != null, 5), host.Show());
-                host.Click(tabTitled("ZanRankUIWin/m_tab_grid", "m_flower_tab_thb_tip"));
-                Assert.True(host.RunUntil(() => rankPlace("ZanRankUIWin/m_rank_grid", "Bob") == 1, 5), host.Show());
+                flowerRankWithBobFirst();
                 host.Click("ZanRankUIWin/m_rank_grid/FlowerRankItem");
                 Assert.True(host.RunUntil(() => labelText("RankRoleInfoPop/m_txt_zan") == "1", 5), host.Show());
                 host.Click("RankRoleInfoPop/m_btn_zan");
@@ -158,8 +147,7 @@ namespace Game.Tests
                 Assert.True(host.RunUntil(() => host.Find("ChatUIWin/m_btn_pm") != null, 5), host.Show());
                 host.Click("ChatUIWin/m_btn_pm");
                 host.RunFor(0.3f);
-                GS2CSelectRoleBack found = (GS2CSelectRoleBack)bob.Ask(new C2GSSelectRoleAsk(nick, 0));
-                bob.Ask(new C2GSSendPrivateChatAsk(found.roleList.Find(r => r.nickname == nick).roleId, "Psst, Zed"));
+                bob.Ask(new C2GSSendPrivateChatAsk(roleIdOf(bob, nick), "Psst, Zed"));
                 Assert.True(host.RunUntil(() => childLabels("ChatUIWin/m_table_list", "m_txt_info").Contains("Psst, Zed"), 5), host.Show());
                 Assert.Contains("Bob", childLabels("ChatUIWin/m_table_list", "m_txt_name"));
                 host.Click("ChatUIWin/m_btn_close");
@@ -173,6 +161,17 @@ namespace Game.Tests
                 host.Click("SendNoticePop/m_btn_close");
                 Assert.True(host.RunUntil(() => host.Find("SendNoticePop") == null, 5), host.Show());
             }
+        }
+
+        /// <summary>From MainUIWin, the ranks' like button and the flower tab, until Bob's row is the first.</summary>
+        void flowerRankWithBobFirst()
+        {
+            host.Click("MainUIWin/m_btn_phb");
+            Assert.True(host.RunUntil(() => host.Find("RankSeasonWin/m_btn_zan") != null, 5), host.Show());
+            host.Click("RankSeasonWin/m_btn_zan");
+            Assert.True(host.RunUntil(() => host.Find("ZanRankUIWin/m_tab_grid") != null, 5), host.Show());
+            host.Click(tabTitled("ZanRankUIWin/m_tab_grid", "m_flower_tab_thb_tip"));
+            Assert.True(host.RunUntil(() => rankPlace("ZanRankUIWin/m_rank_grid", "Bob") == 1, 5), host.Show());
         }
 
         /// <summary>The child of grid whose m_txt_name reads name, or null.</summary>
