@@ -24,7 +24,7 @@ namespace Game.Tests
         private List<string> mAsked = new List<string>();
         private HttpListener mListener = new HttpListener();
 
-        private Dictionary<FieldInfo, object> mCommon = new Dictionary<FieldInfo, object>();
+        private Dictionary<FieldInfo, object> mCommon;
         private NoticeLog mLog = new NoticeLog("pre_load_succ", "client_force_update", "network_error");
         private GameObject mRoot = new GameObject("AssetsManagerTests");
         private ClientInfo mInfo;
@@ -36,13 +36,7 @@ namespace Game.Tests
         public AssetsManagerTests()
         {
             // The preload writes many of Common's fields from the version file: keep them all.
-            foreach (FieldInfo f in typeof(Common).GetFields(BindingFlags.Public | BindingFlags.Static))
-            {
-                if (!f.IsLiteral && !f.IsInitOnly)
-                {
-                    mCommon[f] = f.GetValue(null);
-                }
-            }
+            mCommon = RuleFacade.KeepCommon();
             // A facade of its own, so a game booted in this process hears none of these notices.
             Common.facade = (AppFacade)Activator.CreateInstance(typeof(AppFacade), true);
             Common.facade.RegisterResponder(mLog);
@@ -87,10 +81,7 @@ namespace Game.Tests
             mInfo.channelId = mSavedChannel;
             UnityEngine.Object.Destroy(mRoot);
             PlayerLoop.RunFrame();
-            foreach (KeyValuePair<FieldInfo, object> pair in mCommon)
-            {
-                pair.Key.SetValue(null, pair.Value);
-            }
+            RuleFacade.PutBackCommon(mCommon);
         }
 
         // A version file that differs from the client stops the start with the force update

@@ -15,7 +15,7 @@ namespace Game.Tests
     // Android player for the downloaded APK. Runs before the game boots, on a facade of its own.
     public class OptionalUpdateTests : IDisposable
     {
-        private Dictionary<FieldInfo, object> mCommon = new Dictionary<FieldInfo, object>();
+        private Dictionary<FieldInfo, object> mCommon;
         private FieldInfo mLogField = typeof(Application).GetField("s_LogCallback", BindingFlags.NonPublic | BindingFlags.Static);
         private object mSavedLog;
         private List<string> mLog = new List<string>();
@@ -27,13 +27,7 @@ namespace Game.Tests
 
         public OptionalUpdateTests()
         {
-            foreach (FieldInfo f in typeof(Common).GetFields(BindingFlags.Public | BindingFlags.Static))
-            {
-                if (!f.IsLiteral && !f.IsInitOnly)
-                {
-                    mCommon[f] = f.GetValue(null);
-                }
-            }
+            mCommon = RuleFacade.KeepCommon();
             mSavedLog = mLogField.GetValue(null);
             Application.RegisterLogCallback((condition, stackTrace, type) => mLog.Add(condition));
             Common.facade = (AppFacade)Activator.CreateInstance(typeof(AppFacade), true);
@@ -70,10 +64,7 @@ namespace Game.Tests
             UnityEngine.Object.Destroy(mRoot);
             PlayerLoop.RunFrame();
             mLogField.SetValue(null, mSavedLog);
-            foreach (KeyValuePair<FieldInfo, object> pair in mCommon)
-            {
-                pair.Key.SetValue(null, pair.Value);
-            }
+            RuleFacade.PutBackCommon(mCommon);
         }
 
         [Fact]

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Reflection;
 using Game.FrameWork.Core;
 using Game.FrameWork.Interfaces;
 using SoyEngine;
@@ -7,7 +9,7 @@ namespace Game.Tests
 {
     /// <summary>
     /// The game's facade as the rule tests use it: a model of the test's own on it, and replies
-    /// delivered as GameServer delivers them.
+    /// delivered as GameServer delivers them; Common's static fields kept and put back.
     /// </summary>
     public static class RuleFacade
     {
@@ -34,6 +36,29 @@ namespace Game.Tests
                 Common.facade.RemoveResponder(log);
                 Common.facade.RemoveResponder(model);
                 Common.facade = before;
+            }
+        }
+
+        /// <summary>Common's static fields (all but constants and read-only ones) as they are now.</summary>
+        public static Dictionary<FieldInfo, object> KeepCommon()
+        {
+            Dictionary<FieldInfo, object> kept = new Dictionary<FieldInfo, object>();
+            foreach (FieldInfo f in typeof(Common).GetFields(BindingFlags.Public | BindingFlags.Static))
+            {
+                if (!f.IsLiteral && !f.IsInitOnly)
+                {
+                    kept[f] = f.GetValue(null);
+                }
+            }
+            return kept;
+        }
+
+        /// <summary>Puts Common's static fields back as KeepCommon found them.</summary>
+        public static void PutBackCommon(Dictionary<FieldInfo, object> kept)
+        {
+            foreach (KeyValuePair<FieldInfo, object> pair in kept)
+            {
+                pair.Key.SetValue(null, pair.Value);
             }
         }
 

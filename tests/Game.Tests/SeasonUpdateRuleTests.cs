@@ -11,7 +11,7 @@ namespace Game.Tests
     // button asks the Android player to download the address the version file gave.
     public class SeasonUpdateRuleTests : IDisposable
     {
-        private Dictionary<FieldInfo, object> mCommon = new Dictionary<FieldInfo, object>();
+        private Dictionary<FieldInfo, object> mCommon;
         private FieldInfo mLogField = typeof(Application).GetField("s_LogCallback", BindingFlags.NonPublic | BindingFlags.Static);
         private object mSavedLog;
         private List<string> mLog = new List<string>();
@@ -19,13 +19,7 @@ namespace Game.Tests
 
         public SeasonUpdateRuleTests()
         {
-            foreach (FieldInfo f in typeof(Common).GetFields(BindingFlags.Public | BindingFlags.Static))
-            {
-                if (!f.IsLiteral && !f.IsInitOnly)
-                {
-                    mCommon[f] = f.GetValue(null);
-                }
-            }
+            mCommon = RuleFacade.KeepCommon();
             mSavedLog = mLogField.GetValue(null);
             Application.RegisterLogCallback((condition, stackTrace, type) => mLog.Add(condition));
             // A facade of its own, so a game booted in this process hears none of these notices.
@@ -39,10 +33,7 @@ namespace Game.Tests
             UnityEngine.Object.Destroy(mRoot);
             PlayerLoop.RunFrame();
             mLogField.SetValue(null, mSavedLog);
-            foreach (KeyValuePair<FieldInfo, object> pair in mCommon)
-            {
-                pair.Key.SetValue(null, pair.Value);
-            }
+            RuleFacade.PutBackCommon(mCommon);
         }
 
         private static T Open<T>() where T : Component
