@@ -20,14 +20,7 @@ public partial class Replies
 
     private void BuyItemShop(LobbyConnection conn, C2GSBuyItemShopAsk request)
     {
-        if (mItemShopTable == null)
-        {
-            mItemShopTable = new Dictionary<int, ItemShopStaticVO>();
-            foreach (ItemShopStaticVO vo in ReadTable("itemShop", ItemShopStaticVO.Parse))
-            {
-                mItemShopTable[vo.id] = vo;
-            }
-        }
+        ReadTableOnce(ref mItemShopTable, "itemShop", ItemShopStaticVO.Parse, vo => vo.id);
         ItemShopStaticVO row;
         if (!mItemShopTable.TryGetValue(request.id, out row) || request.num <= 0)
         {
@@ -35,24 +28,9 @@ public partial class Replies
             return;
         }
         StandInRole role = conn.role;
-        int cost = row.price * request.num;
-        if (row.costType == 1)
+        if (!Pay(conn, 2302, row.costType == 1, row.price * request.num))
         {
-            if (role.coin < cost)
-            {
-                conn.Reply(2302, ErrCoinLess, null);
-                return;
-            }
-            role.coin -= cost;
-        }
-        else
-        {
-            if (role.rmb < cost)
-            {
-                conn.Reply(2302, ErrRmbLess, null);
-                return;
-            }
-            role.rmb -= cost;
+            return;
         }
         if (!SocialItemBought(role, row.type, request.num))
         {
