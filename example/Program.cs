@@ -12,11 +12,14 @@ using System.Threading;
 /// </summary>
 public class Program
 {
+	const string Touches = "touches, one a line: click <object name or path>[#N], type <object name or path>[#N] <text>, tab <title>, drag <x> <y> <toX> <toY>, show, quit";
+
 	static int Main(string[] args)
 	{
 		if (args.Length < 1)
 		{
 			Console.Error.WriteLine("usage: dotnet run --project example -- http://127.0.0.1:<httpPort>/res/");
+			Console.Error.WriteLine(Touches);
 			return 1;
 		}
 
@@ -37,6 +40,7 @@ public class Program
 		GameHost host = new GameHost();
 		host.Boot(args[0]);
 
+		string shownTip = null;
 		while (true)
 		{
 			string line;
@@ -48,12 +52,29 @@ public class Program
 				}
 			}
 			host.RunFrames(1);
+			// A tip stays a second only: its text is printed when it opens, as a person would see it.
+			string tip = tipText();
+			if (!string.IsNullOrEmpty(tip) && tip != shownTip)
+			{
+				Console.WriteLine("[tip] " + tip);
+			}
+			shownTip = tip;
 			// The game asked to quit (Application.Quit), as the player would then close.
 			if (UnityEngine.PlayerLoop.quitRequested)
 			{
 				return 0;
 			}
 		}
+	}
+
+	static string tipText()
+	{
+		if (Common.ui == null || Common.ui.showLayer == null)
+		{
+			return null;
+		}
+		ShowInfoTip tip = Common.ui.showLayer.GetComponentInChildren<ShowInfoTip>();
+		return tip != null ? tip.m_txt_msg.text : null;
 	}
 
 	/// <summary>
@@ -121,7 +142,7 @@ public class Program
 				}
 				break;
 			default:
-				Console.WriteLine("commands: click <object name or path>[#N], type <object name or path>[#N] <text>, tab <title>, drag <x> <y> <toX> <toY>, show, quit");
+				Console.WriteLine(Touches);
 				break;
 		}
 		return true;
