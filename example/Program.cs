@@ -8,7 +8,7 @@ using System.Threading;
 /// Boots the game, runs frames and applies a person's touches read from standard input, one a
 /// line: click &lt;name or path&gt;[#N], type &lt;name or path&gt;[#N] &lt;text&gt;, tab &lt;title&gt;,
 /// drag &lt;x&gt; &lt;y&gt; &lt;toX&gt; &lt;toY&gt; (a finger down, moved and up, in pixels of the 1280x720
-/// screen from its bottom left), show, quit.
+/// screen from its bottom left), show, quit. A tip's text is printed when it opens.
 /// </summary>
 public class Program
 {
