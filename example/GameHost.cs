@@ -287,6 +287,11 @@ public class GameHost
 			{
 				sb.Append("  ").Append(plainName(t.gameObject)).Append(" [button]\n");
 			}
+			// An image the code turns on and off (m_s_…: a red dot, a mark) shows by its name while on.
+			else if (input == null && label == null && plainName(t.gameObject).StartsWith("m_s_"))
+			{
+				sb.Append("  ").Append(plainName(t.gameObject)).Append(" [on]\n");
+			}
 			showContent(t, sb);
 		}
 	}
