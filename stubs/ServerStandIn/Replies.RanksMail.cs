@@ -116,6 +116,8 @@ public partial class Replies
             st.score = gain(role);
             st.title = role.duanwei;
             st.sex = role.sex;
+            st.roomType = RoomTypeOf(role);
+            st.state = IsOnline(role) ? 1 : 0;
             list.Add(st);
         }
         return list;
