@@ -57,7 +57,7 @@ public partial class Replies
         conn.Reply(1200, 0, vh);
     }
 
-    /// <summary>219: the roles that ate this role, the last first, with how often, page count of num.</summary>
+    /// <summary>219: the roles that ate this role, the last first, with how often and whether online, page count of num.</summary>
     private void GetNewChouren(LobbyConnection conn, C2GSGetNewChourenAsk request)
     {
         if (conn.role == null)
@@ -71,7 +71,7 @@ public partial class Replies
         List<StNewChouren> list = new List<StNewChouren>();
         foreach (StandInRole r in PageOf(enemies, request.count, request.num, out drawCount, out draw))
         {
-            list.Add(new StNewChouren(r.roleId, r.lv, conn.role.enemies[r], r.picId, r.nickname, -1, 0, r.sex, r.cosDiyPicId));
+            list.Add(new StNewChouren(r.roleId, r.lv, conn.role.enemies[r], r.picId, r.nickname, RoomTypeOf(r), IsOnline(r) ? 1 : 0, r.sex, r.cosDiyPicId));
         }
         conn.Reply(219, 0, new GS2CGetNewChourenBack(list, drawCount, draw));
     }

@@ -122,8 +122,34 @@ public partial class Replies
         conn.Reply(2604, 0, back);
     }
 
+    // Set by a "notice" line on the stand-in's input; the roles that asked for the notice since.
+    private bool mSystemNoticePosted;
+    private HashSet<StandInRole> mSystemNoticeSeen = new HashSet<StandInRole>();
+
+    /// <summary>The notice posted anew: every role's state flags it (bit 19) until it asks for it (1605).</summary>
+    public void PostSystemNotice()
+    {
+        lock (mSystemNoticeSeen)
+        {
+            mSystemNoticePosted = true;
+            mSystemNoticeSeen.Clear();
+        }
+    }
+
+    private bool SystemNoticeNew(StandInRole role)
+    {
+        lock (mSystemNoticeSeen)
+        {
+            return mSystemNoticePosted && !mSystemNoticeSeen.Contains(role);
+        }
+    }
+
     private void SendSystemNoticeInfo(LobbyConnection conn, IRemoteSender request)
     {
+        lock (mSystemNoticeSeen)
+        {
+            mSystemNoticeSeen.Add(conn.role);
+        }
         GS2CSendSystemNoticeInfoBack back = (GS2CSendSystemNoticeInfoBack)Back(1605, request);
         back.systemNotice = SystemNotice;
         conn.Reply(1605, 0, back);

@@ -7,8 +7,7 @@ using System.Collections.Generic;
 /// computed here from the stand-in's own state, and goes off once the client asks for the thing
 /// (the request for it, or the seen flag the client sends with a request). The bits whose state
 /// the stand-in does not keep stay 0: 2 follow, 4 enemies, 5 notice, 7 achievement, 9 team,
-/// 10 team applications, 16 chest, 17 free nickname change, 18 season,
-/// 19 system notice, 21 vote, 22 leader changed.
+/// 10 team applications, 16 chest, 17 free nickname change, 18 season, 21 vote, 22 leader changed.
 /// </summary>
 public partial class Replies
 {
@@ -42,6 +41,7 @@ public partial class Replies
         bits |= Bit(14, Mailbox(role).Exists(m => m.isOpen == 0 && m.id > mailSeen));
         bits |= Bit(15, ChatUnread(role, 5));
         bits |= Bit(12, role.vhResult != null);
+        bits |= Bit(19, SystemNoticeNew(role));
         return bits;
     }
 

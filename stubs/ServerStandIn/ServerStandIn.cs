@@ -7,7 +7,8 @@ using System.Threading;
 /// <summary>
 /// dotnet run --project stubs/ServerStandIn -- &lt;tcpPort&gt; &lt;httpPort&gt; [patchFolder] [--ver a.b.c.d [--optional]]
 /// A port of 0 picks a free one; the line printed once both listen names the ports taken.
-/// A line "drop" on standard input closes the client connections.
+/// A line "drop" on standard input closes the client connections; a line "notice" posts the
+/// system notice anew, as the game master would.
 /// </summary>
 public class ServerStandIn
 {
@@ -68,13 +69,18 @@ public class ServerStandIn
         new Thread(lobby.AcceptLoop) { IsBackground = true }.Start();
 
         Console.WriteLine("ServerStandIn tcp 127.0.0.1:" + tcpPort + " http 127.0.0.1:" + httpPort);
-        // A line "drop" on standard input closes every client connection, as a network loss would.
+        // A line "drop" on standard input closes every client connection, as a network loss would;
+        // "notice" flags the system notice to every role until it asks for it.
         string line;
         while ((line = Console.ReadLine()) != null)
         {
             if (line == "drop")
             {
                 lobby.DropAll();
+            }
+            else if (line == "notice")
+            {
+                replies.PostSystemNotice();
             }
         }
         Thread.Sleep(Timeout.Infinite);
