@@ -143,7 +143,7 @@ public class LobbyConnection
         message.WriteBytes(body.buff.ToArray());
         if (msgId != 29)
         {
-            message.WriteInt32(mReplies.StateBits(this));
+            message.WriteInt32(mReplies.StateBits(this, msgId));
         }
         GBinaryWriter frame = new GBinaryWriter();
         frame.WriteUint(uint.MaxValue);

@@ -126,30 +126,35 @@ public partial class Replies
     private bool mSystemNoticePosted;
     private HashSet<StandInRole> mSystemNoticeSeen = new HashSet<StandInRole>();
 
-    /// <summary>The notice posted anew: every role's state flags it (bit 19) until it asks for it (1605).</summary>
+    /// <summary>
+    /// The notice posted anew: every role's state flags it (bit 19) until it asks for it (1605);
+    /// the roles online hear it at once as a system line (1604), which carries the flag.
+    /// </summary>
     public void PostSystemNotice()
     {
-        lock (mSystemNoticeSeen)
+        lock (this)
         {
             mSystemNoticePosted = true;
             mSystemNoticeSeen.Clear();
+            StandInChatLine line = NewChatLine(mSeededRole, 3, SystemNotice);
+            foreach (KeyValuePair<StandInRole, LobbyConnection> live in new List<KeyValuePair<StandInRole, LobbyConnection>>(mConns))
+            {
+                GS2CSendSystemRadioInfo radio = (GS2CSendSystemRadioInfo)Back(1604, null);
+                radio.radioInfo.Add(ChatOf(line, live.Key));
+                radio.cosDiyPicList.Add(string.Empty);
+                PushTo(live.Key, 1604, radio);
+            }
         }
     }
 
     private bool SystemNoticeNew(StandInRole role)
     {
-        lock (mSystemNoticeSeen)
-        {
-            return mSystemNoticePosted && !mSystemNoticeSeen.Contains(role);
-        }
+        return mSystemNoticePosted && !mSystemNoticeSeen.Contains(role);
     }
 
     private void SendSystemNoticeInfo(LobbyConnection conn, IRemoteSender request)
     {
-        lock (mSystemNoticeSeen)
-        {
-            mSystemNoticeSeen.Add(conn.role);
-        }
+        mSystemNoticeSeen.Add(conn.role);
         GS2CSendSystemNoticeInfoBack back = (GS2CSendSystemNoticeInfoBack)Back(1605, request);
         back.systemNotice = SystemNotice;
         conn.Reply(1605, 0, back);

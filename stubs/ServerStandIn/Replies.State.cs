@@ -20,8 +20,8 @@ public partial class Replies
     // The newest mail in the mailbox each role last asked for.
     private Dictionary<StandInRole, long> mMailSeen = new Dictionary<StandInRole, long>();
 
-    /// <summary>The state int written after each message on conn (LobbyConnection.Write): a bit per thing new to its role.</summary>
-    public int StateBits(LobbyConnection conn)
+    /// <summary>The state int written after message msgId on conn (LobbyConnection.Write): a bit per thing new to its role.</summary>
+    public int StateBits(LobbyConnection conn, int msgId)
     {
         StandInRole role = conn.role;
         if (role == null)
@@ -41,7 +41,9 @@ public partial class Replies
         bits |= Bit(14, Mailbox(role).Exists(m => m.isOpen == 0 && m.id > mailSeen));
         bits |= Bit(15, ChatUnread(role, 5));
         bits |= Bit(12, role.vhResult != null);
-        bits |= Bit(19, SystemNoticeNew(role));
+        // Not with the room's address (1000): the client leaves the lobby then, and a request
+        // for the notice on the way would hold up its entering the room.
+        bits |= Bit(19, msgId != 1000 && SystemNoticeNew(role));
         return bits;
     }
 
