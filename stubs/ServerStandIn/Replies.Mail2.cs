@@ -122,8 +122,40 @@ public partial class Replies
         conn.Reply(2604, 0, back);
     }
 
+    // The notice is up from the start, and posted anew by a "notice" line on the stand-in's
+    // input; the roles that asked for it since.
+    private bool mSystemNoticePosted = true;
+    private HashSet<StandInRole> mSystemNoticeSeen = new HashSet<StandInRole>();
+
+    /// <summary>
+    /// The notice posted anew: every role's state flags it (bit 19) until it asks for it (1605);
+    /// the roles online hear it at once as a system line (1604), which carries the flag.
+    /// </summary>
+    public void PostSystemNotice()
+    {
+        lock (this)
+        {
+            mSystemNoticePosted = true;
+            mSystemNoticeSeen.Clear();
+            StandInChatLine line = NewChatLine(mSeededRole, 3, SystemNotice);
+            foreach (KeyValuePair<StandInRole, LobbyConnection> live in new List<KeyValuePair<StandInRole, LobbyConnection>>(mConns))
+            {
+                GS2CSendSystemRadioInfo radio = (GS2CSendSystemRadioInfo)Back(1604, null);
+                radio.radioInfo.Add(ChatOf(line, live.Key));
+                radio.cosDiyPicList.Add(string.Empty);
+                PushTo(live.Key, 1604, radio);
+            }
+        }
+    }
+
+    private bool SystemNoticeNew(StandInRole role)
+    {
+        return mSystemNoticePosted && !mSystemNoticeSeen.Contains(role);
+    }
+
     private void SendSystemNoticeInfo(LobbyConnection conn, IRemoteSender request)
     {
+        mSystemNoticeSeen.Add(conn.role);
         GS2CSendSystemNoticeInfoBack back = (GS2CSendSystemNoticeInfoBack)Back(1605, request);
         back.systemNotice = SystemNotice;
         conn.Reply(1605, 0, back);

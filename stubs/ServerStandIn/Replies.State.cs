@@ -6,8 +6,8 @@ using System.Collections.Generic;
 /// gm_player_*_update notices: a bit is on while the role has something new of that kind,
 /// computed here from the stand-in's own state, and goes off once the client asks for the thing
 /// (the request for it, or the seen flag the client sends with a request); Replies.State2 holds
-/// 4, 7, 9, 10, 19, 21 and 22. These stay 0 (README says why): 2 follow, 5 notice, 16 chest,
-/// 17 free nickname change, 18 season.
+/// 4, 7, 9, 10, 21 and 22, Replies.Mail2 19. These stay 0 (README says why): 2 follow, 5 notice,
+/// 16 chest, 17 free nickname change, 18 season.
 /// </summary>
 public partial class Replies
 {
@@ -20,8 +20,8 @@ public partial class Replies
     // The newest mail in the mailbox each role last asked for.
     private Dictionary<StandInRole, long> mMailSeen = new Dictionary<StandInRole, long>();
 
-    /// <summary>The state int written after each message on conn (LobbyConnection.Write): a bit per thing new to its role.</summary>
-    public int StateBits(LobbyConnection conn)
+    /// <summary>The state int written after message msgId on conn (LobbyConnection.Write): a bit per thing new to its role.</summary>
+    public int StateBits(LobbyConnection conn, int msgId)
     {
         StandInRole role = conn.role;
         if (role == null)
@@ -42,6 +42,9 @@ public partial class Replies
         bits |= Bit(15, ChatUnread(role, 5));
         bits |= Bit(12, role.vhResult != null);
         bits |= StateBits2(role);
+        // Not with the room's address (1000): the client leaves the lobby then, and a request
+        // for the notice on the way would hold up its entering the room.
+        bits |= Bit(19, msgId != 1000 && SystemNoticeNew(role));
         return bits;
     }
 

@@ -5,8 +5,8 @@ using System.Collections.Generic;
 /// The state bits (Replies.State) whose state other parts keep: 4 a role that ate this one since
 /// it last asked for its enemies, 7 an achievement stage reached and not taken that it has not
 /// seen, 9 a team it was taken into and has not opened, 10 applications to the team it leads that
-/// it has not seen, 19 the system notice it has not asked for, 21 an open poll it has neither
-/// voted in nor opened, 22 its team's leader changed since it opened the team.
+/// it has not seen, 21 an open poll it has neither voted in nor opened, 22 its team's leader
+/// changed since it opened the team (19, the system notice, is Replies.Mail2's).
 /// </summary>
 public partial class Replies
 {
@@ -17,7 +17,6 @@ public partial class Replies
     private Dictionary<StandInRole, StandInTeam> mTeamSeen = new Dictionary<StandInRole, StandInTeam>();
     private Dictionary<StandInRole, KeyValuePair<StandInTeam, StandInRole>> mLeaderSeen = new Dictionary<StandInRole, KeyValuePair<StandInTeam, StandInRole>>();
     private Dictionary<StandInRole, List<long>> mVotesSeen = new Dictionary<StandInRole, List<long>>();
-    private HashSet<StandInRole> mSysNoticeSeen = new HashSet<StandInRole>();
 
     /// <summary>The bits of this file for role, added to the others by StateBits.</summary>
     private int StateBits2(StandInRole role)
@@ -33,7 +32,6 @@ public partial class Replies
         bits |= Bit(7, HasNew(mAchievementsSeen, role, AchievementsReached(role)));
         bits |= Bit(9, team != null && team.leader != role && team != teamSeen);
         bits |= Bit(10, HasNew(mApplicantsSeen, role, ApplicantsOf(role)));
-        bits |= Bit(19, !mSysNoticeSeen.Contains(role));
         bits |= Bit(21, mVotes.Exists(v => !v.closed && !v.choices.ContainsKey(role) && (votesSeen == null || !votesSeen.Contains(v.id))));
         bits |= Bit(22, LeaderChanged(role, team));
         return bits;
@@ -62,7 +60,7 @@ public partial class Replies
         }
         if (msgId == 1605 || Flag(flags, 19))
         {
-            mSysNoticeSeen.Add(role);
+            mSystemNoticeSeen.Add(role);
         }
         if (msgId == 2602 || Flag(flags, 21))
         {
