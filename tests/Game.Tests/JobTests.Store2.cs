@@ -104,8 +104,13 @@ namespace Game.Tests
             Assert.Equal(Lang.Get("txt_left_count", equip.vo.local.num), equip.m_txt_last_day.text);
             string name = equip.m_txt_name.text;
 
+            // MainUIWin asks for the role's info as it shows, and the reply opens the panel last
+            // chosen again: the skill panel opened and closed before that reply would come back.
+            NoticeLog roleInfo = new NoticeLog(InfoNote.MV_ROLE_INFO_SUCC);
+            Common.facade.RegisterResponder(roleInfo);
             host.Click("StoreUIWin/m_btn_back");
-            Assert.True(host.RunUntil(() => host.Find("MainUIWin") != null && host.Find("StoreUIWin") == null, 5), host.Show());
+            Assert.True(host.RunUntil(() => host.Find("MainUIWin") != null && host.Find("StoreUIWin") == null && roleInfo.notes.Count > 0, 5), host.Show());
+            Common.facade.RemoveResponder(roleInfo);
             host.Click("MainUIWin/m_btn_skill");
             Assert.True(host.RunUntil(() => host.Show().Contains("m_txt_name: " + name) && host.Show().Contains(Lang.Get("txt_left_count", equip.vo.local.num)), 5), host.Show());
             host.Click("MainUIWin/m_btn_in");
