@@ -841,17 +841,9 @@ public class BattleModel : Model, INoticeResponder
         GS2CJoinBattleBack resp = data.MsgData as GS2CJoinBattleBack;
         if (data.ErrorCode == 0)
         {
-            isWatchGame = false;
-            mSelfRoleId = resp.roleId;
-            sendToGS.roleId = selfGameId;
-            sendToGS.roomId = resp.roomId;
-            sendToGS.key = string.Empty;
-            sendToGS.type = -1L;
-            gameIP = resp.ip;
-            gamePort = resp.port;
-            DoLinkBattleServer();
-            DoEnterRoomAsk();
+            data.MsgData = new GS2CPushRoomInfo(resp.ip, resp.port, resp.roomId, resp.roleId);
         }
+        onPushRoomInfo(data);
     }
 
     public void DoJoinBattleAsk(long roleId, int rommtype)
