@@ -63,7 +63,8 @@ public class GameHost
 		res.isEditorTest = false;
 		root.AddComponent<GameServer>();
 		root.AddComponent<AudioManager>();
-		root.AddComponent<GetIPInfo>();
+		// The IP lookup's address as the scene held it: the server stand-in's HTTP host.
+		root.AddComponent<GetIPInfo>().ipUrl = new Uri(new Uri(Common.resHost), "/service/getIpInfo.php?ip=").ToString();
 		root.AddComponent<LBSService>();
 		root.AddComponent<ShareTools>();
 		root.AddComponent<MicroPhoneTool>();

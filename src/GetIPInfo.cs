@@ -6,12 +6,15 @@ public class GetIPInfo : MonoBehaviour {
 	UnityEngine.WWW www;
 	
 	UnityEngine.WWWForm form;
+
+	// The IP service's address, the address to look up appended; the scene's inspector may set another.
+	public string ipUrl = "http://ip.taobao.com/service/getIpInfo.php?ip=";
 	
 	/// <summary>
 	/// Queries the IP service for the given address; the result arrives asynchronously.
 	/// </summary>
 	public void getIP(string ip){
-		www = new UnityEngine.WWW("http://ip.taobao.com/service/getIpInfo.php?ip="+ip);
+		www = new UnityEngine.WWW(ipUrl+ip);
 		StartCoroutine(WaitForRequest(www));
 	}
 	

@@ -1,4 +1,4 @@
-// Stands in for the game server's resource host: version file, registry and patch bundles, error-log sink.
+// Stands in for the game server's resource host: version file, registry and patch bundles, error-log sink, IP lookup.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,7 +14,7 @@ using System.Web;
 /// Common.resHost both point at http://127.0.0.1:&lt;port&gt;/res/):
 /// clientver_android-&lt;channel&gt;_&lt;mark&gt;.txt, registry_android_&lt;mark&gt;_&lt;resVer&gt;.pkg,
 /// pkg_android_&lt;mark&gt;_&lt;resVer&gt;.pkg, client_&lt;ver&gt;.apk with --ver, and a POST to /bug
-/// (Common.errLogUrl) is printed.
+/// (Common.errLogUrl) is printed; getIpInfo.php?ip= is the IP lookup (IpLookup).
 /// The version reported is the one the client's file name carries, unless --ver gave one.
 /// </summary>
 public class ResHttpServer
@@ -91,6 +91,11 @@ public class ResHttpServer
         else if (file.StartsWith("pkg_android_") && file.EndsWith(".pkg") && LastNumber(file, 0) == PatchResVersion && PatchFiles().Count > 0)
         {
             Answer(context, 200, PatchBundle());
+        }
+        else if (file == "getIpInfo.php")
+        {
+            // GetIPInfo's lookup (its ipUrl points here): the address's country and city.
+            Answer(context, 200, Encoding.UTF8.GetBytes(IpLookup.Json(request.QueryString["ip"])));
         }
         else if (file == "notice.html" || file == "adnotice.html")
         {
