@@ -153,16 +153,24 @@ public class GameHost
 			return true;
 		}
 
-		UIToggle toggle = go.GetComponent<UIToggle>();
-		if (toggle != null && toggle.enabled)
+		// As Unity: an exception a handler throws goes to the log (and its callback), the game goes on.
+		try
 		{
-			toggle.value = !toggle.value;
-		}
+			UIToggle toggle = go.GetComponent<UIToggle>();
+			if (toggle != null && toggle.enabled)
+			{
+				toggle.value = !toggle.value;
+			}
 
-		UIEventListener listener = go.GetComponent<UIEventListener>();
-		if (listener != null && listener.onClick != null)
+			UIEventListener listener = go.GetComponent<UIEventListener>();
+			if (listener != null && listener.onClick != null)
+			{
+				listener.onClick(go);
+			}
+		}
+		catch (Exception e)
 		{
-			listener.onClick(go);
+			UnityEngine.Debug.LogException(e);
 		}
 		return true;
 	}
@@ -221,7 +229,14 @@ public class GameHost
 		{
 			return false;
 		}
-		input.value = text;
+		try
+		{
+			input.value = text;
+		}
+		catch (Exception e)
+		{
+			UnityEngine.Debug.LogException(e);
+		}
 		return true;
 	}
 
