@@ -63,7 +63,8 @@ public class GameHost
 		res.isEditorTest = false;
 		root.AddComponent<GameServer>();
 		root.AddComponent<AudioManager>();
-		root.AddComponent<GetIPInfo>();
+		// The IP lookup's address as the scene held it: the server stand-in's HTTP host.
+		root.AddComponent<GetIPInfo>().ipUrl = new Uri(new Uri(Common.resHost), "/service/getIpInfo.php?ip=").ToString();
 		root.AddComponent<LBSService>();
 		root.AddComponent<ShareTools>();
 		root.AddComponent<MicroPhoneTool>();
@@ -152,16 +153,24 @@ public class GameHost
 			return true;
 		}
 
-		UIToggle toggle = go.GetComponent<UIToggle>();
-		if (toggle != null && toggle.enabled)
+		// As Unity: an exception a handler throws goes to the log (and its callback), the game goes on.
+		try
 		{
-			toggle.value = !toggle.value;
-		}
+			UIToggle toggle = go.GetComponent<UIToggle>();
+			if (toggle != null && toggle.enabled)
+			{
+				toggle.value = !toggle.value;
+			}
 
-		UIEventListener listener = go.GetComponent<UIEventListener>();
-		if (listener != null && listener.onClick != null)
+			UIEventListener listener = go.GetComponent<UIEventListener>();
+			if (listener != null && listener.onClick != null)
+			{
+				listener.onClick(go);
+			}
+		}
+		catch (Exception e)
 		{
-			listener.onClick(go);
+			UnityEngine.Debug.LogException(e);
 		}
 		return true;
 	}
@@ -220,7 +229,14 @@ public class GameHost
 		{
 			return false;
 		}
-		input.value = text;
+		try
+		{
+			input.value = text;
+		}
+		catch (Exception e)
+		{
+			UnityEngine.Debug.LogException(e);
+		}
 		return true;
 	}
 
