@@ -31,6 +31,8 @@ public class GameHost
 		// The setting: every address the start-up calls comes from here, none from the code.
 		Common.resTxtHost = resUrl;
 		Common.resHost = resUrl;
+		// The phone's photo picker uploads to the cloud storage the server stand-in stands in for.
+		com.briraria.briraria.AndroidTools.cloudHost = resUrl;
 		PlayerLoop.onLoadLevel = buildRoot;
 		buildRoot();
 	}
@@ -41,7 +43,8 @@ public class GameHost
 	/// </summary>
 	void buildRoot()
 	{
-		root = new GameObject("GameRoot");
+		// GMain: the name the Android side and ShareSDK send their answers to.
+		root = new GameObject("GMain");
 		// NGUI's UIRoot holds the interface at 2 / 640 world units a unit (the game's 640-unit-high
 		// screen), so the camera's orthographic size 1 sees it whole and a finger's screen point
 		// lands in interface units. Here the layers and the camera hang under the boot object.
@@ -68,6 +71,7 @@ public class GameHost
 		root.AddComponent<ShareTools>();
 		root.AddComponent<MicroPhoneTool>();
 		root.AddComponent<UdpClientManager>();
+		root.AddComponent<AndroidCallBack>();
 		root.AddComponent<GameInit>();
 	}
 

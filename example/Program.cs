@@ -8,11 +8,12 @@ using System.Threading;
 /// Boots the game, runs frames and applies a person's touches read from standard input, one a
 /// line: click &lt;name or path&gt;[#N], type &lt;name or path&gt;[#N] &lt;text&gt;, tab &lt;title&gt;,
 /// drag &lt;x&gt; &lt;y&gt; &lt;toX&gt; &lt;toY&gt; (a finger down, moved and up, in pixels of the 1280x720
-/// screen from its bottom left), show, quit. A tip's text is printed when it opens.
+/// screen from its bottom left), pick &lt;file&gt; (in the phone's open photo picker), show, quit. A
+/// tip's text is printed when it opens.
 /// </summary>
 public class Program
 {
-	const string Touches = "touches, one a line: click <object name or path>[#N], type <object name or path>[#N] <text>, tab <title>, drag <x> <y> <toX> <toY>, show, quit";
+	const string Touches = "touches, one a line: click <object name or path>[#N], type <object name or path>[#N] <text>, tab <title>, drag <x> <y> <toX> <toY>, pick <file> (the phone's photo picker), show, quit";
 
 	static int Main(string[] args)
 	{
@@ -129,6 +130,16 @@ public class Program
 				else
 				{
 					host.Drag(p[0], p[1], p[2], p[3]);
+				}
+				break;
+			case "pick":
+				if (words.Length < 2)
+				{
+					Console.WriteLine("usage: pick <file>");
+				}
+				else if (!com.briraria.briraria.AndroidTools.Pick(line.Substring(line.IndexOf(' ') + 1).Trim()))
+				{
+					Console.WriteLine("no photo picker open");
 				}
 				break;
 			case "type":

@@ -1,17 +1,23 @@
 // Stand-in for Unity's UnityEngine.AndroidJavaObject (the Android player): calls are logged and
-// return defaults; a device-id call returns SystemInfo.deviceUniqueIdentifier.
+// return defaults; a device-id call returns SystemInfo.deviceUniqueIdentifier. A Java class the
+// stand-in has (stubs/UnityEngine/Android, by its Java name) is made and its methods called.
 using System;
+using System.Reflection;
 
 namespace UnityEngine
 {
 	public class AndroidJavaObject : IDisposable
 	{
 		protected readonly string m_ClassName;
+		readonly object m_Java;
 
 		public AndroidJavaObject(string className, params object[] args)
 		{
 			m_ClassName = className;
 			Debug.Log("AndroidJavaObject " + className + Args(args));
+			Type java = typeof(AndroidJavaObject).Assembly.GetType(className);
+			if (java != null)
+				m_Java = Activator.CreateInstance(java, args);
 		}
 
 		internal AndroidJavaObject(string className, bool quiet)
@@ -22,6 +28,16 @@ namespace UnityEngine
 		public void Call(string methodName, params object[] args)
 		{
 			Debug.Log("AndroidJavaObject " + m_ClassName + "." + methodName + Args(args));
+			if (m_Java == null)
+				return;
+			try
+			{
+				m_Java.GetType().GetMethod(methodName).Invoke(m_Java, args);
+			}
+			catch (TargetInvocationException e)
+			{
+				throw e.InnerException;
+			}
 		}
 
 		public T Call<T>(string methodName, params object[] args)

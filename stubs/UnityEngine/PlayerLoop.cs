@@ -23,11 +23,12 @@ namespace UnityEngine
 
 		internal static bool s_LoadLevel;
 
-		// One frame: Start for new behaviours, Update, coroutines, LateUpdate, then the destroys
-		// (and a level load) due at the end of the frame.
+		// One frame: the Java side's messages (UnitySendMessage), Start for new behaviours, Update,
+		// coroutines, LateUpdate, then the destroys (and a level load) due at the end of the frame.
 		public static void RunFrame()
 		{
 			Time.NextFrame();
+			com.unity3d.player.UnityPlayer.DeliverMessages();
 
 			List<MonoBehaviour> behaviours = Running();
 			foreach (MonoBehaviour b in behaviours)
