@@ -84,6 +84,9 @@ public partial class Replies
         st.teamNum = team.members.Count.ToString();
         st.teamNotice = team.notice;
         st.teamMonthRank = mTeams.IndexOf(team) + 1;
+        st.cosTeamPic = team.logo;
+        st.state = 1;
+        st.auditCount = team.logoChangesLeft;
         conn.Reply(801, 0, back);
     }
 
@@ -109,6 +112,7 @@ public partial class Replies
             st.rank = i + 1;
             st.teamLv = TeamLevel(team);
             st.state = team == own ? 1 : 0;
+            st.cosTeamPic = team.logo;
             back.monthRank.Add(st);
             if (team == own)
             {

@@ -124,6 +124,7 @@ public partial class Replies
         StructValues.FillDefaults(st);
         st.teamId = team.teamId;
         st.teamname = team.name;
+        st.cosTeamPic = team.logo;
         st.teamleader = team.leader.roleId;
         st.leaderName = team.leader.nickname;
         st.num = team.members.Count;

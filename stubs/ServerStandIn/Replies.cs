@@ -283,6 +283,11 @@ public partial class Replies
             case 1605: SendSystemNoticeInfo(conn, request); break;
             case 1902: UploadSuccess(conn, (C2GSUploadSuccess)request); break;
             case 1903: DeleteDiyPicId(conn, (C2GSDeleteDiyPicIdAsk)request); break;
+            // photo and team logo uploads
+            case 1901: GetTSTCode(conn, request); break;
+            case 806: GetTeamCode(conn, request); break;
+            case 807: TeamPicUploadSuccess(conn, (C2GSTeamPicUploadSuccess)request); break;
+            case 808: DeleteTeamPic(conn, (C2GSDeleteTeamPicAsk)request); break;
             // battle with other players
             case 13: JoinBattle(conn, (C2GSJoinBattleAsk)request); break;
             case 106: CastSkill(conn, request); break;

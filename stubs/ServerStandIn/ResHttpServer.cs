@@ -1,4 +1,5 @@
-// Stands in for the game server's resource host: version file, registry and patch bundles, error-log sink.
+// Stands in for the game server's resource host: version file, registry and patch bundles, error-log sink;
+// and for the cloud storage of the players' photos and team logos.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,7 +15,10 @@ using System.Web;
 /// Common.resHost both point at http://127.0.0.1:&lt;port&gt;/res/):
 /// clientver_android-&lt;channel&gt;_&lt;mark&gt;.txt, registry_android_&lt;mark&gt;_&lt;resVer&gt;.pkg,
 /// pkg_android_&lt;mark&gt;_&lt;resVer&gt;.pkg, client_&lt;ver&gt;.apk with --ver, and a POST to /bug
-/// (Common.errLogUrl) is printed.
+/// (Common.errLogUrl) is printed. The cloud storage: a POST to upload/&lt;fileId&gt; (the phone's
+/// picker, AndroidTools) keeps an image under that file id, answered with the JSON the client
+/// reads (code, message, data.download_url, data.fileid), and img/&lt;fileId&gt; serves it
+/// (AsyncImageDownload).
 /// The version reported is the one the client's file name carries, unless --ver gave one.
 /// </summary>
 public class ResHttpServer
@@ -29,6 +33,8 @@ public class ResHttpServer
     private string mVersion;
     // With --ver: the new version may be skipped (force_update 2, UpdateChoosePop) instead of forced.
     private bool mOptional;
+    // The cloud storage's images by file id (the serve loop's thread alone uses it).
+    private Dictionary<string, byte[]> mImages = new Dictionary<string, byte[]>();
 
     public ResHttpServer(int httpPort, int tcpPort, string patchFolder, string version, bool optional)
     {
@@ -75,6 +81,14 @@ public class ResHttpServer
         {
             PrintErrorLog(request);
             Answer(context, 200, Encoding.UTF8.GetBytes("ok"));
+        }
+        else if (request.HttpMethod == "POST" && path.Contains("/upload/"))
+        {
+            Answer(context, 200, Encoding.UTF8.GetBytes(Upload(file, request)));
+        }
+        else if (path.Contains("/img/") && mImages.ContainsKey(file))
+        {
+            Answer(context, 200, mImages[file]);
         }
         else if (file.StartsWith("clientver_android-") && file.EndsWith(".txt"))
         {
@@ -274,6 +288,33 @@ public class ResHttpServer
             }
         }
         return stream.ToArray();
+    }
+
+    /// <summary>
+    /// Keeps the body under fileId when it is an image (PNG, JPEG or GIF by its first bytes);
+    /// another file gets code -1 and is not kept.
+    /// </summary>
+    private string Upload(string fileId, HttpListenerRequest request)
+    {
+        MemoryStream body = new MemoryStream();
+        request.InputStream.CopyTo(body);
+        byte[] data = body.ToArray();
+        string head = Encoding.Latin1.GetString(data, 0, Math.Min(data.Length, 4));
+        bool image = head == "\u0089PNG" || head == "GIF8" || head.StartsWith("\u00FF\u00D8\u00FF");
+        Console.WriteLine("upload " + fileId + " " + data.Length + " bytes" + (image ? "" : ", not an image"));
+        Dictionary<string, object> reply = new Dictionary<string, object>();
+        reply["code"] = image ? 0 : -1;
+        reply["message"] = image ? "SUCCESS" : "not an image";
+        reply["data"] = new Dictionary<string, string>
+        {
+            { "download_url", image ? "http://127.0.0.1:" + mHttpPort + "/res/img/" + fileId : "" },
+            { "fileid", fileId },
+        };
+        if (image)
+        {
+            mImages[fileId] = data;
+        }
+        return JsonSerializer.Serialize(reply);
     }
 
     /// <summary>ErrorLogHandle and GameManager post roleId, version, content and platfrom.</summary>

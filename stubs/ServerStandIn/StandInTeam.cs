@@ -21,4 +21,7 @@ public class StandInTeam
     public int donations = 0;
     public Dictionary<StandInRole, int> contribution = new Dictionary<StandInRole, int>();
     public Dictionary<StandInRole, int> coins = new Dictionary<StandInRole, int>();
+    // The logo uploaded (a cloud file id) and the logo changes left.
+    public string logo = string.Empty;
+    public int logoChangesLeft = 2;
 }
