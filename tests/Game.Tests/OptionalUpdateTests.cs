@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -12,7 +13,8 @@ namespace Game.Tests
     // The client update the player may skip: a server stand-in of its own started with
     // --ver 2.0.0.0 --optional (force_update 2) for the start's preload (AssetsManager), whose
     // notice GameManager turns into UpdateChoosePop; going on reaches the login, updating asks the
-    // Android player for the downloaded APK. Runs before the game boots, on a facade of its own.
+    // Android player for the downloaded APK, which it downloads. Runs before the game boots, on a
+    // facade of its own; the Android side answers the boot object GMain.
     public class OptionalUpdateTests : IDisposable
     {
         private Dictionary<FieldInfo, object> mCommon;
@@ -20,7 +22,7 @@ namespace Game.Tests
         private object mSavedLog;
         private List<string> mLog = new List<string>();
         private NoticeLog mNotes = new NoticeLog("pre_load_succ", "client_force_update", "network_error");
-        private GameObject mRoot = new GameObject("OptionalUpdateTests");
+        private GameObject mRoot = new GameObject("GMain");
         private ClientInfo mInfo;
         private GameVerStruct mSavedVersion;
         private Process mServer;
@@ -45,6 +47,7 @@ namespace Game.Tests
             mInfo.verpos4 = 0;
             Common.res = mRoot.AddComponent<AssetsManager>();
             Common.ui = mRoot.AddComponent<UIManager>();
+            mRoot.AddComponent<AndroidCallBack>();
 
             Match ports;
             mServer = GameFixture.StartServer(out ports, "--ver", "2.0.0.0", "--optional");
@@ -93,6 +96,42 @@ namespace Game.Tests
             Common.facade.RemoveResponder(manager);
             UIEventListener.Get(pop.m_btn_cancel).onClick(pop.m_btn_cancel);
             Assert.Equal("pre_load_succ", mNotes.notes[mNotes.notes.Count - 1].Type);
+        }
+
+        private static bool runUntil(Func<bool> done)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done() && watch.Elapsed.TotalSeconds < 5)
+            {
+                PlayerLoop.RunFrame();
+                Thread.Sleep(1);
+            }
+            return done();
+        }
+
+        /// <summary>
+        /// Updating: APKLoad names the APK and its size from the version file; its OK has the
+        /// Android side download it into Download/, UpdateAPK showing the progress to the end.
+        /// </summary>
+        [Fact]
+        public void UpdateDownloadsTheApk()
+        {
+            string apk = Path.Combine(Directory.GetCurrentDirectory(), "Download", "client_2.0.0.0.apk");
+            File.Delete(apk);
+            GameManager manager = (GameManager)Activator.CreateInstance(typeof(GameManager), true);
+            Common.res.StartPreLoad();
+            UpdateChoosePop pop = null;
+            Assert.True(runUntil(() => (pop = UnityEngine.Object.FindObjectOfType<UpdateChoosePop>()) != null));
+            UIEventListener.Get(pop.m_btn_ok).onClick(pop.m_btn_ok);
+            APKLoad load = null;
+            Assert.True(runUntil(() => (load = UnityEngine.Object.FindObjectOfType<APKLoad>()) != null));
+            Assert.Equal("client_2.0.0.0.apk", load.m_txt_name.text);
+            string size = load.m_txt_size.text;
+            UIEventListener.Get(load.m_btn_ok).onClick(load.m_btn_ok);
+            UpdateAPK progress = null;
+            Assert.True(runUntil(() => (progress = UnityEngine.Object.FindObjectOfType<UpdateAPK>()) != null && progress.m_txt_jd.text == "(100/100)" && File.Exists(apk)));
+            Assert.Equal(new FileInfo(apk).Length + "B", size);
+            Common.facade.RemoveResponder(manager);
         }
     }
 }
