@@ -85,6 +85,7 @@ public partial class Replies
         st.teamNotice = team.notice;
         st.teamMonthRank = mTeams.IndexOf(team) + 1;
         st.cosTeamPic = team.logo;
+        // The logo is approved at once (nothing reviews it here): TeamInfoWin shows cosTeamPic.
         st.state = 1;
         st.auditCount = team.logoChangesLeft;
         conn.Reply(801, 0, back);
