@@ -56,7 +56,9 @@ public partial class Replies
         string group = GroupOf(conn.role);
         if (request.roomType == (int)ERoomType.tz && group != null)
         {
+            // The group ends as its battle begins (the clients clear it at BeginPlayBack).
             roles.AddRange(mGroups[group]);
+            mGroups.Remove(group);
         }
         else
         {
@@ -267,11 +269,16 @@ public partial class Replies
         conn.Reply(104, 0, new GS2CShotBack(changed.Count > 0 ? changed[0].id : 0, changed));
     }
 
-    /// <summary>106: the equip's skill, and its cooldown; an error while it cools down, in the solo room or when dead.</summary>
+    /// <summary>106: the equip's skill, and its cooldown; SKILL_COOL_DOWN while it cools down, an error in the solo room or when dead.</summary>
     private void CastSkill(LobbyConnection conn, IRemoteSender request)
     {
         BattleRoom room;
         RoomPlayer p = PlayerIn(conn, out room);
+        if (p != null && p.watched == null && DateTime.UtcNow < p.skillReadyAt)
+        {
+            conn.Reply(106, ErrorCode.SKILL_COOL_DOWN, null);
+            return;
+        }
         if (p == null || p.watched != null || !room.Skill(p))
         {
             conn.Reply(106, ErrServer, null);
@@ -371,6 +378,9 @@ public partial class Replies
         role.coin += p.eat;
         role.maxWeight = Math.Max(role.maxWeight, p.weightMax);
         role.killNum += p.kills;
+        role.killMax = Math.Max(role.killMax, p.kills);
+        role.battleNum++;
+        role.topRank = role.topRank == -1 ? end.roleRank.rank : Math.Min(role.topRank, end.roleRank.rank);
         if (end.roleRank.rank == 1)
         {
             role.winCount++;

@@ -4,7 +4,8 @@ using System.Net;
 
 /// <summary>
 /// A role in a room (not yet dead) can be watched (1006: the spectator enters its room and sees
-/// what it sees) or joined (13: the asker enters its room as a player, if there is space). A role
+/// what it sees) or joined (13: the asker enters its room as a player, if there is space); a role
+/// in no room answers TARGET_HAS_NO_ROOM. A role
 /// eaten remembers who ate it (219). In a room a speaker is pushed to the others (2405) with
 /// whether each has blocked it (2505) and may follow it (2407), and when its five seconds are
 /// over they may speak again (2404). A role's battle adds what it ate to its share of its team's exp and coin.
@@ -19,6 +20,11 @@ public partial class Replies
     {
         StandInRole target = RoleById(request.roleId);
         BattleRoom room = target == null ? null : RoomOfRole(target);
+        if (conn.role != null && target != null && room == null)
+        {
+            conn.Reply(1006, ErrorCode.TARGET_HAS_NO_ROOM, null);
+            return;
+        }
         if (conn.role == null || room == null || room.PlayerOf(target).dead)
         {
             conn.Reply(1006, ErrServer, null);
@@ -34,6 +40,11 @@ public partial class Replies
     {
         StandInRole target = RoleById(request.roleId);
         BattleRoom room = target == null ? null : RoomOfRole(target);
+        if (conn.role != null && target != null && room == null)
+        {
+            conn.Reply(13, ErrorCode.TARGET_HAS_NO_ROOM, null);
+            return;
+        }
         if (conn.role == null || room == null || room.roomType == (int)ERoomType.tz || room.players.Count >= BattleRoom.MaxPlayers)
         {
             conn.Reply(13, ErrServer, null);
@@ -143,15 +154,20 @@ public partial class Replies
         room.speaker = null;
     }
 
-    /// <summary>A team member's battle adds what it ate to its share of the team's exp and coin; the client is told (29).</summary>
+    /// <summary>
+    /// A team member's battle adds what it ate to the team's exp and to the member's contribution
+    /// and team coins, as a donation does; the client is told (29).
+    /// </summary>
     private void TeamBattle(StandInRole role, LobbyConnection conn, int eat)
     {
-        if (!mTeamOfRole.ContainsKey(role) || eat == 0)
+        StandInTeam team;
+        if (!mTeamOfRole.TryGetValue(role, out team) || eat == 0)
         {
             return;
         }
-        role.teamExp += eat;
-        role.teamCoin += eat;
+        team.exp += eat;
+        team.contribution[role] = ValueOf(team.contribution, role) + eat;
+        team.coins[role] = ValueOf(team.coins, role) + eat;
         if (conn != null)
         {
             PushRoleInfo(conn);

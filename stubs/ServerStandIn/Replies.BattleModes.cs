@@ -9,7 +9,8 @@ using SoyEngine;
 /// is remembered for each role asked; one that accepts (207 state 1) joins the inviter's group,
 /// made then with the inviter as leader. On every change each member gets the group (209); the
 /// leader hears each answer (208); a group left with one member is dissolved (213). Pushes reach
-/// the roles online (Replies.Peer).
+/// the roles online (Replies.Peer). A group ends as its battle begins (BeginPlay), and a role that
+/// logs in leaves its group, as the clients clear theirs then.
 /// </summary>
 public partial class Replies
 {

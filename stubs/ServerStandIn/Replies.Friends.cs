@@ -228,6 +228,11 @@ public partial class Replies
         back.picId = other.picId;
         back.fanNum = FansOf(other).Count;
         back.followNum = ListOf(mFollows, other).Count;
+        back.battleSum = other.battleNum;
+        back.championSum = other.winCount;
+        back.devourMax = other.killMax;
+        back.weightMax = other.maxWeight;
+        back.devourSum = other.killNum;
         back.online = IsOnline(other) ? 1 : 0;
         back.roomType = RoomTypeOf(other);
         back.teamId = mTeamOfRole.ContainsKey(other) ? mTeamOfRole[other].teamId : -1;

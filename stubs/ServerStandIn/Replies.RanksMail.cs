@@ -59,6 +59,8 @@ public partial class Replies
             st.count = RankCount(role, request.rankType);
             st.rankType = request.rankType;
             st.picId = role.picId;
+            st.state = IsOnline(role) ? 1 : 0;
+            st.roomType = RoomTypeOf(role);
             back.rank.Add(st);
             back.sex.Add(role.sex);
             back.cosDiyList.Add(role.cosDiyPicId);

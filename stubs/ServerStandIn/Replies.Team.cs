@@ -1,5 +1,6 @@
 // Stands in for the game server's teams (guilds): create, interface, month rank, members, notice, exit.
 using System.Collections.Generic;
+using System.Linq;
 using SoyEngine;
 
 /// <summary>
@@ -25,8 +26,8 @@ public partial class Replies
         st.teamId = team == null ? -1 : team.teamId;
         st.teamState = team == null ? -1 : TeamJob(team, role);
         st.teamName = team == null ? string.Empty : team.name;
-        st.teamExp = role.teamExp;
-        st.teamCoin = role.teamCoin;
+        st.teamExp = team == null ? 0 : ValueOf(team.contribution, role);
+        st.teamCoin = team == null ? 0 : ValueOf(team.coins, role);
     }
 
     private void GetCreatTeamInfo(LobbyConnection conn, IRemoteSender request)
@@ -79,23 +80,30 @@ public partial class Replies
         st.applyState = team.applyState;
         st.teamId = team.teamId;
         st.teamName = team.name;
-        st.teamRank = mTeams.IndexOf(team) + 1;
+        st.teamRank = TeamsByMonthExp().IndexOf(team) + 1;
         st.leaderName = team.leader.nickname;
         st.teamNum = team.members.Count.ToString();
         st.teamNotice = team.notice;
-        st.teamMonthRank = mTeams.IndexOf(team) + 1;
+        st.teamMonthRank = st.teamRank;
         conn.Reply(801, 0, back);
     }
 
-    /// <summary>Every team made in this run, in the order made; the role's own also in the second list.</summary>
+    /// <summary>Every team made in this run by its month exp (all its exp here), most first, the first made first on a tie.</summary>
+    private List<StandInTeam> TeamsByMonthExp()
+    {
+        return mTeams.OrderByDescending(t => t.exp).ToList();
+    }
+
+    /// <summary>Every team by its month exp; the role's own also in the second list.</summary>
     private void GetTeamMonthRank(LobbyConnection conn, IRemoteSender request)
     {
         GS2CGetTeamMonthRankBack back = (GS2CGetTeamMonthRankBack)Back(810, request);
         StandInTeam own;
         mTeamOfRole.TryGetValue(conn.role, out own);
-        for (int i = 0; i < mTeams.Count; i++)
+        List<StandInTeam> teams = TeamsByMonthExp();
+        for (int i = 0; i < teams.Count; i++)
         {
-            StandInTeam team = mTeams[i];
+            StandInTeam team = teams[i];
             StTeamMonthRank st = new StTeamMonthRank();
             StructValues.FillDefaults(st);
             st.teamId = team.teamId;
@@ -162,7 +170,8 @@ public partial class Replies
 
     /// <summary>
     /// A member leaves; the leader, with the code 1406 printed for it (QuitCodePop), dissolves the
-    /// team and every member is left with none.
+    /// team and every member is left with none; the others are told (33, which takes their team
+    /// windows back to TeamWin).
     /// </summary>
     private void ExitTeam(LobbyConnection conn, C2GSExitTeamAsk request)
     {
@@ -184,6 +193,7 @@ public partial class Replies
                 if (member != conn.role)
                 {
                     PushRoleInfoTo(member);
+                    PushTo(member, 33, new GS2CPushTeamMessageResult(0));
                 }
             }
             mTeams.Remove(team);

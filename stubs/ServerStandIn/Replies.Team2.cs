@@ -201,7 +201,7 @@ public partial class Replies
             st.leaderLv = team.leader.lv;
             st.num = team.members.Count;
             st.maxNum = TeamMaxNum(team);
-            st.monthRank = mTeams.IndexOf(team) + 1;
+            st.monthRank = TeamsByMonthExp().IndexOf(team) + 1;
             st.exp = team.exp;
             st.expMax = TeamNextExp(team);
             st.notice = team.notice;
@@ -302,7 +302,7 @@ public partial class Replies
         conn.Reply(809, 0, Back(809, request));
     }
 
-    /// <summary>20: the leader removes any other member, a vice leader only plain members.</summary>
+    /// <summary>20: the leader removes any other member, a vice leader only plain members; the member removed is told (33).</summary>
     private void RemoveTeam(LobbyConnection conn, C2GSRemoveTeamAsk request)
     {
         StandInTeam team = LedTeam(conn.role, true);
@@ -316,6 +316,7 @@ public partial class Replies
         team.vices.Remove(role);
         mTeamOfRole.Remove(role);
         PushRoleInfoTo(role);
+        PushTo(role, 33, new GS2CPushTeamMessageResult(0));
         conn.Reply(20, 0, Back(20, request));
     }
 
@@ -469,6 +470,7 @@ public partial class Replies
         }
         team.coins[conn.role] = ValueOf(team.coins, conn.role) - row.price;
         BallsOf(conn.role).Add(row.goodsId);
+        PushRoleInfo(conn);
         conn.Reply(803, 0, Back(803, request));
     }
 

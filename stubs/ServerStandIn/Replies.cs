@@ -338,6 +338,11 @@ public partial class Replies
             mRolesByDevice.TryGetValue(request.accountId, out role);
         }
         ExpireElsewhere(conn, role);
+        if (role != null)
+        {
+            // The client clears its group at login (BattleModel.onLoginback).
+            LeaveGroup(role);
+        }
         conn.role = role;
         Online(conn);
         GS2CLoginBack back = (GS2CLoginBack)Back(1, request);
@@ -453,6 +458,12 @@ public partial class Replies
         st.currentEquipId = role.currentEquipId;
         st.duanwei = role.duanwei;
         st.jifen = role.jifen;
+        st.battleNum = role.battleNum;
+        st.topRank = role.topRank;
+        st.winCount = role.winCount;
+        st.killNum = role.killNum;
+        st.maxWeight = role.maxWeight;
+        st.killMax = role.killMax;
         st.state = role.password == string.Empty ? 0 : 1;
         OwnedOfRole(st, role);
         TeamOfRole(st, role);

@@ -28,6 +28,8 @@ public class StandInRole
     public string country = string.Empty;
     public string addr = string.Empty;
     public int winCount = 0, maxWeight = 0, killNum = 0, jifen = 0;
+    // Battles played, the most kills in one and the best place in one (-1 before any).
+    public int battleNum = 0, killMax = 0, topRank = -1;
     public int voiceFlag = 0;
     // Info, roles and items (Replies.Info): location hidden (1) or shown (0), foods eaten in
     // battles, achievement stages taken, the day the share coins were paid, photo wall file ids.
@@ -45,11 +47,9 @@ public class StandInRole
     public int pingbiState = 0;
     public int feedbackSent = 0;
     // Battles with other players: who ate this role and how often (219), the expert result its
-    // client never got (1200), its share of its team's exp and coin from its battles, its energy
-    // coming back (1203).
+    // client never got (1200), its energy coming back (1203).
     public System.Collections.Generic.Dictionary<StandInRole, int> enemies = new System.Collections.Generic.Dictionary<StandInRole, int>();
     public GS2CVHModeReward vhResult;
-    public int teamExp = 0, teamCoin = 0;
     // Since when the next energy point has been coming back.
     public System.DateTime powerFrom = System.DateTime.UtcNow;
 }

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 
 /// <summary>
 /// A team a client made in this run: its name and notice as sent, its leader first among the
-/// members; its vice leaders and the roles applying to it; the exp its members donated (the team
-/// level follows team.csv), the material given and each member's contribution and team coins.
+/// members; its vice leaders and the roles applying to it; the exp its members donated or ate in
+/// battle (the team level follows team.csv), the material given and each member's contribution and team coins.
 /// </summary>
 public class StandInTeam
 {
