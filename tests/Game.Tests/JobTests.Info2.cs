@@ -7,7 +7,8 @@ namespace Game.Tests
     {
         /// <summary>
         /// Sex and location switched on the profile tab are kept (switched twice, back as they were).
-        /// After the solo battle: the achievement "Win 1 battle" is reached; taking it pays its
+        /// After the solo battle, the only one so far, the card counts it (played, best place, won);
+        /// the achievement "Win 1 battle" is reached; taking it pays its
         /// coins and opens SharePop with its share text and the share coins; sharing pays them
         /// once (a second share that day pays nothing); the chain goes on to "Win 10 battles".
         /// </summary>
@@ -17,6 +18,7 @@ namespace Game.Tests
             InfoModel info = Common.facade.RetrieveModel(InfoModel.NAME) as InfoModel;
             host.Click("MainUIWin/m_btn_info");
             Assert.True(host.RunUntil(() => labelText("GrxxUIWin/m_txt_name") == info.selfRoleVO.nick, 5), host.Show());
+            Assert.Equal(new[] { "1", "1", "1" }, new[] { labelText("GrxxUIWin/m_txt_times"), labelText("GrxxUIWin/m_txt_rank"), labelText("GrxxUIWin/m_txt_gjcs") });
             sexAndLocation();
             sexAndLocation();
             host.Click(tabTitled("InfoUIWin/m_tab_grid", "cjxx_tip"));

@@ -21,6 +21,7 @@ namespace Game.Tests
             // The level list counts levels as NavigationWin shows the own one.
             Transform row = host.Find("RankUIWin/m_rank_grid").transform.GetChild(rankPlace("RankUIWin/m_rank_grid", "Zed") - 1);
             Assert.Equal(labelText("NavigationWin/m_txt_lv"), row.Find("m_txt_count").GetComponent<UILabel>().text);
+            Assert.Equal(Lang.Get("role_state_1"), row.Find("m_txt_state").GetComponent<UILabel>().text);
             host.Click("RankUIWin/m_btn_back");
             Assert.True(host.RunUntil(() => host.Find("RankSeasonWin") != null && host.Find("RankUIWin") == null, 5), host.Show());
             host.Click("RankSeasonWin/m_btn_back");

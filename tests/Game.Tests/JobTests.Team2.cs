@@ -130,6 +130,36 @@ namespace Game.Tests
             }
         }
 
+        /// <summary>
+        /// A removed member is told: Fay takes this role into her team and removes it while it
+        /// looks at TeamInfoWin, which gives way to TeamWin's no-team tabs.
+        /// </summary>
+        [Fact]
+        public void Job07TeamRemovedMemberIsTakenBackToTeamWin()
+        {
+            Assert.True(host.RunUntil(() => !string.IsNullOrEmpty(labelText("MainUIWin/m_txt_nick")), 5), host.Show());
+            string nick = labelText("MainUIWin/m_txt_nick");
+            using (PeerClient fay = new PeerClient(game.tcpPort))
+            {
+                fay.CreateRole("Fay");
+                fay.Ask(new C2GSCreateTeamAsk("Fay Band", "Hi", 1));
+                host.Click("MainUIWin/m_btn_team");
+                Assert.True(host.RunUntil(() => host.Find("TeamRankUIWin") != null && host.Find("TeamRankUIWin").GetComponentsInChildren<TeamItem>().Any(t => t.m_txt_teamName.text == "Fay Band"), 5), host.Show());
+                host.Click(host.Find("TeamRankUIWin").GetComponentsInChildren<TeamItem>().First(t => t.m_txt_teamName.text == "Fay Band").m_btn_apply);
+                Assert.True(host.RunUntil(() => host.Show().Contains(Lang.Get("apply_team_tip")) && !Common.gServer.isSending, 5), host.Show());
+                long roleId = ((GS2CGetApplyListBack)fay.Ask(new C2GSGetApplyListAsk())).applyList.Single(a => a.nickname == nick).roleId;
+                fay.Ask(new C2GSInviteResultAsk(1, roleId));
+                Assert.True(host.RunUntil(() => host.Show().Contains(Lang.Get("msg_handle_tip", "Fay", Lang.Get("msg_handle_state_1"))), 5), host.Show());
+                host.Click("TeamWin/m_btn_back");
+                Assert.True(host.RunUntil(() => labelText("TeamInfoWin/m_txt_name") == "Fay Band" && !Common.gServer.isSending, 5), host.Show());
+
+                fay.Ask(new C2GSRemoveTeamAsk(roleId));
+                Assert.True(host.RunUntil(() => host.Find("TeamWin/m_none") != null && host.Find("TeamInfoWin") == null, 5), host.Show());
+                host.Click("TeamWin/m_btn_back");
+                Assert.True(host.RunUntil(() => host.Find("MainUIWin") != null && host.Find("TeamWin") == null, 5), host.Show());
+            }
+        }
+
         /// <summary>The row of TeamMumberWin for the member nick, null for none.</summary>
         TeamMumberItem memberRow(string nick)
         {
