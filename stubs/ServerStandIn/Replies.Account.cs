@@ -1,10 +1,16 @@
 // Stands in for the game server's account answers: binding a role to an account, passwords, verification codes.
+using System;
+using System.Collections.Generic;
+
 /// <summary>
-/// Accounts and passwords are kept for real (mRolesByAccount, StandInRole.password). There is no
-/// SMS or mail here: asking for a code sends nothing, and any non-empty code is taken as right.
+/// Accounts and passwords are kept for real (mRolesByAccount, StandInRole.password). The code a
+/// text message would carry to the phone is printed on the stand-in's console instead
+/// (`account code <account> <code>`); only the last code printed for the account is taken.
 /// </summary>
 public partial class Replies
 {
+    private Dictionary<string, string> mAccountCodes = new Dictionary<string, string>();
+
     /// <summary>
     /// Binds the logged-in role to the account and password sent; the role's former account name
     /// no longer logs in. An account another role holds is refused.
@@ -17,7 +23,7 @@ public partial class Replies
             conn.Reply(4, conn.role == null ? ErrServer : ErrorCode.HAS_ROLE, null);
             return;
         }
-        if (request.code == string.Empty)
+        if (!TakeAccountCode(request.accountId, request.code, true))
         {
             conn.Reply(4, ErrorCode.CODE_ERROR, null);
             return;
@@ -50,6 +56,7 @@ public partial class Replies
             conn.Reply(1404, ErrorCode.HAS_ROLE, null);
             return;
         }
+        AccountCode(request.username);
         conn.Reply(1404, 0, Back(1404, request));
     }
 
@@ -61,6 +68,7 @@ public partial class Replies
             conn.Reply(1405, ErrorCode.HAS_ROLE, null);
             return;
         }
+        AccountCode(request.username);
         conn.Reply(1405, 0, Back(1405, request));
     }
 
@@ -72,19 +80,20 @@ public partial class Replies
             conn.Reply(1401, ErrorCode.ACCOUNT_ERROR, null);
             return;
         }
+        AccountCode(request.username);
         conn.Reply(1401, 0, Back(1401, request));
     }
 
     /// <summary>The account and code come back; the client sends them again with the new password.</summary>
     private void SubmitValidation(LobbyConnection conn, C2GSSubmitValidationAsk request)
     {
-        int err = AccountCodeError(request.username, request.code);
+        int err = AccountCodeError(request.username, request.code, false);
         conn.Reply(1402, err, err == 0 ? Back(1402, request) : null);
     }
 
     private void SubmitPassword(LobbyConnection conn, C2GSSubmitPasswordAsk request)
     {
-        int err = AccountCodeError(request.username, request.code);
+        int err = AccountCodeError(request.username, request.code, true);
         if (err == 0)
         {
             mRolesByAccount[request.username].password = request.password;
@@ -92,13 +101,36 @@ public partial class Replies
         conn.Reply(1403, err, err == 0 ? Back(1403, request) : null);
     }
 
-    /// <summary>0 for an account that exists and a non-empty code, else the error the reply carries.</summary>
-    private int AccountCodeError(string account, string code)
+    /// <summary>0 for an account that exists and its code, else the error the reply carries.</summary>
+    private int AccountCodeError(string account, string code, bool use)
     {
         if (!mRolesByAccount.ContainsKey(account))
         {
             return ErrorCode.ACCOUNT_ERROR;
         }
-        return code == string.Empty ? ErrorCode.CODE_ERROR : 0;
+        return TakeAccountCode(account, code, use) ? 0 : ErrorCode.CODE_ERROR;
+    }
+
+    /// <summary>A new code for the account, printed here as the text message would carry it.</summary>
+    private void AccountCode(string account)
+    {
+        string code = mCodeRandom.Next(1000, 10000).ToString();
+        mAccountCodes[account] = code;
+        Console.WriteLine("account code " + account + " " + code);
+    }
+
+    /// <summary>Whether code is the one last printed for the account; with use, a right code is used up.</summary>
+    private bool TakeAccountCode(string account, string code, bool use)
+    {
+        string kept;
+        if (!mAccountCodes.TryGetValue(account, out kept) || kept != code)
+        {
+            return false;
+        }
+        if (use)
+        {
+            mAccountCodes.Remove(account);
+        }
+        return true;
     }
 }

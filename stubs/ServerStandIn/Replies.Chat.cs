@@ -116,7 +116,7 @@ public partial class Replies
         List<StandInChatLine> lines = conn.role == null ? null : ChatLinesOf(conn.role, request.tunnel);
         if (lines == null || request.tunnel == 5)
         {
-            conn.Reply(600, ErrServer, null);
+            conn.Reply(600, request.tunnel == 2 && conn.role != null ? ErrorCode.TEAM_NULL : ErrServer, null);
             return;
         }
         lines.Add(NewChatLine(conn.role, request.tunnel, request.content));

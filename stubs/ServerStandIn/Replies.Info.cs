@@ -16,13 +16,13 @@ public partial class Replies
 
     /// <summary>
     /// Takes the nickname's price, keeps the new nickname for the role and pushes the role's
-    /// values (29), which is how the client learns it.
+    /// values (29), which is how the client learns it. A name another role holds is refused.
     /// </summary>
     private void ChangeNickname(LobbyConnection conn, C2GSChangeNickNameAsk request)
     {
-        if (conn.role == null)
+        if (conn.role == null || NicknameTaken(request.nickname, conn.role))
         {
-            conn.Reply(37, ErrServer, null);
+            conn.Reply(37, conn.role == null ? ErrServer : ErrorCode.HAS_NICKNAME, null);
             return;
         }
         if (!Pay(conn, 37, false, NicknamePrice))
@@ -32,6 +32,12 @@ public partial class Replies
         conn.role.nickname = request.nickname;
         conn.Reply(37, 0, Back(37, request));
         PushRoleInfo(conn);
+    }
+
+    /// <summary>Whether a role other than self holds the nickname.</summary>
+    private bool NicknameTaken(string nickname, StandInRole self)
+    {
+        return KnownRoles().Exists(r => r != self && r.nickname == nickname);
     }
 
     /// <summary>
@@ -95,10 +101,6 @@ public partial class Replies
         role.achievementsTaken.Add(vo.id);
         foreach (RewardDropVO reward in vo.rewardList)
         {
-            if (reward.type == 1)
-            {
-                AddItem(role, reward.id, reward.num);
-            }
             GiveReward(role, reward);
         }
         conn.Reply(702, 0, Back(702, request));

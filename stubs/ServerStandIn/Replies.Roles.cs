@@ -210,7 +210,10 @@ public partial class Replies
         PushRoleInfo(conn);
     }
 
-    /// <summary>1103: one of the item, made from its heChengDic; the answer holds the new count.</summary>
+    /// <summary>
+    /// 1103: one of the item, made from its heChengDic for its coin (what CostComposePop shows);
+    /// the answer holds the new count.
+    /// </summary>
     private void GetHechengItem(LobbyConnection conn, C2GSGetHechengItemAsk request)
     {
         ItemStaticVO item = Item(request.id);
@@ -219,9 +222,14 @@ public partial class Replies
             conn.Reply(1103, ErrorCode.UPGRADE_NOT_ENOUGH, null);
             return;
         }
+        if (!Pay(conn, 1103, true, item.coin))
+        {
+            return;
+        }
         TakeItems(conn.role, item.heChengDic);
         AddItem(conn.role, item.id, 1);
         conn.Reply(1103, 0, new GS2CGetHechengItemBack(new StItemInfo(item.id, ItemsOf(conn.role)[item.id])));
+        PushRoleInfo(conn);
     }
 
     /// <summary>

@@ -6,7 +6,7 @@ using SoyEngine;
 /// The item shop sells the rows of the game's own itemShop table at their price: cost type 1 in
 /// coins, any other in diamonds, as the store window shows them. A purchase the role cannot
 /// afford is refused with its errorCode.csv row; a bought one is paid, its items (the row's type
-/// is the item id, one a unit bought) go to the role's package, it is answered and followed by a
+/// is the item id, its num column how many a unit bought gives) go to the role's package, it is answered and followed by a
 /// 29 push of the whole role (PushRoleInfo). Products are the stand-in's own price list; no
 /// payment is ever taken, so buying one never reaches the role.
 /// </summary>
@@ -17,10 +17,13 @@ public partial class Replies
     private const int ErrRmbLess = 10002;
 
     private Dictionary<int, ItemShopStaticVO> mItemShopTable;
+    // itemShop.csv's num column by row id: the items a unit gives (the client does not read it).
+    private Dictionary<int, KeyValuePair<int, int>> mItemShopNums;
 
     private void BuyItemShop(LobbyConnection conn, C2GSBuyItemShopAsk request)
     {
         ReadTableOnce(ref mItemShopTable, "itemShop", ItemShopStaticVO.Parse, vo => vo.id);
+        ReadTableOnce(ref mItemShopNums, "itemShop", (csv, i) => new KeyValuePair<int, int>(int.Parse(csv.GetTableValue(i, "id")), int.Parse(csv.GetTableValue(i, "num"))), kv => kv.Key);
         ItemShopStaticVO row;
         if (!mItemShopTable.TryGetValue(request.id, out row) || request.num <= 0)
         {
@@ -32,9 +35,10 @@ public partial class Replies
         {
             return;
         }
-        if (!SocialItemBought(role, row.type, request.num))
+        int num = request.num * mItemShopNums[row.id].Value;
+        if (!SocialItemBought(role, row.type, num))
         {
-            AddItem(role, row.type, request.num);
+            AddItem(role, row.type, num);
         }
         conn.Reply(2302, 0, Back(2302, request));
         PushRoleInfo(conn);

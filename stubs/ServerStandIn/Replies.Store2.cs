@@ -202,7 +202,7 @@ public partial class Replies
     }
 
     /// <summary>
-    /// 301: a ball the store sells (drop 3; costType 1 coins, 0 diamonds) at its cost, for its
+    /// 301: a ball the store or RoleGetWayPop sells (drop 3 or 0; costType 1 coins, 0 diamonds) at its cost, for its
     /// time in days or for ever (-1). A ball owned for ever is not sold again.
     /// </summary>
     private void BuyPic(LobbyConnection conn, C2GSBuyPicAsk request)
@@ -210,7 +210,7 @@ public partial class Replies
         BallSaticVO row = Ball(request.picId);
         List<int> owned = BallsOf(conn.role);
         Dictionary<int, DateTime> ends = Of(mBallEnds, conn.role);
-        if (row == null || !row.drop.Contains(3) || (row.costType != 0 && row.costType != 1)
+        if (row == null || (!row.drop.Contains(3) && !row.drop.Contains(0)) || (row.costType != 0 && row.costType != 1)
             || (owned.Contains(row.id) && !ends.ContainsKey(row.id)))
         {
             conn.Reply(301, ErrServer, null);

@@ -353,10 +353,18 @@ public partial class Replies
     /// <summary>
     /// Makes the role with the nickname sent; a guest (type 0, no accountId) gets an account named
     /// after its role id. The client only opens the main window on a login, so a guest's new role
-    /// is then logged in with a LoginBack push (a registered account logs in by itself).
+    /// is then logged in with a LoginBack push (a registered account logs in by itself). A nickname
+    /// another role holds is refused, and a registration (type 1) needs the account's code (1405).
     /// </summary>
     private void CreateRole(LobbyConnection conn, C2GSCreateRoleAsk request)
     {
+        int err = NicknameTaken(request.nickname, null) ? ErrorCode.HAS_NICKNAME
+            : request.type == 1 && !TakeAccountCode(request.accountId, request.code, true) ? ErrorCode.CODE_ERROR : 0;
+        if (err != 0)
+        {
+            conn.Reply(2, err, null);
+            return;
+        }
         StandInRole role = new StandInRole();
         role.roleId = mNextRoleId++;
         role.accountId = request.accountId == string.Empty ? "acc" + role.roleId : request.accountId;

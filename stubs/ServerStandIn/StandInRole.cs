@@ -19,7 +19,7 @@ public class StandInRole
     public string cosDiyPicId = string.Empty;
     public int sex = 0;
     public int lv = 10;
-    public long exp = 4500;
+    public long exp = 45;
     public long coin = 1000;
     public int rmb = 2000;
     public int power = 5;

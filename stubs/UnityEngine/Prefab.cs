@@ -77,6 +77,7 @@ namespace UnityEngine
 			try
 			{
 				root = Build(m_Name + "(Clone)", false);
+				LinkDeepFields(root);
 				FillTree(root);
 			}
 			finally
@@ -114,6 +115,24 @@ namespace UnityEngine
 			foreach (KeyValuePair<string, string> value in m_Values)
 				SetValue(root, value.Key, value.Value);
 			return root;
+		}
+
+		// A null public field of a root component named as the last part of a deeper line's path
+		// ("m_go/m_txt = UILabel") is that object, as the inspector links one inside another.
+		void LinkDeepFields(GameObject root)
+		{
+			foreach (KeyValuePair<string, string[]> child in m_Children)
+			{
+				int slash = child.Key.LastIndexOf('/');
+				if (slash < 0)
+					continue;
+				foreach (Component c in root.m_Components)
+				{
+					FieldInfo field = c.GetType().GetField(child.Key.Substring(slash + 1), BindingFlags.Instance | BindingFlags.Public);
+					if (field != null && IsObjectField(field.FieldType) && (Object)field.GetValue(c) == null)
+						field.SetValue(c, ChildValue(root.transform.Find(child.Key).gameObject, field.FieldType));
+				}
+			}
 		}
 
 		// "Component.field = value": that public or [SerializeField] field (int, float, bool,

@@ -7,7 +7,7 @@ namespace Game.Tests
     {
         /// <summary>
         /// Account: the account tab of InfoUIWin binds the guest role to a phone number and a
-        /// password (with a code, which the stand-in takes as given) and then shows the account;
+        /// password (with the code the stand-in prints for it; another is refused) and then shows the account;
         /// the password is changed only with the right old one; ChangeAccIdPop refuses the old
         /// password and logs in with the new one, landing on MainUIWin as the same role "Zed".
         /// </summary>
@@ -22,13 +22,16 @@ namespace Game.Tests
             Assert.Equal("Zed", labelText("ZhxxUIWin/m_txt_name"));
 
             host.Type("ZhxxUIWin/m_input_email", account);
-            host.Click("ZhxxUIWin/m_btn_get_code");
+            string code = printedCode("account code " + account + " ", () => host.Click("ZhxxUIWin/m_btn_get_code"));
             Assert.True(host.RunUntil(() => host.Show().Contains(Lang.Get("m_get_code_succ_tip")), 5), host.Show());
             Assert.False(host.Find("ZhxxUIWin/m_btn_get_code").GetComponent<UIButton>().isEnabled);
 
             host.Type("ZhxxUIWin/m_input_pwd", "pw1");
             host.Type("ZhxxUIWin/m_input_r_pwd", "pw1");
-            host.Type("ZhxxUIWin/m_input_code_pwd", "1234");
+            host.Type("ZhxxUIWin/m_input_code_pwd", code == "1000" ? "1001" : "1000");
+            host.Click("ZhxxUIWin/m_btn_save");
+            Assert.True(host.RunUntil(() => host.Show().Contains(StaticDataModel.errorCodeVODic[ErrorCode.CODE_ERROR]), 5), host.Show());
+            host.Type("ZhxxUIWin/m_input_code_pwd", code);
             host.Click("ZhxxUIWin/m_btn_save");
             Assert.True(host.RunUntil(() => labelText("ZhxxUIWin/m_txt_mail") == account, 5), host.Show());
             Assert.Equal(Lang.Get("zhxx_title_2"), labelText("ZhxxUIWin/m_txt_title"));

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
@@ -27,21 +28,21 @@ namespace Game.Tests
             return count;
         }
 
-        /// <summary>The active food on the battle stage nearest to the point.</summary>
-        Vector3 nearestFood(Vector3 from)
+        /// <summary>The active food on the battle stage nearest to the point, but for those eaten (drawn into the ball a while).</summary>
+        Transform nearestFood(Vector3 from, List<Transform> eaten)
         {
             Transform layer = host.Find("GameViewWin/m_battle_controller/m_food_layer").transform;
-            Vector3 nearest = Vector3.zero;
+            Transform nearest = null;
             float best = float.MaxValue;
             for (int i = 0; i < layer.childCount; i++)
             {
                 Transform food = layer.GetChild(i);
                 Vector3 way = food.localPosition - from;
                 way.z = 0f;
-                if (food.gameObject.activeSelf && food.GetComponent<FoodItem>() != null && way.magnitude < best)
+                if (food.gameObject.activeSelf && food.GetComponent<FoodItem>() != null && way.magnitude < best && !eaten.Contains(food))
                 {
                     best = way.magnitude;
-                    nearest = food.localPosition;
+                    nearest = food;
                 }
             }
             return nearest;
@@ -52,7 +53,8 @@ namespace Game.Tests
         /// GameViewWin draws its frames (the player's ball, the food, the rank list, weight and a
         /// time counting down); a finger steers the ball to food, which it eats and grows; quitting,
         /// after its confirm, ends the battle with the result in BattleOverWin (weight, exp and
-        /// coin), whose back button returns to MainUIWin.
+        /// coin), whose back button returns to MainUIWin. The foods are the exp: those the role
+        /// table's next level needs raise the level (LVUpPop and the top bar show it).
         /// </summary>
         [Fact]
         public void Job09BattleSoloPlaysFramesQuitsAndShowsTheResult()
@@ -67,18 +69,32 @@ namespace Game.Tests
             Assert.True(host.RunUntil(() => labelText("GameViewWin/m_txt_time") != time, 3), host.Show());
 
             // A finger from the screen's centre toward the nearest food steers the ball there; it
-            // eats and grows.
-            Vector3 ball = host.Find("GameViewWin/m_battle_controller/m_spore_layer/SporeItem").transform.localPosition;
-            Vector3 food = nearestFood(ball);
-            Vector3 way = food - ball;
-            way.z = 0f;
-            way = way.normalized * 100f;
-            host.Drag(640f, 360f, 640f + way.x, 360f + way.y);
-            Assert.True(host.RunUntil(() => labelText("GameViewWin/m_txt_weight") != MyTools.WeightFormat(25), 8), host.Show());
+            // eats and grows (a change of the weight is one food at least).
+            InfoModel info = Common.facade.RetrieveModel(InfoModel.NAME) as InfoModel;
+            int lv = info.selfRoleVO.lv;
+            List<Transform> eaten = new List<Transform>();
+            long need = info.selfRoleVO.maxExp - info.selfRoleVO.exp;
+            while (eaten.Count < need)
+            {
+                string weight = labelText("GameViewWin/m_txt_weight");
+                Transform ball = host.Find("GameViewWin/m_battle_controller/m_spore_layer/SporeItem").transform;
+                eaten.Add(nearestFood(ball.localPosition, eaten));
+                // Aimed again every half second, as a finger follows the ball.
+                for (int aim = 0; aim < 16 && labelText("GameViewWin/m_txt_weight") == weight; aim++)
+                {
+                    Vector3 way = eaten[eaten.Count - 1].localPosition - ball.localPosition;
+                    way.z = 0f;
+                    way = way.normalized * 100f;
+                    host.Drag(640f, 360f, 640f + way.x, 360f + way.y);
+                    host.RunUntil(() => labelText("GameViewWin/m_txt_weight") != weight, 0.5f);
+                }
+                Assert.NotEqual(weight, labelText("GameViewWin/m_txt_weight"));
+            }
 
             host.Click("GameViewWin/m_btn_quit");
             Assert.True(host.RunUntil(() => host.Find("Alert/m_btn_ok") != null, 5), host.Show());
             host.Click("Alert/m_btn_ok");
+            Assert.True(host.RunUntil(() => labelText("LVUpPop/m_txt_lv") == Lang.Get("txt_lv_tip") + (lv + 1), 10), host.Show());
             Assert.True(host.RunUntil(() => labelText("BattleOverWin/m_self_rank") == "1", 10), host.Show());
             Assert.Null(host.Find("GameViewWin"));
             Assert.Equal(nick, labelText("BattleOverWin/selfItem/m_txt_nick"));
@@ -89,6 +105,7 @@ namespace Game.Tests
 
             host.Click("BattleOverWin/m_btn_back");
             Assert.True(host.RunUntil(() => host.Find("BattleOverWin") == null && labelText("MainUIWin/m_txt_nick") == nick, 10), host.Show());
+            Assert.Equal(Lang.Get("txt_lv_tip") + (lv + 1), labelText("NavigationWin/m_txt_lv"));
         }
     }
 }

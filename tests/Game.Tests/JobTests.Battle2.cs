@@ -148,7 +148,7 @@ namespace Game.Tests
             using (PeerClient cid = new PeerClient(game.tcpPort))
             {
                 bea.CreateRole("Bea");
-                cid.CreateRole("Cid");
+                cid.CreateRole("Cal");
                 peerEnters(bea, 0);
                 const string row = "m_looper_view/m_element_grid/FriendItem";
                 host.Click("MainUIWin/m_btn_qz");

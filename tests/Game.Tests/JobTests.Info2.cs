@@ -24,7 +24,7 @@ namespace Game.Tests
             long coin = info.selfRoleVO.coin;
             host.Click(achievement(1).m_btn_get);
             Assert.True(host.RunUntil(() => labelText("SharePop/m_txt_desc") == "I won my first ball battle!", 5), host.Show());
-            Assert.Equal("100", labelText("SharePop/m_share_coin_txt"));
+            Assert.Equal("100", labelText("SharePop/m_share_coin_go/m_share_coin_txt"));
             Assert.True(host.RunUntil(() => labelText("NavigationWin/m_txt_coin") == MyTools.NumFormat(coin + 100), 5), host.Show());
             Assert.True(host.RunUntil(() => achievement(2) != null && achievement(2).m_txt_jindu.text == "1/10", 5), host.Show());
 

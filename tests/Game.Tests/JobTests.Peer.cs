@@ -9,7 +9,7 @@ namespace Game.Tests
     {
         /// <summary>
         /// What another player does reaches this one: Bob, a second player on the stand-in, sends
-        /// a world line, which shows in the open chat window under "Bob"; Bob follows this role,
+        /// a world line, which shows in the open chat window under "Ben"; Ben follows this role,
         /// and FollowPop slides in with his name and out again; Bob invites this role to a team
         /// battle group, InvitationPop asks, accepting opens TeamBattleWin with Bob and this role,
         /// and leaving the group returns to MainUIWin.
@@ -20,28 +20,28 @@ namespace Game.Tests
             string nick = labelText("MainUIWin/m_txt_nick");
             using (PeerClient bob = new PeerClient(game.tcpPort))
             {
-                bob.CreateRole("Bob");
+                bob.CreateRole("Ben");
                 host.Click("MainUIWin/m_btn_chat");
                 Assert.True(host.RunUntil(() => host.Find("ChatUIWin/m_txt_count") != null, 5), host.Show());
-                bob.Ask(new C2GSChatAsk("Hi from Bob", 1));
-                Assert.True(host.RunUntil(() => childLabels("ChatUIWin/m_table_list", "m_txt_name").Contains("Bob"), 5), host.Show());
-                Assert.Contains("Hi from Bob", childLabels("ChatUIWin/m_table_list", "m_txt_info"));
+                bob.Ask(new C2GSChatAsk("Hi from Ben", 1));
+                Assert.True(host.RunUntil(() => childLabels("ChatUIWin/m_table_list", "m_txt_name").Contains("Ben"), 5), host.Show());
+                Assert.Contains("Hi from Ben", childLabels("ChatUIWin/m_table_list", "m_txt_info"));
                 host.Click("ChatUIWin/m_btn_close");
                 Assert.True(host.RunUntil(() => host.Find("ChatUIWin") == null && host.Find("MainUIWin/m_btn_chat") != null, 5), host.Show());
 
                 long zedId = roleIdOf(bob, nick);
                 bob.Ask(new C2GSGuanzhuAsk(zedId, 1));
-                Assert.True(host.RunUntil(() => labelText("FollowPop/m_txt_name") == "Bob", 5), host.Show());
+                Assert.True(host.RunUntil(() => labelText("FollowPop/m_txt_name") == "Ben", 5), host.Show());
                 // Each tip shows 3 s, then the pop slides out and closes.
                 Assert.True(host.RunUntil(() => host.Find("FollowPop") == null, 5), host.Show());
 
                 bob.Ask(new C2GSGetAllowGroupAsk());
                 bob.Ask(new C2GSInviteGroupAsk(new List<long> { zedId }));
-                Assert.True(host.RunUntil(() => labelText("InvitationPop/m_txt_title") == Lang.Get("role_add_team_tip", "Bob"), 5), host.Show());
+                Assert.True(host.RunUntil(() => labelText("InvitationPop/m_txt_title") == Lang.Get("role_add_team_tip", "Ben"), 5), host.Show());
                 host.Click("InvitationPop/m_btn_ok");
                 Assert.True(host.RunUntil(() => host.Find("InvitationPop") == null && host.Find("TeamBattleWin") != null
                     && childLabels("TeamBattleWin/m_list_grid", "m_txt_name").Count == 2, 5), host.Show());
-                Assert.Equal(new[] { "Bob", nick }, childLabels("TeamBattleWin/m_list_grid", "m_txt_name"));
+                Assert.Equal(new[] { "Ben", nick }, childLabels("TeamBattleWin/m_list_grid", "m_txt_name"));
                 host.Click("TeamBattleWin/m_btn_end");
                 Assert.True(host.RunUntil(() => host.Find("TeamBattleWin") == null && host.Find("MainUIWin/m_btn_xsf") != null, 5), host.Show());
             }

@@ -33,9 +33,12 @@ namespace Game.Tests
             Assert.True(host.RunUntil(() => labelText("CostInfoPop/m_txt_name") == "Gold Shard", 5), host.Show());
             host.Click("CostInfoPop/m_btn_hecheng");
             Assert.True(host.RunUntil(() => labelText("CostComposePop/m_list_grid/CostItem/m_txt_num") == "[00ff00]4/3[-]", 5), host.Show());
+            Assert.Equal("100", labelText("CostComposePop/m_txt_cost"));
             host.Click("CostComposePop/m_btn_hecheng");
-            // The item change the reply flags refreshes the open list: three Gold Dust used up.
+            // The item change the reply flags refreshes the open list: three Gold Dust used up,
+            // and the shard's coin cost paid.
             Assert.True(host.RunUntil(() => labelText("CostComposePop/m_list_grid/CostItem/m_txt_num") == "[ff0000]1/3[-]", 5), host.Show());
+            Assert.True(host.RunUntil(() => labelText("NavigationWin/m_txt_coin") == MyTools.NumFormat(coin - 100 - 100), 5), host.Show());
             host.Click("CostComposePop/m_btn_close");
             host.Click("CostInfoPop/m_btn_close");
             host.Click("EvolveRoleUIWin/m_btn_back");
@@ -62,7 +65,7 @@ namespace Game.Tests
             host.Click("ItemListWin/m_btn_sale");
             Assert.True(host.RunUntil(() => labelText("ItemSalePop/m_txt_get_num") == "10", 5), host.Show());
             host.Click("ItemSalePop/m_btn_sale");
-            Assert.True(host.RunUntil(() => labelText("NavigationWin/m_txt_coin") == MyTools.NumFormat(coin - 100 + 10) && host.Find("ItemSalePop") == null, 5), host.Show());
+            Assert.True(host.RunUntil(() => labelText("NavigationWin/m_txt_coin") == MyTools.NumFormat(coin - 200 + 10) && host.Find("ItemSalePop") == null, 5), host.Show());
             Assert.True(host.RunUntil(() => child<ItemListItem>("ItemListWin/m_list_grid", 2) == null, 5), host.Show());
             host.Click("ItemListWin/m_btn_back");
             Assert.True(host.RunUntil(() => host.Find("EvolveListUIWin/m_btn_back") != null, 5), host.Show());

@@ -20,15 +20,15 @@ namespace Game.Tests
             string nick = labelText("MainUIWin/m_txt_nick");
             using (PeerClient bob = new PeerClient(game.tcpPort))
             {
-                bob.CreateRole("Bob");
+                bob.CreateRole("Flo");
                 bob.Ask(new C2GSBuyItemShopAsk(4, 2));
                 long zedId = roleIdOf(bob, nick);
                 bob.Ask(new C2GSCreateTeamAsk("Bloom", "Hello", 1));
                 bob.Ask(new C2GSSendFlowerAsk(zedId, 1));
-                Assert.True(host.RunUntil(() => labelText("ReceiveFlowerPop/m_txt_name") == "Bob", 5), host.Show());
+                Assert.True(host.RunUntil(() => labelText("ReceiveFlowerPop/m_txt_name") == "Flo", 5), host.Show());
                 // The tip opens the sender's card, which has a team tab for his team.
                 host.Click("ReceiveFlowerPop/m_btn_close");
-                Assert.True(host.RunUntil(() => labelText("RankRoleInfoPop/m_txt_name") == "Bob", 5), host.Show());
+                Assert.True(host.RunUntil(() => labelText("RankRoleInfoPop/m_txt_name") == "Flo", 5), host.Show());
                 Assert.NotNull(tabTitled("SocialUIWin/m_tab_grid", "m_social_team_tip"));
                 host.Click("SocialUIWin/m_btn_close");
                 Assert.True(host.RunUntil(() => host.Find("SocialUIWin") == null && host.Find("ReceiveFlowerPop") == null, 5), host.Show());
@@ -42,7 +42,7 @@ namespace Game.Tests
                 host.Click(tabTitled("SocialUIWin/m_tab_grid", "m_social_info_tip"));
                 Assert.True(host.RunUntil(() => host.Find("RankRoleInfoPop/m_btn_zan") != null, 5), host.Show());
                 host.Click("RankRoleInfoPop/m_btn_zan");
-                Assert.True(host.RunUntil(() => labelText("SendFromPop/m_grid_list/SendFromItem/m_txt_name") == "Bob", 5), host.Show());
+                Assert.True(host.RunUntil(() => labelText("SendFromPop/m_grid_list/SendFromItem/m_txt_name") == "Flo", 5), host.Show());
                 Assert.Equal("x1", labelText("SendFromPop/m_grid_list/SendFromItem/m_txt_num"));
                 host.Click("FlowerPop/m_btn_close_all");
                 host.Click("SocialUIWin/m_btn_close");
@@ -54,7 +54,7 @@ namespace Game.Tests
                 // Bob's row opens his card: liked, then the like button opens FlowerPop's send tab;
                 // with no flowers the send asks to buy, and the store's flower row sells one.
                 host.Click("ZanRankUIWin/m_rank_grid/FlowerRankItem");
-                Assert.True(host.RunUntil(() => labelText("RankRoleInfoPop/m_txt_name") == "Bob", 5), host.Show());
+                Assert.True(host.RunUntil(() => labelText("RankRoleInfoPop/m_txt_name") == "Flo", 5), host.Show());
                 host.Click("RankRoleInfoPop/m_btn_zan");
                 Assert.True(host.RunUntil(() => labelText("RankRoleInfoPop/m_txt_zan") == "1", 5), host.Show());
                 host.Click("RankRoleInfoPop/m_btn_zan");
@@ -99,7 +99,7 @@ namespace Game.Tests
         {
             using (PeerClient bob = new PeerClient(game.tcpPort))
             {
-                bob.CreateRole("Bob");
+                bob.CreateRole("Moe");
                 bob.Ask(new C2GSVoteResultAsk(1, 1));
                 host.Click("MainUIWin/m_btn_mail");
                 Assert.True(host.RunUntil(() => labelText("MailWin/m_txt_num") != null && labelText("MailWin/m_txt_num").EndsWith("/50"), 5), host.Show());
@@ -144,14 +144,14 @@ namespace Game.Tests
             string nick = labelText("MainUIWin/m_txt_nick");
             using (PeerClient bob = new PeerClient(game.tcpPort))
             {
-                bob.CreateRole("Bob");
+                bob.CreateRole("Pam");
                 host.Click("MainUIWin/m_btn_chat");
                 Assert.True(host.RunUntil(() => host.Find("ChatUIWin/m_btn_pm") != null, 5), host.Show());
                 host.Click("ChatUIWin/m_btn_pm");
                 host.RunFor(0.3f);
                 bob.Ask(new C2GSSendPrivateChatAsk(roleIdOf(bob, nick), "Psst, Zed"));
                 Assert.True(host.RunUntil(() => childLabels("ChatUIWin/m_table_list", "m_txt_info").Contains("Psst, Zed"), 5), host.Show());
-                Assert.Contains("Bob", childLabels("ChatUIWin/m_table_list", "m_txt_name"));
+                Assert.Contains("Pam", childLabels("ChatUIWin/m_table_list", "m_txt_name"));
                 host.Click("ChatUIWin/m_btn_close");
                 Assert.True(host.RunUntil(() => host.Find("ChatUIWin") == null && host.Find("MainUIWin/m_btn_chat") != null, 5), host.Show());
             }
@@ -173,7 +173,7 @@ namespace Game.Tests
             host.Click("RankSeasonWin/m_btn_zan");
             Assert.True(host.RunUntil(() => host.Find("ZanRankUIWin/m_tab_grid") != null, 5), host.Show());
             host.Click(tabTitled("ZanRankUIWin/m_tab_grid", "m_flower_tab_thb_tip"));
-            Assert.True(host.RunUntil(() => rankPlace("ZanRankUIWin/m_rank_grid", "Bob") == 1, 5), host.Show());
+            Assert.True(host.RunUntil(() => rankPlace("ZanRankUIWin/m_rank_grid", "Flo") == 1, 5), host.Show());
         }
 
         /// <summary>The child of grid whose m_txt_name reads name, or null.</summary>

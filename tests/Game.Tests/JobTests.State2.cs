@@ -19,7 +19,7 @@ namespace Game.Tests
             using (PeerClient dan = new PeerClient(game.tcpPort))
             using (PeerClient eve = new PeerClient(game.tcpPort))
             {
-                dan.CreateRole("Dan");
+                dan.CreateRole("Dee");
                 dan.Ask(new C2GSCreateTeamAsk("Dan Crew", "Hi", 1));
                 long teamId = ((GS2CGetTeamByNameBack)dan.Ask(new C2GSGetTeamByNameAsk("Dan Crew"))).teamInfo[0].teamId;
                 host.Click("MainUIWin/m_btn_team");
@@ -38,15 +38,15 @@ namespace Game.Tests
                 host.Click("TeamInfoWin/m_btn_back");
                 Assert.True(host.RunUntil(() => host.Find("MainUIWin/m_btn_team") != null && host.Find("MainUIWin/m_s_zd_tip") == null, 5), host.Show());
 
-                dan.Ask(new C2GSTransferTeamLeaderAsk(roleId, teamCode("Dan", () => dan.Ask(new C2GSGetTransferCodeAsk()))));
-                eve.CreateRole("Eve");
+                dan.Ask(new C2GSTransferTeamLeaderAsk(roleId, teamCode("Dee", () => dan.Ask(new C2GSGetTransferCodeAsk()))));
+                eve.CreateRole("Ivy");
                 eve.Ask(new C2GSApplyTeamAsk(teamId));
                 host.Click("MainUIWin/m_btn_team");
                 Assert.True(host.RunUntil(() => host.Show().Contains(Lang.Get("m_team_leader_succ")) && host.Find("TeamInfoWin/m_s_apply_tip") != null, 5), host.Show());
                 // The new leader's team is asked again; then its buttons are a leader's.
                 Assert.True(host.RunUntil(() => !Common.gServer.isSending && host.Find("TeamInfoWin/m_btn_apply") != null, 5), host.Show());
                 host.Click("TeamInfoWin/m_btn_apply");
-                Assert.True(host.RunUntil(() => labelText("TeamApplyItem/m_txt_nick") == "Eve", 5), host.Show());
+                Assert.True(host.RunUntil(() => labelText("TeamApplyItem/m_txt_nick") == "Ivy", 5), host.Show());
                 host.Click("TeamApplyWin/m_btn_back");
                 Assert.True(host.RunUntil(() => host.Find("TeamInfoWin/m_btn_manager") != null && host.Find("TeamInfoWin/m_s_apply_tip") == null, 5), host.Show());
 

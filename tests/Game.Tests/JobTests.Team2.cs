@@ -140,7 +140,12 @@ namespace Game.Tests
         /// <summary>The team code the stand-in prints for nick after ask (the code goes by text message on the real server).</summary>
         string teamCode(string nick, System.Action ask)
         {
-            string prefix = "team code " + nick + " ";
+            return printedCode("team code " + nick + " ", ask);
+        }
+
+        /// <summary>The code the stand-in prints after ask on a line starting with prefix.</summary>
+        string printedCode(string prefix, System.Action ask)
+        {
             int before = countLines(prefix);
             ask();
             Assert.True(host.RunUntil(() => countLines(prefix) > before, 5), host.Show());
