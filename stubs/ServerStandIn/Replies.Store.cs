@@ -6,7 +6,7 @@ using SoyEngine;
 /// The item shop sells the rows of the game's own itemShop table at their price: cost type 1 in
 /// coins, any other in diamonds, as the store window shows them. A purchase the role cannot
 /// afford is refused with its errorCode.csv row; a bought one is paid, its items (the row's type
-/// is the item id, its num column how many a unit bought gives) go to the role's package, it is answered and followed by a
+/// is the item id, a unit its num) go to the role's package, it is answered and followed by a
 /// 29 push of the whole role (PushRoleInfo). Products are the stand-in's own price list; no
 /// payment is ever taken, so buying one never reaches the role.
 /// </summary>
