@@ -31,7 +31,7 @@ namespace Game.Tests
             Assert.True(host.RunUntil(() => host.Find("EquipInfoPop") == null && host.Find("RoleAndSkillWin") == null, 5), host.Show());
 
             host.Click("MainUIWin/m_btn_evolve");
-            Assert.True(host.RunUntil(() => labelText("m_grid_get/EvolveRoleItem/m_txt_jindu") == Lang.Get("m_jin_du_tip", 100), 5), host.Show());
+            Assert.True(host.RunUntil(() => labelText("m_grid_get/EvolveRoleItem/m_isget_go/m_txt_jindu") == Lang.Get("m_jin_du_tip", 100), 5), host.Show());
             Assert.Equal("Blue Ball", labelText("EvolveRoleItem/m_txt_name"));
 
             host.Click("EvolveListUIWin/m_btn_item");
@@ -41,8 +41,8 @@ namespace Game.Tests
 
             Assert.True(host.RunUntil(() => host.Find("EvolveListUIWin/m_grid_get/EvolveRoleItem") != null, 5), host.Show());
             host.Click("EvolveRoleItem");
-            Assert.True(host.RunUntil(() => labelText("EvolveRoleUIWin/m_txt_aftername") == "Big Blue Ball", 5), host.Show());
-            Assert.Equal("Blue Ball", labelText("EvolveRoleUIWin/m_txt_curname"));
+            Assert.True(host.RunUntil(() => labelText("EvolveRoleUIWin/m_afterinfo/m_txt_aftername") == "Big Blue Ball", 5), host.Show());
+            Assert.Equal("Blue Ball", labelText("EvolveRoleUIWin/m_curinfo/m_txt_curname"));
             Assert.Equal("[00ff00]1/1[-]", labelText("CostListItem/m_txt_num"));
             host.Click("CostListItem");
             Assert.True(host.RunUntil(() => labelText("CostInfoPop/m_txt_name") == "Seed", 5), host.Show());

@@ -22,8 +22,8 @@ namespace Game.Tests
             host.Click("m_grid_get/EvolveRoleItem");
             Assert.True(host.RunUntil(() => labelText("CostListItem/m_txt_num") == "[00ff00]1/1[-]", 5), host.Show());
             host.Click("EvolveRoleUIWin/m_btn_evolve");
-            Assert.True(host.RunUntil(() => labelText("EvolveRoleUIWin/m_txt_curname") == "Big Blue Ball", 5), host.Show());
-            Assert.Equal("Giant Blue Ball", labelText("EvolveRoleUIWin/m_txt_aftername"));
+            Assert.True(host.RunUntil(() => labelText("EvolveRoleUIWin/m_curinfo/m_txt_curname") == "Big Blue Ball", 5), host.Show());
+            Assert.Equal("Giant Blue Ball", labelText("EvolveRoleUIWin/m_afterinfo/m_txt_aftername"));
             Assert.True(host.RunUntil(() => labelText("NavigationWin/m_txt_coin") == MyTools.NumFormat(coin - 100), 5), host.Show());
             Assert.False(host.Find("EvolveRoleUIWin/m_btn_evolve").GetComponent<UIButton>().isEnabled);
 
@@ -49,10 +49,11 @@ namespace Game.Tests
 
             Assert.True(host.RunUntil(() => labelText("m_grid_not_get/EvolveRoleItem/m_txt_name") == "Gold Ball", 5), host.Show());
             host.Click("m_grid_not_get/EvolveRoleItem");
-            Assert.True(host.RunUntil(() => labelText("EvolveRoleUIWin/m_txt_aftername") == "Gold Ball", 5), host.Show());
+            Assert.True(host.RunUntil(() => labelText("EvolveRoleUIWin/m_afterinfo/m_txt_aftername") == "Gold Ball", 5), host.Show());
             host.Click("EvolveRoleUIWin/m_btn_view");
             Assert.True(host.RunUntil(() => labelText("RoleGetWayPop/m_txt_name") == "Gold Ball", 5), host.Show());
             Assert.Equal(Lang.Get("m_get_way_hecheng_tip"), labelText("RoleGetWayPop/m_btn_way/m_txt_getway"));
+            Assert.Null(host.Find("RoleGetWayPop/m_txt_cost"));
             host.Click("RoleGetWayPop/m_btn_close");
             host.Click("EvolveRoleUIWin/m_btn_back");
 
