@@ -264,7 +264,9 @@ public class GameHost
 		{
 			return;
 		}
-		if (isWindow(t.gameObject))
+		// The battle stage GameViewWin builds under UIManager's battle root (every battle after the
+		// first; the first uses the window's own) is on the screen too, under its own heading.
+		if (isWindow(t.gameObject) || t.GetComponent<BattleStageController>() != null)
 		{
 			GWindow win = t.GetComponent<GWindow>();
 			string title = win != null && win.winName != string.Empty ? win.winName : plainName(t.gameObject);

@@ -29,6 +29,8 @@ namespace Game.Tests
             host.Click("MainUIWin/m_btn_xsf");
             // Quit once the first frame shows (a request before it counts as a lost link).
             Assert.True(host.RunUntil(() => !string.IsNullOrEmpty(labelText("GameViewWin/m_txt_weight")), 10), host.Show());
+            // Not the session's first battle (Job09's was): its food and thorns show all the same.
+            Assert.True(host.RunUntil(() => host.Show().Contains("m_s_food [on]") && host.Show().Contains("m_s_circle [on]"), 5), host.Show());
             host.Click("GameViewWin/m_btn_quit");
             Assert.True(host.RunUntil(() => host.Find("Alert/m_btn_ok") != null, 5), host.Show());
             host.Click("Alert/m_btn_ok");
