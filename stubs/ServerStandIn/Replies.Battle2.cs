@@ -165,9 +165,7 @@ public partial class Replies
         {
             return;
         }
-        team.exp += eat;
-        team.contribution[role] = ValueOf(team.contribution, role) + eat;
-        team.coins[role] = ValueOf(team.coins, role) + eat;
+        AddToLedger(team, role, eat);
         if (conn != null)
         {
             PushRoleInfo(conn);

@@ -537,16 +537,22 @@ public partial class Replies
             conn.Reply(822, ErrServer, null);
             return;
         }
-        team.exp += value;
         team.donations++;
-        team.contribution[conn.role] = ValueOf(team.contribution, conn.role) + value;
-        team.coins[conn.role] = ValueOf(team.coins, conn.role) + value;
+        AddToLedger(team, conn.role, value);
         PushRoleInfo(conn);
         GS2CGuideDonateBack back = (GS2CGuideDonateBack)Back(822, request);
         back.teamCoin = value;
         back.teamExp = value;
         back.state = 0;
         conn.Reply(822, 0, back);
+    }
+
+    /// <summary>The team's ledger: the value as the team's exp, the role's contribution and its team coins.</summary>
+    private void AddToLedger(StandInTeam team, StandInRole role, int value)
+    {
+        team.exp += value;
+        team.contribution[role] = ValueOf(team.contribution, role) + value;
+        team.coins[role] = ValueOf(team.coins, role) + value;
     }
 
     /// <summary>
