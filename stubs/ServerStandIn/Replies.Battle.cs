@@ -274,14 +274,9 @@ public partial class Replies
     {
         BattleRoom room;
         RoomPlayer p = PlayerIn(conn, out room);
-        if (p != null && p.watched == null && DateTime.UtcNow < p.skillReadyAt)
-        {
-            conn.Reply(106, ErrorCode.SKILL_COOL_DOWN, null);
-            return;
-        }
         if (p == null || p.watched != null || !room.Skill(p))
         {
-            conn.Reply(106, ErrServer, null);
+            conn.Reply(106, p != null && p.watched == null && DateTime.UtcNow < p.skillReadyAt ? ErrorCode.SKILL_COOL_DOWN : ErrServer, null);
             return;
         }
         conn.Reply(106, 0, new GS2CCastSkillBack(BattleRoom.SkillCd));
