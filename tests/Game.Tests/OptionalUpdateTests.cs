@@ -75,12 +75,7 @@ namespace Game.Tests
         {
             GameManager manager = (GameManager)Activator.CreateInstance(typeof(GameManager), true);
             Common.res.StartPreLoad();
-            Stopwatch watch = Stopwatch.StartNew();
-            while (mNotes.notes.Count == 0 && watch.Elapsed.TotalSeconds < 5)
-            {
-                PlayerLoop.RunFrame();
-                Thread.Sleep(1);
-            }
+            runUntil(() => mNotes.notes.Count != 0);
             Assert.Equal("client_force_update", Assert.Single(mNotes.notes).Type);
             UpdateChoosePop pop = UnityEngine.Object.FindObjectOfType<UpdateChoosePop>();
             Assert.NotNull(pop);
