@@ -50,6 +50,11 @@ public partial class Replies
             conn.Reply(14, ErrServer, null);
             return;
         }
+        if (mTeams.Exists(t => t.name == request.teamname))
+        {
+            conn.Reply(14, ErrorCode.HAS_TEAMNAME, null);
+            return;
+        }
         StandInTeam team = new StandInTeam();
         team.teamId = mNextTeamId++;
         team.name = request.teamname;

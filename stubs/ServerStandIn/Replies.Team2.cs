@@ -207,6 +207,7 @@ public partial class Replies
             st.expMax = TeamNextExp(team);
             st.notice = team.notice;
             st.teamLv = TeamLevel(team);
+            st.cosTeamPic = team.logo;
         }
         conn.Reply(827, 0, back);
     }
@@ -484,7 +485,7 @@ public partial class Replies
             return;
         }
         GS2CGetGuideDonateInfoBack back = (GS2CGetGuideDonateInfoBack)Back(823, request);
-        back.zuanshiCount = Math.Max(0, TeamDonatesADay - ValueOf(team.contribution, conn.role) / TeamDonateRmb);
+        back.zuanshiCount = Math.Max(0, TeamDonatesADay - ValueOf(team.diamondDonations, conn.role));
         back.cailiaoShangxian = TeamMaterialMax;
         back.cailiaoValue = team.material;
         back.dailyDonateCount = ValueOf(team.contribution, conn.role);
@@ -510,6 +511,7 @@ public partial class Replies
             }
             conn.role.rmb -= TeamDonateRmb;
             value = TeamDonateRmb;
+            team.diamondDonations[conn.role] = ValueOf(team.diamondDonations, conn.role) + 1;
         }
         else if (team != null)
         {

@@ -31,18 +31,19 @@ public class ResHttpServer
     private int mTcpPort;
     private string mPatchFolder;
     private string mVersion;
-    // With --ver: the new version may be skipped (force_update 2, UpdateChoosePop) instead of forced.
-    private bool mOptional;
+    // With --ver, the version file's force_update: 1 forced (the default), 2 the player may skip
+    // it (--optional), 0 a notice whose only button quits (--no-download).
+    private int mForceUpdate;
     // The cloud storage's images by file id (the serve loop's thread alone uses it).
     private Dictionary<string, byte[]> mImages = new Dictionary<string, byte[]>();
 
-    public ResHttpServer(int httpPort, int tcpPort, string patchFolder, string version, bool optional)
+    public ResHttpServer(int httpPort, int tcpPort, string patchFolder, string version, int forceUpdate)
     {
         mHttpPort = httpPort;
         mTcpPort = tcpPort;
         mPatchFolder = patchFolder;
         mVersion = version;
-        mOptional = optional;
+        mForceUpdate = forceUpdate;
         mListener.Prefixes.Add("http://127.0.0.1:" + httpPort + "/");
     }
 
@@ -177,8 +178,9 @@ public class ResHttpServer
         json["open_share"] = 1;
         json["open_star"] = 1;
         // Another version (--ver) is a forced update: UpdatePop with its update button; with
-        // --optional an update the player may skip: UpdateChoosePop, update or go on.
-        json["force_update"] = mVersion == null ? 0 : mOptional ? 2 : 1;
+        // --optional an update the player may skip: UpdateChoosePop, update or go on; with
+        // --no-download UpdatePop with its cancel button alone, which quits.
+        json["force_update"] = mVersion == null ? 0 : mForceUpdate;
         json["open_notice"] = 1;
         json["open_weibo"] = 1;
         json["auditing"] = 0;

@@ -5,7 +5,7 @@ using System.Net.Sockets;
 using System.Threading;
 
 /// <summary>
-/// dotnet run --project stubs/ServerStandIn -- &lt;tcpPort&gt; &lt;httpPort&gt; [patchFolder] [--ver a.b.c.d [--optional]]
+/// dotnet run --project stubs/ServerStandIn -- &lt;tcpPort&gt; &lt;httpPort&gt; [patchFolder] [--ver a.b.c.d [--optional | --no-download]]
 /// A port of 0 picks a free one; the line printed once both listen names the ports taken.
 /// A line "drop" on standard input closes the client connections; a line "notice" posts the
 /// system notice anew, as the game master would.
@@ -18,7 +18,7 @@ public class ServerStandIn
         int httpPort = -1;
         string patchFolder = null;
         string version = null;
-        bool optional = false;
+        int forceUpdate = 1;
         for (int i = 0; i < args.Length; i++)
         {
             if (args[i] == "--ver" && i + 1 < args.Length)
@@ -27,7 +27,11 @@ public class ServerStandIn
             }
             else if (args[i] == "--optional")
             {
-                optional = true;
+                forceUpdate = 2;
+            }
+            else if (args[i] == "--no-download")
+            {
+                forceUpdate = 0;
             }
             else if (tcpPort < 0)
             {
@@ -44,7 +48,7 @@ public class ServerStandIn
         }
         if (tcpPort < 0 || httpPort < 0)
         {
-            Console.Error.WriteLine("usage: ServerStandIn <tcpPort> <httpPort> [patchFolder] [--ver a.b.c.d [--optional]]");
+            Console.Error.WriteLine("usage: ServerStandIn <tcpPort> <httpPort> [patchFolder] [--ver a.b.c.d [--optional | --no-download]]");
             return 2;
         }
 
@@ -60,7 +64,7 @@ public class ServerStandIn
             httpPort = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
         }
-        ResHttpServer http = new ResHttpServer(httpPort, tcpPort, patchFolder, version, optional);
+        ResHttpServer http = new ResHttpServer(httpPort, tcpPort, patchFolder, version, forceUpdate);
         http.Start();
 
         Replies replies = new Replies();

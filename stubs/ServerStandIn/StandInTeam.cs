@@ -21,6 +21,8 @@ public class StandInTeam
     public int donations = 0;
     public Dictionary<StandInRole, int> contribution = new Dictionary<StandInRole, int>();
     public Dictionary<StandInRole, int> coins = new Dictionary<StandInRole, int>();
+    // Each member's diamond donations (822 type 0), which the donations left (823) count.
+    public Dictionary<StandInRole, int> diamondDonations = new Dictionary<StandInRole, int>();
     // The logo uploaded (a cloud file id) and the logo changes left.
     public string logo = string.Empty;
     public int logoChangesLeft = 2;

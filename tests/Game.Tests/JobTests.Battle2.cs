@@ -315,10 +315,10 @@ namespace Game.Tests
             Assert.True(host.RunUntil(() => host.Find("TeamWin/m_none") != null, 5), host.Show());
             host.Click(tabTitled("TeamWin/m_tab_grid_none", "m_team_tab_type_create"));
             Assert.True(host.RunUntil(() => host.Find("CreateTeamPop/m_input_name") != null, 5), host.Show());
-            host.Type("CreateTeamPop/m_input_name", "Zed Crew");
+            host.Type("CreateTeamPop/m_input_name", "Zed Feast");
             host.Type("CreateTeamPop/m_input_notice", "Eat");
             host.Click("CreateTeamPop/m_btn_rmb");
-            Assert.True(host.RunUntil(() => labelText("TeamInfoWin/m_txt_name") == "Zed Crew", 5), host.Show());
+            Assert.True(host.RunUntil(() => labelText("TeamInfoWin/m_txt_name") == "Zed Feast", 5), host.Show());
             host.Click("TeamInfoWin/m_btn_back");
             Assert.True(host.RunUntil(() => host.Find("TeamInfoWin") == null && host.Find("MainUIWin/m_btn_tzf") != null, 5), host.Show());
 

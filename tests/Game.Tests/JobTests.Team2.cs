@@ -7,10 +7,11 @@ namespace Game.Tests
     public partial class JobTests
     {
         /// <summary>
-        /// Team with two roles: Bob (a second player) leads "Bob Crew"; this role finds it by part
-        /// of its name, applies, Bob accepts and hands it the lead with his printed code. As leader
-        /// it makes Bob vice, removes him, accepts his new application in TeamApplyWin, donates
-        /// diamonds, buys a ball with the team coins, renames the team, and hands the lead back
+        /// Team with two roles: Bob (a second player) leads "Bob Crew", a name this role cannot take;
+        /// it finds the team by part of its name, applies, Bob accepts and hands it the lead with his
+        /// printed code. As leader it makes Bob vice, removes him, accepts his new application in
+        /// TeamApplyWin, donates diamonds and an item (only the diamonds count against the donations
+        /// left), buys a ball with the team coins, renames the team, and hands the lead back
         /// (a wrong code first); then it leaves the team.
         /// </summary>
         [Fact]
@@ -26,6 +27,14 @@ namespace Game.Tests
                 host.Click("MainUIWin/m_btn_team");
                 // The tabs start on the rank tab: only its page shows.
                 Assert.True(host.RunUntil(() => host.Find("TeamRankUIWin") != null && host.Find("TeamSearchPop") == null, 5), host.Show());
+                // A name another team holds is refused (905) and costs nothing.
+                int rmbBefore = int.Parse(labelText("NavigationWin/m_txt_rmb"));
+                host.Click(tabTitled("TeamWin/m_tab_grid_none", "m_team_tab_type_create"));
+                host.Type("CreateTeamPop/m_input_name", "Bob Crew");
+                host.Click("CreateTeamPop/m_btn_rmb");
+                Assert.True(host.RunUntil(() => host.Show().Contains(StaticDataModel.errorCodeVODic[ErrorCode.HAS_TEAMNAME]) && !Common.gServer.isSending, 5), host.Show());
+                Assert.NotNull(host.Find("TeamWin/m_none"));
+                Assert.Equal(rmbBefore.ToString(), labelText("NavigationWin/m_txt_rmb"));
                 host.Click(tabTitled("TeamWin/m_tab_grid_none", "m_team_tab_type_search"));
                 host.Type("TeamSearchPop/m_name_input", "crew");
                 host.Click("TeamSearchPop/m_btn_search");
@@ -82,14 +91,21 @@ namespace Game.Tests
                 host.Click("Alert/m_btn_ok");
                 Assert.True(host.RunUntil(() => labelText("TeamDonateUIWin/m_txt_gxb") == "68", 5), host.Show());
                 Assert.Equal((rmb - 68).ToString(), labelText("NavigationWin/m_txt_rmb"));
+                // An item's contribution (the Gold Shard, 100) leaves the diamond donations left as they were.
+                host.Click("TeamDonateUIWin/m_btn_item");
+                Assert.True(host.RunUntil(() => host.Find("ItemDonatePop") != null && host.Find("ItemDonatePop").GetComponentsInChildren<DomateItemListItem>().Any(i => i.vo != null && i.vo.localvo.name == "Gold Shard"), 5), host.Show());
+                host.Click(host.Find("ItemDonatePop").GetComponentsInChildren<DomateItemListItem>().First(i => i.vo != null && i.vo.localvo.name == "Gold Shard").gameObject);
+                host.Click("ItemDonatePop/m_btn_donate");
+                Assert.True(host.RunUntil(() => labelText("TeamDonateUIWin/m_txt_gxb") == "168" && host.Find("ItemDonatePop") == null && !Common.gServer.isSending, 5), host.Show());
+                Assert.Equal(Lang.Get("m_donate_left_tip_1", 4), labelText("TeamDonateUIWin/m_txt_rmb_tip"));
                 host.Click("TeamDonateUIWin/m_btn_back");
                 host.Click("TeamInfoWin/m_btn_store");
-                Assert.True(host.RunUntil(() => labelText("TeamStoreUIWin/m_txt_exp") == "68", 5), host.Show());
+                Assert.True(host.RunUntil(() => labelText("TeamStoreUIWin/m_txt_exp") == "168", 5), host.Show());
                 host.Click(tabTitled("TeamStoreUIWin/m_tab_grid", "tab_role_tip"));
                 Assert.Equal("Red Ball", labelText("TeamStoreRoleItem/m_txt_name"));
                 host.Click("TeamStoreRoleItem/m_btn_buy");
                 host.Click("Alert/m_btn_ok");
-                Assert.True(host.RunUntil(() => labelText("TeamStoreUIWin/m_txt_exp") == "18" && host.Find("TeamStoreRoleItem/m_btn_buy") == null, 5), host.Show());
+                Assert.True(host.RunUntil(() => labelText("TeamStoreUIWin/m_txt_exp") == "118" && host.Find("TeamStoreRoleItem/m_btn_buy") == null, 5), host.Show());
                 host.Click("TeamStoreUIWin/m_btn_back");
 
                 // Rename.
@@ -108,7 +124,7 @@ namespace Game.Tests
                 host.Click("TeamInfoWin/m_btn_mumber");
                 Assert.True(host.RunUntil(() => memberRow("Bob") != null, 5), host.Show());
                 host.Click(tabTitled("TeamMumberWin/m_tab_grid", "m_mumber_tab_day"));
-                Assert.True(host.RunUntil(() => memberRow(nick) != null && memberRow(nick).m_txt_gx.text == "68", 5), host.Show());
+                Assert.True(host.RunUntil(() => memberRow(nick) != null && memberRow(nick).m_txt_gx.text == "168", 5), host.Show());
                 Assert.Equal("rank_1", memberRow(nick).m_s_rank_bg.spriteName);
                 host.Click(memberRow("Bob").m_btn_pop);
                 host.Click("TeamMunberPop/m_btn_zrhz");
