@@ -371,6 +371,8 @@ public class AssetsManager : MonoBehaviour, INoticeResponder
 			UIPanel[] pl = go.GetComponentsInChildren<UIPanel>();
 			for(int i=0;i<pl.Length;i++)
 			{
+				if(pl[i] == panel)
+					continue;
 				depth = MyTools.CalculateNextUIPanelDepth(go);
 				pl[i].depth = depth;
 				pl[i].sortingOrder = depth;
@@ -424,14 +426,14 @@ public class AssetsManager : MonoBehaviour, INoticeResponder
 			
 			for(int i=0;i<pl.Length;i++)
 			{
-				pl[i].renderQueue = UIPanel.RenderQueue.StartAt;
 				if(pl[i].renderQueue == UIPanel.RenderQueue.Automatic)
 				{
-					pl[i].startingRenderQueue = 3500;
+					pl[i].startingRenderQueue = renderQueue;
 				}else
 				{
 					pl[i].startingRenderQueue += 600;
 				}
+				pl[i].renderQueue = UIPanel.RenderQueue.StartAt;
 			}
 		}
 		
