@@ -254,6 +254,7 @@ public class BinaryProtocol
         if (!RemoteDecoders.messageDic.ContainsKey(msgId))
         {
             Debug.Log("no registed msgid:"+msgId);
+            msgPack.position = msgStart + bodylen;
             return msgValue;
         }
         IRemoteMessage remotemsg = RemoteDecoders.messageDic[msgId];
