@@ -70,8 +70,8 @@ public class BulletItem : MonoBehaviour
         {
             return;
         }
-        // While a load is pending, other bullets with the same icon start their own loads; the
-        // second Add for that key would throw.
+        // While a load is pending, other bullets with the same icon start their own loads; a
+        // load that finishes later reuses the sprite already cached for that key.
         if (!sporeSpriteTempDic.ContainsKey((int)(mvo.icon)))
         {
             Common.res.GetSporePicId(mvo.icon, asset =>
@@ -83,9 +83,13 @@ public class BulletItem : MonoBehaviour
                     Vector2 tCenter = new Vector2(0.5f, 0.5f);
                     // Pixels-per-unit equals the texture width, so the sprite is one unit wide at
                     // any resolution.
-                    Sprite tSp = Sprite.Create(tTex, tRect, tCenter, tTex.width);
+                    Sprite tSp;
+                    if (!sporeSpriteTempDic.TryGetValue((int)(mvo.icon), out tSp))
+                    {
+                        tSp = Sprite.Create(tTex, tRect, tCenter, tTex.width);
+                        sporeSpriteTempDic.Add((int)(mvo.icon), tSp);
+                    }
                     s_avatar.sprite = tSp;
-                    sporeSpriteTempDic.Add((int)(mvo.icon), tSp);
                     s_avatar.gameObject.SetActive(true);
                 }
             });
