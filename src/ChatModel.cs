@@ -517,7 +517,9 @@ public class ChatModel : Model,INoticeResponder {
 	/// </summary>
 	private void updatePmMsg(ChatVO chatVO){
 		if (Common.pm_serialize_roleId != -1) {
-			checkNeedDelPmRole ();
+			if (!mPmRoleChatDic.ContainsKey (chatVO.roleId)) {
+				checkNeedDelPmRole ();
+			}
 			ChatPmRoleVO cpvo;
 			if (mPmRoleChatDic.ContainsKey (chatVO.roleId)) {
 				cpvo = mPmRoleChatDic [chatVO.roleId];
