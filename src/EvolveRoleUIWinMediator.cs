@@ -172,6 +172,7 @@ public class EvolveRoleUIWinMediator : GWindow, INoticeResponder
 	/// </summary>
 	private void chechEvolveBtn()
 	{
+		if(mSelectedVO == null || firstVo == null)return;
 		// Recomputes mSelectedVO.jindu from current holdings before it is read below.
 		this.mInfoModel.checkJinDu(mSelectedVO,false);
 		bool isHecBool = (isHeCheng == true);
