@@ -30,6 +30,8 @@ public class GameRecordItem : MonoBehaviour
             mvo = value;
             m_txt_rank.text = mvo.nickname.ToString();
 			m_s_sex.spriteName = "sex_" + mvo.sex;
+			m_txt_count.text = mvo.weight.ToString();
+			m_txt_kill.text = mvo.kill.ToString();
 			// Ranks 1 to 3 show only a medal sprite and blank the label; the nickname written
 			// above is always overwritten on both branches.
 			if(mvo.rank <= 3) {
