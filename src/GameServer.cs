@@ -140,6 +140,7 @@ public class GameServer:Socket
            
             Common.facade.SendNotification("game_server_recive");
 
+            sendNext();
             return;
         }
         // Header bit 1 marks a gzip-compressed body.
