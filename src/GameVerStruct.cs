@@ -36,7 +36,7 @@ public class GameVerStruct
         return verpos4 + verpos3 * 100 + verpos2 * 1000 + verpos1 * 10000;
     }
 
-    public string ToString()
+    public override string ToString()
     {
         return verpos1 + "." + verpos2 + "." + verpos3 + "." + verpos4;
     }
