@@ -79,10 +79,24 @@ public class JsonProtocol
                             li = new List<string>();
                             break;
                     }
-                    // This loop runs to the parent array's Count, not the inner list's length.
-                    for (int j = 0; j < data.Count; j++)
+                    // This loop runs to the inner list's length.
+                    for (int j = 0; j < data[index].Count; j++)
                     {
-                        li.Add(data[index][j]);
+                        switch (finalvalue[1])
+                        {
+                            case "int":
+                                li.Add((int)data[index][j]);
+                                break;
+                            case "double":
+                                li.Add(double.Parse(data[index][j].ToString()));
+                                break;
+                            case "long":
+                                li.Add(long.Parse(data[index][j].ToString()));
+                                break;
+                            default:
+                                li.Add((string)data[index][j]);
+                                break;
+                        }
                     }
                     rstruct.getFieldList[i] = li;
                 }
