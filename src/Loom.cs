@@ -38,6 +38,9 @@ public class Loom : MonoBehaviour
 
     private static bool initialized;
 
+    // Time.time as last read on the main thread, for callers on other threads.
+    private static volatile float currentTime;
+
     public static Loom Current {
       get
       {
@@ -98,7 +101,7 @@ public class Loom : MonoBehaviour
         {
             lock (Current._delayed)
             {
-                Current._delayed.Add(new DelayedQueueItem { time = Time.time + time, action = action });
+                Current._delayed.Add(new DelayedQueueItem { time = currentTime + time, action = action });
             }
         }
         else
@@ -163,6 +166,7 @@ public class Loom : MonoBehaviour
     {
         _current = this;
         initialized = true;
+        currentTime = Time.time;
     }
     
     void OnDisable()
@@ -171,6 +175,7 @@ public class Loom : MonoBehaviour
         {
 
             _current = null;
+            initialized = false;
         }
     }
   
@@ -178,6 +183,7 @@ public class Loom : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
+      currentTime = Time.time;
       if (_actions.Count > 0)
       {
         lock (_actions)
