@@ -167,6 +167,9 @@ public class MailInfoPop : GWindow,INoticeResponder {
 			return;
 		}
 		long mailId = (long)data;
+		mvo = null;
+		m_txt_title.text = "";
+		m_txt_info.text = "";
 		mMailModel.DoGetMailInfoAsk (mailId);
 		m_info_scroll.ResetPos ();
 
