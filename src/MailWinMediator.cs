@@ -257,7 +257,8 @@ public class MailWinMediator : GWindow, INoticeResponder
     private void onDelClickSucc()
     {
         // The list is rebuilt from the model, which drops the rows of deleted mails. mailSelectIds
-        // is not cleared here.
+        // is cleared here.
+        mailSelectIds.Clear();
         updateList();
         isdeling = false;
         isShowDel = false;
