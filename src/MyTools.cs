@@ -50,8 +50,8 @@ public class MyTools {
         msg = msg.Replace("\r", string.Empty);
         Regex regex = new Regex("\\[[a-fA-F0-9]*\\]");
         Match match = regex.Match(msg);
-        for (int i = 0; i < match.Groups[i].Length; i++) {
-            msg = msg.Replace(match.Groups[i].Value, string.Empty);
+        for (; match.Success; match = match.NextMatch()) {
+            msg = msg.Replace(match.Value, string.Empty);
         }
         return msg;
     }
@@ -145,7 +145,7 @@ public class MyTools {
             _curAreaDepth = v.z + adjustment;
             _area[i].center = new Vector3(v.x, v.y, _curAreaDepth);
 
-            if (_minDepth >= v.z) {
+            if (_minDepth >= _curAreaDepth) {
                 _minDepth = _curAreaDepth;
             }
         }
@@ -267,7 +267,7 @@ public class MyTools {
             str = (num*1f/10000).ToString("F0")+"万";
         } 
         if (num > 99999999f) {
-            str = (num*1f/10000000f).ToString("F0")+"亿";
+            str = (num*1f/100000000f).ToString("F0")+"亿";
         }
         return str;
     }
