@@ -30,14 +30,13 @@ public class NetModalWin : GWindow
     {
         circleAnim.SetActive(false);
         StartCoroutine(showAnim());
-        StartCoroutine(hideNetModel());
+        StartCoroutine("hideNetModel");
     }
 
     public override void OnHide()
     {
         circleAnim.SetActive(false);
-        // Stopping by name does not match a coroutine started from the IEnumerator, so the timeout
-        // coroutine keeps running.
+        // Stopping by name matches the timeout coroutine started by name in OnShow.
         StopCoroutine("hideNetModel");
     }
 
