@@ -1,6 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Game.FrameWork.Core;
 using Game.FrameWork.Interfaces;
 using WPPayment;
@@ -198,10 +199,10 @@ public class PaymentModel : Game.FrameWork.Core.Model, INoticeResponder
 	//  按照价格顺序~
 	public static int itemSortByPriceASC(IAPProductListing a, IAPProductListing b)
 	{
-		// Prices are parsed after removing only the "¥" sign. Any other currency symbol or
-		// separator makes double.Parse throw, which aborts the sort.
-		double aPrice = double.Parse(a.FormattedPrice.Replace("¥",string.Empty));
-		double bPrice = double.Parse(b.FormattedPrice.Replace("¥",string.Empty));
+		// Prices are parsed from their digits and separators only; a price that cannot be
+		// parsed counts as 0.
+		double aPrice = parsePrice(a.FormattedPrice);
+		double bPrice = parsePrice(b.FormattedPrice);
 
 		if(aPrice < bPrice)
 		{
@@ -215,6 +216,29 @@ public class PaymentModel : Game.FrameWork.Core.Model, INoticeResponder
 		{
 			return 0;
 		}
+	}
+
+	private static double parsePrice(string formatted)
+	{
+		System.Text.StringBuilder sb = new System.Text.StringBuilder();
+		foreach(char c in formatted)
+		{
+			if(char.IsDigit(c) || c == '.' || c == ',')
+			{
+				sb.Append(c);
+			}
+		}
+		string s = sb.ToString();
+		if(s.LastIndexOf(',') > s.LastIndexOf('.'))
+		{
+			s = s.Replace(".", string.Empty).Replace(',', '.');
+		}
+		else
+		{
+			s = s.Replace(",", string.Empty);
+		}
+		double value;
+		return double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out value) ? value : 0;
 	}
 
 	// 发送receipt for IOS .
