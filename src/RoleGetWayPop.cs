@@ -191,6 +191,7 @@ public class RoleGetWayPop : GWindow, INoticeResponder
 	{
 		MyTools.DestroyChildren(m_go_head);
 		baseBallStaticVO = null;
+		mSelectedVO = null;
 	}
 
 	private void updateInfo(AvatarVO avo)
@@ -300,7 +301,7 @@ public class RoleGetWayPop : GWindow, INoticeResponder
 				if(mSelectedVO.isGet && mSelectedVO.lastDay == -1){
 					m_btn_store.SetActive(false);
 				}else{
-					m_btn_store.SetActive(true);
+					m_btn_store.SetActive(baseBallStaticVO.costType != -1);
 				}
 			}else{
 				m_btn_way.getType = ooo;
