@@ -127,10 +127,12 @@ public class RoleVO  {
         // Collects the base ids of owned balls, so every star variant in a family can be flagged
         // isGetBase.
         List<int> idslist = new List<int>();
+        List<AvatarVO> ownedList = new List<AvatarVO>();
         for (int i = 0; i < headIds.Count; i++)
         {
             int bId = headIds[i].id;
             AvatarVO pvo = AvatarVO.Parse(bId);
+            ownedList.Add(pvo);
             if (!idslist.Contains(pvo.local.baseId))
             {
                 idslist.Add(pvo.local.baseId);
@@ -144,15 +146,22 @@ public class RoleVO  {
             {
                 pvo.isGetBase = true;
             }
+            for (int j = 0; j < ownedList.Count; j++)
+            {
+                if (ownedList[j].local.baseId == pvo.local.baseId && ownedList[j].local.star > pvo.maxGetStar)
+                {
+                    pvo.maxGetStar = ownedList[j].local.star;
+                }
+            }
 
             bool isExist = false;
             int index = -1;
-            // This loop rechecks the remaining headIds on each pass. maxGetStar takes the star of
-            // the last matching owned entry seen before the break, not the highest.
+            // This loop rechecks the remaining headIds on each pass. maxGetStar holds the highest
+            // star owned in the family.
             for (int i = 0; i < headIds.Count; i++)
             {
                 AvatarVO pvoo = AvatarVO.Parse(headIds[i].id);
-                if (pvoo.local.baseId == pvo.local.baseId)
+                if (pvoo.local.baseId == pvo.local.baseId && pvoo.local.star > pvo.maxGetStar)
                 {
                    pvo.maxGetStar = pvoo.local.star;
                 }
@@ -320,14 +329,18 @@ public class RoleVO  {
             }
             else
             {
-                // Equal lastDay values return 1 rather than 0, so ties are not symmetric.
+                // Equal lastDay values fall back to sortId descending.
                 if (a.lastDay < b.lastDay)
                 {
                     return -1;
                 }
-                else
+                else if (a.lastDay > b.lastDay)
                 {
                     return 1;
+                }
+                else
+                {
+                    return sortIdDesc(a, b);
                 }
             }
         }
@@ -369,8 +382,8 @@ public class RoleVO  {
         return 0;
     }
     /// <summary>
-    /// For owned equips, lastCount is compared first with -1 last. When a.lastCount &gt;=
-    /// b.lastCount, the lastDay rules decide, so a larger count is not ranked after a smaller one.
+    /// For owned equips, lastCount is compared first with -1 last, and a smaller count goes first.
+    /// When the counts are equal, the lastDay rules decide.
     /// </summary>
     public static int sortLastDay(EquipVO a, EquipVO b)
     {
@@ -398,6 +411,10 @@ public class RoleVO  {
                 {
                     return -1;
                 }
+                else if (a.lastCount > b.lastCount)
+                {
+                    return 1;
+                }
                 else
                 {
                     if (a.lastDay == -1 && b.lastDay == -1)
@@ -418,9 +435,13 @@ public class RoleVO  {
                         {
                             return -1;
                         }
-                        else
+                        else if (a.lastDay > b.lastDay)
                         {
                             return 1;
+                        }
+                        else
+                        {
+                            return sortIdDESC(a, b);
                         }
                     }
                 }
