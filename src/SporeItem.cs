@@ -58,7 +58,7 @@ public class SporeItem : MonoBehaviour
 							} else {
 								Sprite sp = (Sprite)asset;
 								s_equip.sprite = sp;
-								roleSpriteTempDic.Add (resId, sp);
+								roleSpriteTempDic [resId] = sp;
 								s_equip.gameObject.SetActive (true);
 							}
 						});
@@ -80,7 +80,7 @@ public class SporeItem : MonoBehaviour
 							} else {
 								Sprite sp = (Sprite)asset;
 								s_equip.sprite = sp;
-								roleSpriteTempDic.Add (resId, sp);
+								roleSpriteTempDic [resId] = sp;
 								s_equip.gameObject.SetActive (true);
 							}
 						});
@@ -351,7 +351,7 @@ public class SporeItem : MonoBehaviour
 						// text.
 						Sprite sp = Sprite.Create (texture, rect, pivot, texture.width);
 						s_ip.sprite = sp;
-						roleSpriteTempDic.Add (resId, sp);
+						roleSpriteTempDic [resId] = sp;
 						s_ip.gameObject.SetActive (true);
 					}
 				});
@@ -423,10 +423,10 @@ public class SporeItem : MonoBehaviour
 		if (lastPicId != picId) {
 			
 			MyTools.DestroyChildren (s_head.gameObject);
+			// lastPicId is set before the load starts, so later frames do not ask for the same
+			// head again while it is loading.
+			lastPicId = picId;
 			Common.res.GetHeadId(picId, delegate(Object asset) {
-				// lastPicId is set only once the load returns, so a frame in between can ask for
-				// the same head again.
-				lastPicId = picId;
 				go_head = asset as GameObject;
 				go_head.transform.parent = s_head.transform;
 				go_head.transform.localPosition = pos;
@@ -478,7 +478,7 @@ public class SporeItem : MonoBehaviour
 						go_head.transform.localScale = Vector3.one;
 
 						MyTools.InitEffect (go_head,3000,3);
-						if (mInfoModel.selfRoleVO.equipId != -1) {
+						if (mPlayerVO.equipId != -1) {
 							bonefollower.boneName = "maozi";
 							bonefollower.followZPosition = false;
 							bonefollower.followBoneRotation = false;
@@ -499,12 +499,12 @@ public class SporeItem : MonoBehaviour
 									skeAnim.Reset ();
 									skeAnim.loop = true;
 									skeAnim.AnimationName = "idle";
-									skeTempDic.Add(picId,skd);
+									skeTempDic[picId] = skd;
 									go_head.GetComponentInChildren<MeshRenderer> ().sortingOrder = 0;
 									go_head.transform.localScale = Vector3.one;
 
 									MyTools.InitEffect (go_head,3000,3);
-									if (mInfoModel.selfRoleVO.equipId != -1) {
+									if (mPlayerVO.equipId != -1) {
 										bonefollower.boneName = "maozi";
 										bonefollower.followZPosition = false;
 										bonefollower.followBoneRotation = false;
