@@ -885,7 +885,7 @@ public class StoreUIWinMediator : GWindow, INoticeResponder
             }
         }
         equipVO = EquipVO.Parse(id);
-        return null;
+        return equipVO;
     }
     //点击装备购买
 	private void onEquipClick(GameObject go){
