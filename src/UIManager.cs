@@ -274,13 +274,6 @@ public class UIManager : MonoBehaviour
     /// <param name="winName"></param>
     private void switchWin(string winName, object showData, bool isClear)
     {
-        // A window reopened by switchWin stops being hidden-but-kept, so it can be evicted again
-        // and can be added to the hidden set again later without a duplicate-key throw.
-        if (mHiddingWinDic.ContainsKey(winName))
-        {
-            mHiddingWinDic.Remove(winName);
-        }
-
         string lastWinName = string.Empty;
 
         if (mCurrentWin != null)
@@ -291,6 +284,12 @@ public class UIManager : MonoBehaviour
         // Closing first leaves mCurrentWin null until OpenWin sets it. With isClear false the old
         // window is only deactivated and kept, and stays registered with the facade.
         CloseCurrentWin(isClear);//关闭当前的一层
+        // A window reopened by switchWin stops being hidden-but-kept, so it can be evicted again
+        // and can be added to the hidden set again later without a duplicate-key throw.
+        if (mHiddingWinDic.ContainsKey(winName))
+        {
+            mHiddingWinDic.Remove(winName);
+        }
         OpenWin(winName, true);
         mCurrentWin.SetActive(true);
         // preWin records the window shown before this one; winBack reopens it by that name.
@@ -738,6 +737,7 @@ public class UIManager : MonoBehaviour
         if (gw.preWin == string.Empty)
         {
             Debug.LogError("无法找到前置窗口");
+            return;
         }
 
         // preWin names a window that switchWin last closed without clearing, so it is taken out of
