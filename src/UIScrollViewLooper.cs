@@ -232,8 +232,8 @@ public class UIScrollViewLooper : MonoBehaviour
 
     /// <summary>
     /// Rebuilds the whole pool from the remaining items and then jumps back to the old left row, so
-    /// the list does not snap to the top. Clear also drops elementUpdateCall, so callers must set
-    /// it again.
+    /// the list does not snap to the top. Clear also drops elementUpdateCall, so it is kept aside
+    /// and set again before the rebuild.
     /// </summary>
     public void RemoveElementVO(object vo)
     {
@@ -241,7 +241,9 @@ public class UIScrollViewLooper : MonoBehaviour
         this.mAllVOList.Remove(vo);
         object[] array = new object[this.mAllVOList.Count];
         this.mAllVOList.CopyTo(array);
+        UIScrollViewLooper.ElementUpdateHandler updateCall = this.elementUpdateCall;
         this.Clear();
+        this.elementUpdateCall = updateCall;
         for (int index = 0; index < array.Length; ++index)
             this.AddElementVO(array[index]);
         this.ifRemove = true;
@@ -264,7 +266,7 @@ public class UIScrollViewLooper : MonoBehaviour
         else
         {
             float num = index * this.m_element_grid.cellWidth;
-            this.m_scroll_panel.transform.localPosition = this.mAwakePos + new Vector3(num, 0.0f, 0.0f);
+            this.m_scroll_panel.transform.localPosition = this.mAwakePos + new Vector3(-num, 0.0f, 0.0f);
             this.m_scroll_panel.clipOffset = this.mAwakeClipOffset + new Vector2(num, 0.0f);
         }
     }
