@@ -445,7 +445,7 @@ INoticeResponder {
 		//静态数据库默认配置到第七天
 		int day = key;	
 		// The static table is looked up no further than day 7, so later days reuse day 7's row
-		// with their own day number written back onto it.
+		// and keep their own day number on the entry.
 		if (day > 7){
 			key = 7;
 		}
@@ -455,16 +455,13 @@ INoticeResponder {
 
 		if (day > 7) {
 			svo.day = day;
-			// This overwrites the day of the shared static row for day 7, so later reads of that
-			// row see the day past 7.
-			svo.local.day = day;
 		}
 		//通过当前签到天数判断状态
-		if (st.day < svo.local.day){
+		if (st.day < svo.day){
 			//未签到
 			svo.state = -1;	
 		}
-		else if (st.day > svo.local.day){
+		else if (st.day > svo.day){
 			//已领
 			svo.state = 1;
 		}else{
