@@ -146,6 +146,14 @@ namespace Game.Tests
             Assert.Equal(new[] { 50 }, States());
         }
 
+        [Fact]
+        public void MessageWithNoDecoderKeepsItsStateInPlace()
+        {
+            Write(Frame(3999, new byte[] { 0, 0, 0, 9 }, false, 77).Concat(PicFrame(6)).ToArray());
+            RunUntil(() => Pics().Length == 1);
+            Assert.Equal(new[] { 77, 60 }, States());
+        }
+
         // The msgIds of the request frames the client has written so far (marker, length, flags,
         // msgId, body), after a few frames for anything still on its way.
         private int[] Requests()
@@ -183,6 +191,43 @@ namespace Game.Tests
             Write(Frame(5, new byte[1024], false, 0));
             RunUntil(() => !server.isSending);
             Assert.Empty(Requests());
+        }
+
+        // An error reply (header bit 0, no body) shows error 1's tip and sends the next request.
+        [Fact]
+        public void ErrorReplySendsTheNextQueuedRequest()
+        {
+            System.Collections.Generic.Dictionary<System.Reflection.FieldInfo, object> common = RuleFacade.KeepCommon();
+            GameObject root = new GameObject("UIRoot");
+            bool hadText = StaticDataModel.errorCodeVODic.ContainsKey(1);
+            try
+            {
+                Common.res = root.AddComponent<AssetsManager>();
+                Common.ui = root.AddComponent<UIManager>();
+                if (!hadText)
+                {
+                    StaticDataModel.errorCodeVODic[1] = "error 1";
+                }
+                server.SendMsg(new C2GSChangePicAsk(1));
+                server.SendMsg(new C2GSRoleInfoAsk());
+                Assert.Equal(new[] { 8 }, Requests());
+                GBinaryWriter wire = new GBinaryWriter();
+                wire.WriteUint(uint.MaxValue);
+                wire.WriteInt32(4);
+                wire.WriteInt32(1);
+                Write(wire.buff.ToArray());
+                RunUntil(() => peer.Available > 0);
+                Assert.Equal(new[] { 5 }, Requests());
+            }
+            finally
+            {
+                if (!hadText)
+                {
+                    StaticDataModel.errorCodeVODic.Remove(1);
+                }
+                RuleFacade.PutBackCommon(common);
+                UnityEngine.Object.Destroy(root);
+            }
         }
     }
 }
