@@ -7,7 +7,7 @@ using SoyEngine;
 /// Who follows, blocks and likes whom, among the roles clients made in this run and one role the
 /// stand-in starts with (so a lone player has someone to find). Rows and profiles show whether a
 /// role is online and the type of its battle room (Replies.Peer). The enemy list (219) is kept by
-/// the battles (Replies.Battle2).
+/// the battles (Replies.BattleWithOthers).
 /// </summary>
 public partial class Replies
 {

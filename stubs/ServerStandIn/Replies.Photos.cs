@@ -7,7 +7,7 @@ using SoyEngine;
 /// An upload starts with the server naming a new file id (1901 for the role's photo wall, 806
 /// for its team's logo); the phone's picker uploads the picture to the cloud storage under it
 /// (the HTTP host's upload/&lt;fileId&gt;), and the client then names it back: 1902 puts it on
-/// the photo wall (Replies.Social2), 807 makes it the team's logo, 808 takes the logo off. No one
+/// the photo wall (Replies.FlowersPhotoWall), 807 makes it the team's logo, 808 takes the logo off. No one
 /// reviews a logo here: it is approved at once (state 1) and counts as one of the team's two
 /// changes (auditCount, the changes left).
 /// </summary>

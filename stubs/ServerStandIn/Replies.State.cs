@@ -5,8 +5,8 @@ using System.Collections.Generic;
 /// Every message to a role but 29 ends with its state bits, which GameManager turns into the
 /// gm_player_*_update notices: a bit is on while the role has something new of that kind,
 /// computed here from the stand-in's own state, and goes off once the client asks for the thing
-/// (the request for it, or the seen flag the client sends with a request); Replies.State2 holds
-/// 4, 7, 9, 10, 21 and 22, Replies.Mail2 19. These stay 0 (README says why): 2 follow, 5 notice,
+/// (the request for it, or the seen flag the client sends with a request); Replies.KeptStates holds
+/// 4, 7, 9, 10, 21 and 22, Replies.FeedbackPollNotice 19. These stay 0 (README says why): 2 follow, 5 notice,
 /// 16 chest, 17 free nickname change, 18 season.
 /// </summary>
 public partial class Replies

@@ -22,7 +22,7 @@ public partial class Replies
         conn.Reply(2504, 0, Back(2504, request));
     }
 
-    /// <summary>2401: the sign to speak, only in a team room while no one else speaks; the others are told (Replies.Battle2).</summary>
+    /// <summary>2401: the sign to speak, only in a team room while no one else speaks; the others are told (Replies.BattleWithOthers).</summary>
     private void GetSpeakSign(LobbyConnection conn, IRemoteSender request)
     {
         BattleRoom room;

@@ -38,7 +38,7 @@ public class StandInRole
     public List<int> achievementsTaken = new List<int>();
     public DateTime shareCoinDay = DateTime.MinValue;
     public List<string> photos = new List<string>();
-    // Store (Replies.Store2): the spore worn, 0 for none.
+    // Store (Replies.StoreGoods): the spore worn, 0 for none.
     public int sporeId = 0;
     // Flowers and horns owned (bought in the store), the double-friend block for private talk
     // (2605: 1 on), feedback sent (2601).

@@ -1,4 +1,4 @@
-// Stands in for the game server's teams (guilds), second part: ranks and search, applications,
+// Stands in for the game server's teams (guilds): ranks and search, applications,
 // vice leaders and removal, rename, the dissolve and transfer codes, shop, donations and tasks.
 using System;
 using System.Collections.Generic;

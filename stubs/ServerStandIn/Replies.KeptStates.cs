@@ -6,7 +6,7 @@ using System.Collections.Generic;
 /// it last asked for its enemies, 7 an achievement stage reached and not taken that it has not
 /// seen, 9 a team it was taken into and has not opened, 10 applications to the team it leads that
 /// it has not seen, 21 an open poll it has neither voted in nor opened, 22 its team's leader
-/// changed since it opened the team (19, the system notice, is Replies.Mail2's).
+/// changed since it opened the team (19, the system notice, is Replies.FeedbackPollNotice's).
 /// </summary>
 public partial class Replies
 {
