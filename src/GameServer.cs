@@ -136,7 +136,7 @@ public class GameServer:Socket
         if (MyTools.BitFieldValue(header, 0) == 1)
                     {
 
-            Common.ui.ShowTips("UI/Common/ShowInfoTip", StaticDataModel.errorCodeVODic[1]);
+            Common.ui.ShowTips("UI/Common/ShowInfoTip", StaticDataModel.errorCodeVODic[ErrorCode.SYSTEM_ERROR]);
            
             Common.facade.SendNotification("game_server_recive");
 
