@@ -296,8 +296,8 @@ public class EvolveRoleUIWinMediator : GWindow, INoticeResponder
 						Common.res.GetSpineJson(mSelectedVO.local.picId,delegate (UnityEngine.Object ttspine) {
 							TextAsset tt = ttspine as TextAsset;
 							Common.res.GetSpineMaterial(mSelectedVO.local.picId,delegate (UnityEngine.Object mlspine) {
-								Material mativalvalvla = mlspine as Material;
-								skeAnim.skeletonDataAsset = MyTools.initSkeletonDataAsset(mativalvalvla,aa,tt);
+								Material ml = mlspine as Material;
+								skeAnim.skeletonDataAsset = MyTools.initSkeletonDataAsset(ml,aa,tt);
 								skeAnim.Reset();
 								skeAnim.loop = true;
 								skeAnim.AnimationName = "idle";
@@ -359,8 +359,8 @@ public class EvolveRoleUIWinMediator : GWindow, INoticeResponder
 						Common.res.GetSpineJson(aftervo.local.picId,delegate (UnityEngine.Object ttspine) {
 							TextAsset tt = ttspine as TextAsset;
 							Common.res.GetSpineMaterial(aftervo.local.picId,delegate (UnityEngine.Object mlspine) {
-								Material mativalvalvla = mlspine as Material;
-								skeAnim.skeletonDataAsset = MyTools.initSkeletonDataAsset(mativalvalvla,aa,tt);
+								Material ml = mlspine as Material;
+								skeAnim.skeletonDataAsset = MyTools.initSkeletonDataAsset(ml,aa,tt);
 								skeAnim.Reset();
 								skeAnim.loop = true;
 								skeAnim.AnimationName = "idle";

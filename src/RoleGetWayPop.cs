@@ -223,8 +223,8 @@ public class RoleGetWayPop : GWindow, INoticeResponder
 					Common.res.GetSpineJson(avo.local.picId , delegate (Object ttspine) {
 						TextAsset tt = ttspine as TextAsset;
 						Common.res.GetSpineMaterial(avo.local.picId , delegate (Object mlspine) {
-							Material i = mlspine as Material;
-							skeAnim.skeletonDataAsset = MyTools.initSkeletonDataAsset(i , aa , tt);
+							Material ml = mlspine as Material;
+							skeAnim.skeletonDataAsset = MyTools.initSkeletonDataAsset(ml , aa , tt);
 							skeAnim.Reset();
 							skeAnim.loop = true;
 							skeAnim.AnimationName = "idle";
@@ -241,12 +241,12 @@ public class RoleGetWayPop : GWindow, INoticeResponder
 				{
 					var sprite_layer = go_head.transform.FindChild("sprite_layer").gameObject;
 					Common.res.GetHeadPicId(avo.local.picId, delegate (Object spriteasset) {
-						var ttt = sprite_layer.AddComponent<UITexture>();
-						ttt.mainTexture = spriteasset as Texture;
+						var uiTexture = sprite_layer.AddComponent<UITexture>();
+						uiTexture.mainTexture = spriteasset as Texture;
 						// The texture is 2x2 and the head is scaled by 256, which gives 512 units
 						// on screen.
-						ttt.width = 2;
-						ttt.height = 2;
+						uiTexture.width = 2;
+						uiTexture.height = 2;
 					});
 				}
 				go_head.transform.localScale = new Vector3(256,256,256);
@@ -260,11 +260,11 @@ public class RoleGetWayPop : GWindow, INoticeResponder
 		// maxStar 5 and star 3 gives three star_1 and two star_0.
 		for (int i = 0; i < m_star_list.Count; i++)
 		{
-			bool lv1 = i < lv_max ? true : false;
-			int lv2 = i < avo.local.star ? 1 : 0;
+			bool isShow = i < lv_max ? true : false;
+			int spri = i < avo.local.star ? 1 : 0;
 			
-			m_star_list[i].gameObject.SetActive(lv1);
-			m_star_list[i].spriteName = "star_" + lv2;
+			m_star_list[i].gameObject.SetActive(isShow);
+			m_star_list[i].spriteName = "star_" + spri;
 			m_star_list[i].MakePixelPerfect();
 		}
 		
@@ -275,15 +275,15 @@ public class RoleGetWayPop : GWindow, INoticeResponder
 		// Drop values -1 and 4 are skipped, 0 and 3 show the buy button, and any other value shows
 		// the way button.
 		for(int i = 0 ; i < avo.local.drop.Count ; i++){
-			var ooo = avo.local.drop[i];//num const 途径 1金币2积分3福卡4钻石
+			var getType = avo.local.drop[i];//num const 途径 1金币2积分3福卡4钻石
 			//0 普通小球 -1不处理 4钻石
-			if(ooo == -1){
+			if(getType == -1){
 				continue;
 			}
-			if(ooo == 4){
+			if(getType == 4){
 				continue;
 			}
-			if(ooo == 0 || ooo == 3){
+			if(getType == 0 || getType == 3){
 				//需要显示购买
 				baseBallStaticVO = StaticDataModel.mStaticBallDic[avo.local.baseIdMinId];
 				if(baseBallStaticVO.costType != -1){
@@ -304,7 +304,7 @@ public class RoleGetWayPop : GWindow, INoticeResponder
 					m_btn_store.SetActive(baseBallStaticVO.costType != -1);
 				}
 			}else{
-				m_btn_way.getType = ooo;
+				m_btn_way.getType = getType;
 				m_btn_way.gameObject.SetActive(true);
 			}
 		}
