@@ -124,48 +124,33 @@ public class RoleVO  {
     /// </summary>
     public static RoleVO ParseHead(RoleVO vo, List<StItem> headIds)
     {
-        // Collects the base ids of owned balls, so every star variant in a family can be flagged
-        // isGetBase.
-        List<int> idslist = new List<int>();
-        List<AvatarVO> ownedList = new List<AvatarVO>();
+        // Collects the base ids of owned balls with the highest star owned in each family, so every
+        // star variant in a family can be flagged isGetBase and given maxGetStar.
+        Dictionary<int, int> maxStarOfBase = new Dictionary<int, int>();
         for (int i = 0; i < headIds.Count; i++)
         {
             int bId = headIds[i].id;
             AvatarVO pvo = AvatarVO.Parse(bId);
-            ownedList.Add(pvo);
-            if (!idslist.Contains(pvo.local.baseId))
+            if (!maxStarOfBase.ContainsKey(pvo.local.baseId) || maxStarOfBase[pvo.local.baseId] < pvo.local.star)
             {
-                idslist.Add(pvo.local.baseId);
+                maxStarOfBase[pvo.local.baseId] = pvo.local.star;
             }
         }
         vo.headAvatarList.Clear();
         foreach (int key in StaticDataModel.mStaticBallDic.Keys)
         {
             AvatarVO pvo = AvatarVO.Parse(key);
-            if (idslist.Contains(pvo.local.baseId))
+            if (maxStarOfBase.ContainsKey(pvo.local.baseId))
             {
                 pvo.isGetBase = true;
-            }
-            for (int j = 0; j < ownedList.Count; j++)
-            {
-                if (ownedList[j].local.baseId == pvo.local.baseId && ownedList[j].local.star > pvo.maxGetStar)
-                {
-                    pvo.maxGetStar = ownedList[j].local.star;
-                }
+                pvo.maxGetStar = maxStarOfBase[pvo.local.baseId];
             }
 
             bool isExist = false;
             int index = -1;
-            // This loop rechecks the remaining headIds on each pass. maxGetStar holds the highest
-            // star owned in the family.
+            // This loop rechecks the remaining headIds on each pass.
             for (int i = 0; i < headIds.Count; i++)
             {
-                AvatarVO pvoo = AvatarVO.Parse(headIds[i].id);
-                if (pvoo.local.baseId == pvo.local.baseId && pvoo.local.star > pvo.maxGetStar)
-                {
-                   pvo.maxGetStar = pvoo.local.star;
-                }
-
                 if (headIds[i].id == key)
                 {
                     pvo.isGet = true;
