@@ -82,21 +82,7 @@ public class JsonProtocol
                     // This loop runs to the inner list's length.
                     for (int j = 0; j < data[index].Count; j++)
                     {
-                        switch (finalvalue[1])
-                        {
-                            case "int":
-                                li.Add((int)data[index][j]);
-                                break;
-                            case "double":
-                                li.Add(double.Parse(data[index][j].ToString()));
-                                break;
-                            case "long":
-                                li.Add(long.Parse(data[index][j].ToString()));
-                                break;
-                            default:
-                                li.Add((string)data[index][j]);
-                                break;
-                        }
+                        li.Add(DecodeValue(data[index][j], finalvalue[1]));
                     }
                     rstruct.getFieldList[i] = li;
                 }
@@ -106,21 +92,7 @@ public class JsonProtocol
                     // raw value.
                     try
                     {
-                        switch (type)
-                        {
-                            case "int":
-                                rstruct.getFieldList[i] = (int)data[index];
-                                break;
-                            case "double":
-                                rstruct.getFieldList[i] = double.Parse(data[index].ToString());
-                                break;
-                            case "long":
-                                rstruct.getFieldList[i] = long.Parse(data[index].ToString());
-                                break;
-                            default:
-                                rstruct.getFieldList[i] = (string)data[index];
-                                break;
-                        }
+                        rstruct.getFieldList[i] = DecodeValue(data[index], type);
                     }
                     catch (Exception ex)
                     {
@@ -144,6 +116,24 @@ public class JsonProtocol
             index++;
         }
         return rstruct;
+    }
+
+    /// <summary>
+    /// One value of the type tag: int, double, long, or a string for any other tag.
+    /// </summary>
+    private static object DecodeValue(JsonData value, string type)
+    {
+        switch (type)
+        {
+            case "int":
+                return (int)value;
+            case "double":
+                return double.Parse(value.ToString());
+            case "long":
+                return long.Parse(value.ToString());
+            default:
+                return (string)value;
+        }
     }
 
     /// <summary>
