@@ -314,6 +314,11 @@ public class GameHost
 			{
 				sb.Append("  ").Append(plainName(t.gameObject)).Append(" [on]\n");
 			}
+			// A ball's star shows its sprite while on: star_1 lit, star_0 unlit.
+			else if (t.GetComponent<UISprite>() != null && (t.GetComponent<UISprite>().spriteName ?? string.Empty).StartsWith("star_"))
+			{
+				sb.Append("  ").Append(plainName(t.gameObject)).Append(" [").Append(t.GetComponent<UISprite>().spriteName).Append("]\n");
+			}
 			showContent(t, sb);
 		}
 	}

@@ -257,8 +257,10 @@ public class MailWinMediator : GWindow, INoticeResponder
     private void onDelClickSucc()
     {
         // The list is rebuilt from the model, which drops the rows of deleted mails. mailSelectIds
-        // is cleared here.
+        // and the remaining rows' ticks are cleared here.
         mailSelectIds.Clear();
+        foreach (MailVO vo in mMailModel.mailList)
+            vo.isDelSelect = false;
         updateList();
         isdeling = false;
         isShowDel = false;

@@ -24,6 +24,8 @@ namespace Game.Tests
             host.Click("EvolveRoleUIWin/m_btn_evolve");
             Assert.True(host.RunUntil(() => labelText("EvolveRoleUIWin/m_curinfo/m_txt_curname") == "Big Blue Ball", 5), host.Show());
             Assert.Equal("Giant Blue Ball", labelText("EvolveRoleUIWin/m_afterinfo/m_txt_aftername"));
+            Assert.Equal("star_1 star_1 star_0", stars("EvolveRoleUIWin", "m_cur_star_list"));
+            Assert.Equal("star_1 star_1 star_1", stars("EvolveRoleUIWin", "m_after_star_list"));
             Assert.True(host.RunUntil(() => labelText("NavigationWin/m_txt_coin") == MyTools.NumFormat(coin - 100), 5), host.Show());
             Assert.False(host.Find("EvolveRoleUIWin/m_btn_evolve").GetComponent<UIButton>().isEnabled);
 
@@ -43,6 +45,7 @@ namespace Game.Tests
             host.Click("CostInfoPop/m_btn_close");
             host.Click("EvolveRoleUIWin/m_btn_back");
             Assert.True(host.RunUntil(() => labelText("m_grid_get/EvolveRoleItem/m_txt_name") == "Big Blue Ball", 5), host.Show());
+            Assert.Equal("star_1 star_1 star_0", stars("m_grid_get/EvolveRoleItem", "m_star_list"));
             host.Click("m_grid_get/EvolveRoleItem");
             Assert.True(host.RunUntil(() => host.Show().Contains("m_txt_num: [00ff00]1/1[-]"), 5), host.Show());
             host.Click("EvolveRoleUIWin/m_btn_back");
@@ -54,6 +57,7 @@ namespace Game.Tests
             Assert.True(host.RunUntil(() => labelText("RoleGetWayPop/m_txt_name") == "Gold Ball", 5), host.Show());
             Assert.Equal(Lang.Get("m_get_way_hecheng_tip"), labelText("RoleGetWayPop/m_btn_way/m_txt_getway"));
             Assert.Null(host.Find("RoleGetWayPop/m_txt_cost"));
+            Assert.Equal("star_1", stars("RoleGetWayPop", "m_star_list"));
             host.Click("RoleGetWayPop/m_btn_close");
             host.Click("EvolveRoleUIWin/m_btn_back");
 

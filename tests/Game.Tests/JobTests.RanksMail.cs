@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
@@ -46,6 +47,37 @@ namespace Game.Tests
             Assert.True(host.RunUntil(() => labelText("MailWin/m_txt_num") == "0/50" && host.Find("MailInfoPop") == null, 5), host.Show());
             Assert.Null(host.Find("MailItem"));
 
+            host.Click("MailWin/m_btn_back");
+            Assert.True(host.RunUntil(() => host.Find("MainUIWin") != null && host.Find("MailWin") == null, 5), host.Show());
+        }
+
+        /// <summary>
+        /// Mail: a row ticked in delete mode while another mail is deleted from MailInfoPop is no
+        /// longer ticked, as no id is kept for it. The stand-in holds one mail a role, so the two
+        /// come as a list reply that GameServer delivers.
+        /// </summary>
+        [Fact]
+        public void Job06bMailTickClearedWhenAnotherMailIsDeleted()
+        {
+            host.Click("MainUIWin/m_btn_mail");
+            // The window kept its last count: the stand-in's empty list is waited for.
+            Assert.True(host.RunUntil(() => !Common.gServer.isSending && labelText("MailWin/m_txt_num") == "0/50", 5), host.Show());
+            List<StMailList> mails = new List<StMailList>();
+            mails.Add(new StMailList(9001, "Ticked", 1, 0, 0, "1700000000"));
+            mails.Add(new StMailList(9002, "Other", 1, 0, 0, "1700000000"));
+            RuleFacade.Deliver(1701, 0, new GS2CGetMailListBack(mails, 50, 0, 0));
+            Assert.Equal("2/50", labelText("MailWin/m_txt_num"));
+
+            host.Click("MailWin/m_btn_del");
+            host.Click("MailItem/m_btn_select");
+            Assert.True(host.RunUntil(() => host.Find("MailItem/m_s_select") != null, 5), host.Show());
+            // MailInfoPop's delete of the other mail.
+            (Common.facade.RetrieveModel(MailModel.NAME) as MailModel).DoDeleteMailAsk(new List<long> { 9002 });
+            Assert.True(host.RunUntil(() => labelText("MailWin/m_txt_num") == "1/50", 5), host.Show());
+
+            host.Click("MailWin/m_btn_del");
+            Assert.True(host.RunUntil(() => host.Find("MailItem/m_btn_select") != null, 5), host.Show());
+            Assert.Null(host.Find("MailItem/m_s_select"));
             host.Click("MailWin/m_btn_back");
             Assert.True(host.RunUntil(() => host.Find("MainUIWin") != null && host.Find("MailWin") == null, 5), host.Show());
         }

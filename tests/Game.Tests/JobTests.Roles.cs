@@ -15,6 +15,8 @@ namespace Game.Tests
             host.Click("MainUIWin/m_btn_role");
             Assert.True(host.RunUntil(() => labelText("m_grid_role/AvatarItem/m_txt_name") == "Blue Ball", 5), host.Show());
             Assert.NotNull(host.Find("AvatarItem/m_is_select"));
+            // One star of its family's three: one lit, two unlit.
+            Assert.Equal("star_1 star_0 star_0", stars("m_grid_role/AvatarItem", "m_star_list"));
 
             host.Click("MainUIWin/m_btn_skill");
             Assert.True(host.RunUntil(() => labelText("m_grid_skill/EquipItem/m_txt_name") == "Speed", 5), host.Show());

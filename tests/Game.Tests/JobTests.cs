@@ -33,6 +33,17 @@ namespace Game.Tests
             return go == null ? null : go.GetComponent<UILabel>().text;
         }
 
+        /// <summary>The sprites of the shown stars list0, list1, … under path, in order ("star_1 star_0").</summary>
+        string stars(string path, string list)
+        {
+            string shown = string.Empty;
+            for (int i = 0; host.Find(path + "/" + list + i) != null; i++)
+            {
+                shown += " " + host.Find(path + "/" + list + i).GetComponent<UISprite>().spriteName;
+            }
+            return shown.Trim();
+        }
+
         /// <summary>The tab under grid (a window's tabs share one prefab) titled with the text of key.</summary>
         GameObject tabTitled(string grid, string key)
         {
