@@ -297,6 +297,7 @@ public class GameHost
 			}
 			UIInput input = t.GetComponent<UIInput>();
 			UILabel label = t.GetComponent<UILabel>();
+			UISprite sprite = t.GetComponent<UISprite>();
 			if (input != null)
 			{
 				sb.Append("  ").Append(plainName(t.gameObject)).Append(" [input] ").Append(input.value).Append("\n");
@@ -315,9 +316,9 @@ public class GameHost
 				sb.Append("  ").Append(plainName(t.gameObject)).Append(" [on]\n");
 			}
 			// A ball's star shows its sprite while on: star_1 lit, star_0 unlit.
-			else if (t.GetComponent<UISprite>() != null && (t.GetComponent<UISprite>().spriteName ?? string.Empty).StartsWith("star_"))
+			else if (sprite != null && sprite.spriteName != null && sprite.spriteName.StartsWith("star_"))
 			{
-				sb.Append("  ").Append(plainName(t.gameObject)).Append(" [").Append(t.GetComponent<UISprite>().spriteName).Append("]\n");
+				sb.Append("  ").Append(plainName(t.gameObject)).Append(" [").Append(sprite.spriteName).Append("]\n");
 			}
 			showContent(t, sb);
 		}

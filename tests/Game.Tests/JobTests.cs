@@ -37,9 +37,10 @@ namespace Game.Tests
         string stars(string path, string list)
         {
             string shown = string.Empty;
-            for (int i = 0; host.Find(path + "/" + list + i) != null; i++)
+            GameObject star;
+            for (int i = 0; (star = host.Find(path + "/" + list + i)) != null; i++)
             {
-                shown += " " + host.Find(path + "/" + list + i).GetComponent<UISprite>().spriteName;
+                shown += " " + star.GetComponent<UISprite>().spriteName;
             }
             return shown.Trim();
         }
