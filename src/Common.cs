@@ -141,10 +141,9 @@ public class Common
 	
 	/// <summary>
 	/// Server time in milliseconds: time since start-up minus the client time of the last sync plus
-	/// the server time then; e.g. 10000 - 4000 + 1700000000000 gives 1700000006000. The float
-	/// return loses millisecond precision at that size.
+	/// the server time then; e.g. 10000 - 4000 + 1700000000000 gives 1700000006000.
 	/// </summary>
-	public static float getCurrentServerTime(){
+	public static long getCurrentServerTime(){
 		return System.Convert.ToInt64(Time.realtimeSinceStartup*1000) - lastClientTime + severTime;
 	}
 }

@@ -33,7 +33,7 @@ public class GameVerStruct
 
     public int ToMarkInt()
     {
-        return verpos4 + verpos3 * 100 + verpos2 * 1000 + verpos1 * 10000;
+        return verpos4 + verpos3 * 100 + verpos2 * 10000 + verpos1 * 1000000;
     }
 
     public override string ToString()

@@ -97,17 +97,17 @@ public class PhotoAlbumUIWinMediator : GWindow,INoticeResponder {
 			}
 			JsonData ret = JsonMapper.ToObject(new JsonReader(uploadcode));
 			int retCode = int.Parse(ret["code"].ToString());
-			string retResult = ret["data"].ToJson();
 			string message = ret["message"].ToString();
+			if(retCode != 0){
+				Common.ui.ShowTips("UI/Common/ShowInfoTip",Lang.Get("m_upload_img_fail")+":"+message);
+				return;
+			}
+			string retResult = ret["data"].ToJson();
 			JsonData data = JsonMapper.ToObject(new JsonReader(retResult));
 			string url = data["download_url"].ToString();
 			string retFileId = data["fileid"].ToString();
 			mInfoModel.uploadFileId = retFileId;
 			
-			if(retCode != 0){
-				Common.ui.ShowTips("UI/Common/ShowInfoTip",Lang.Get("m_upload_img_fail")+":"+message);
-				return;
-			}
 			mInfoModel.DoUploadInfoSucc(retFileId);
 			uploadcode = string.Empty;
 		}

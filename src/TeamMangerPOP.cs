@@ -211,20 +211,18 @@ public class TeamMangerPOP : GWindow ,INoticeResponder
             JsonData json = JsonMapper.ToObject(new JsonReader(uploadcode));
 
             int code = Int32.Parse(json["code"].ToString());
-            string data = json["data"].ToJson();
             string msg = json["message"].ToString();
-
-            JsonData dataJson = JsonMapper.ToObject(new JsonReader(data));
-            string downloadUrl = dataJson["download_url"].ToString();
-            string fileId = dataJson["fileid"].ToString();
-            // The fileid is stored even when the code is nonzero.
-            mInfoModel.uploadFileId = fileId;
-            
             if(code != 0)
             {
                 Common.ui.ShowTips("UI/Common/ShowInfoTip", Lang.Get("m_upload_img_fail") + ":" + msg);
                 return ;
             }
+            string data = json["data"].ToJson();
+
+            JsonData dataJson = JsonMapper.ToObject(new JsonReader(data));
+            string downloadUrl = dataJson["download_url"].ToString();
+            string fileId = dataJson["fileid"].ToString();
+            mInfoModel.uploadFileId = fileId;
             
             //发送完成通知到游戏服
             mTeamModel.DoTeamPicUploadSuccessAsk(fileId);

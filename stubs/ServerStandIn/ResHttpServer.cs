@@ -133,7 +133,7 @@ public class ResHttpServer
 
     /// <summary>
     /// The number before the extension (back 0) or the one before it (back 1), "_" separated:
-    /// registry_android_10000_1.pkg gives 1 and 10000.
+    /// registry_android_1000000_1.pkg gives 1 and 1000000.
     /// </summary>
     private static int LastNumber(string file, int back)
     {
@@ -142,8 +142,8 @@ public class ResHttpServer
     }
 
     /// <summary>
-    /// The client names its version as GameVerStruct.ToMarkInt (v4 + v3*100 + v2*1000 + v1*10000);
-    /// read back the same way, e.g. 10000 gives "1.0.0.0".
+    /// The client names its version as GameVerStruct.ToMarkInt (v4 + v3*100 + v2*10000 + v1*1000000);
+    /// read back the same way, e.g. 1000000 gives "1.0.0.0".
     /// </summary>
     private string VersionOf(int mark)
     {
@@ -151,7 +151,7 @@ public class ResHttpServer
         {
             return mVersion;
         }
-        return (mark / 10000) + "." + (mark % 10000 / 1000) + "." + (mark % 1000 / 100) + "." + (mark % 100);
+        return (mark / 1000000) + "." + (mark % 1000000 / 10000) + "." + (mark % 10000 / 100) + "." + (mark % 100);
     }
 
     private int ResVersion()
@@ -299,7 +299,7 @@ public class ResHttpServer
 
     /// <summary>
     /// Keeps the body under fileId when it is an image (PNG, JPEG or GIF by its first bytes);
-    /// another file gets code -1 and is not kept.
+    /// another file gets code -1 and a message, with no data, and is not kept.
     /// </summary>
     private string Upload(string fileId, HttpListenerRequest request)
     {
@@ -312,13 +312,13 @@ public class ResHttpServer
         Dictionary<string, object> reply = new Dictionary<string, object>();
         reply["code"] = image ? 0 : -1;
         reply["message"] = image ? "SUCCESS" : "not an image";
-        reply["data"] = new Dictionary<string, string>
-        {
-            { "download_url", image ? "http://127.0.0.1:" + mHttpPort + "/res/img/" + fileId : "" },
-            { "fileid", fileId },
-        };
         if (image)
         {
+            reply["data"] = new Dictionary<string, string>
+            {
+                { "download_url", "http://127.0.0.1:" + mHttpPort + "/res/img/" + fileId },
+                { "fileid", fileId },
+            };
             mImages[fileId] = data;
         }
         return JsonSerializer.Serialize(reply);

@@ -111,6 +111,16 @@ namespace Game.Tests
             }
         }
 
+        // Each part of the version keeps digits of its own in the mark that names the version,
+        // registry and patch files: 1.10.0.0 and 2.0.0.0 ask for different files, and 1.0.11.0
+        // marks below 1.1.0.0.
+        [Fact]
+        public void VersionMarkKeepsEachPartApart()
+        {
+            Assert.NotEqual(new GameVerStruct("1.10.0.0").ToMarkInt(), new GameVerStruct("2.0.0.0").ToMarkInt());
+            Assert.True(new GameVerStruct("1.0.11.0").ToMarkInt() < new GameVerStruct("1.1.0.0").ToMarkInt());
+        }
+
         // A registry whose header names another version or resVer than the version file is refused.
         [Theory]
         [InlineData("1.0.0.1", 0)]
@@ -136,7 +146,7 @@ namespace Game.Tests
             ServeVersionFile("1.0.0.0", 2, 0);
             ServeRegistry("1.0.0.0", 2, "1.0.0.0", 2,
                 "[[\"Assets/Resources/CSV/lang\", 2, \"UnityEngine.TextAsset\"], [\"Assets/Resources/CSV/errorCode\", 1, \"UnityEngine.TextAsset\"]]");
-            Serve(AssetsManager.PkgName(10000, 2), Zip("Assets/Resources/CSV/lang.csv", "id,desc\nx,patched"));
+            Serve(AssetsManager.PkgName(new GameVerStruct("1.0.0.0").ToMarkInt(), 2), Zip("Assets/Resources/CSV/lang.csv", "id,desc\nx,patched"));
             // The patch download shows its progress on the preload window.
             Common.res = mRes;
             Common.ui = mRoot.AddComponent<UIManager>();

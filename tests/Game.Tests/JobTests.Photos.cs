@@ -44,6 +44,7 @@ namespace Game.Tests
             Assert.True(host.RunUntil(() => AndroidTools.Pick(txt), 5), host.Show());
             Assert.True(host.RunUntil(() => host.Show().Contains(Lang.Get("m_upload_img_fail") + ":not an image"), 5), host.Show());
             Assert.Equal(1, photosShown());
+            Assert.Equal(string.Empty, info.uploadFileId);
             host.Click("SocialUIWin/m_btn_close");
             Assert.True(host.RunUntil(() => host.Find("SocialUIWin") == null && host.Find("MainUIWin") != null, 5), host.Show());
         }

@@ -1,3 +1,5 @@
+using System.IO;
+using com.briraria.briraria;
 using Xunit;
 
 namespace Game.Tests
@@ -6,7 +8,8 @@ namespace Game.Tests
     {
         /// <summary>
         /// Team: create one named in CreateTeamPop, see it and its leader in TeamInfoWin and the
-        /// member list, change its notice, dissolve it with the code the stand-in printed, and find the no-team tabs again.
+        /// member list, change its notice, fail to upload a file that is no image as its picture,
+        /// dissolve it with the code the stand-in printed, and find the no-team tabs again.
         /// </summary>
         [Fact]
         public void Job07TeamCreateShowChangeNoticeDissolve()
@@ -39,6 +42,14 @@ namespace Game.Tests
             host.Type("TeamMangerPOP/m_notice_input", "Train at nine");
             host.Click("TeamMangerPOP/m_btn_changenotice");
             Assert.True(host.RunUntil(() => labelText("TeamInfoWin/m_txt_notice") == "Train at nine", 5), host.Show());
+
+            // A file that is no image gets the upload's error tip and leaves no file id behind.
+            string txt = Path.Combine(Path.GetTempPath(), "team.txt");
+            File.WriteAllText(txt, "no image");
+            host.Click("TeamMangerPOP/m_btn_upload");
+            Assert.True(host.RunUntil(() => AndroidTools.Pick(txt), 5), host.Show());
+            Assert.True(host.RunUntil(() => host.Show().Contains(Lang.Get("m_upload_img_fail") + ":not an image"), 5), host.Show());
+            Assert.Equal(string.Empty, ((InfoModel)Common.facade.RetrieveModel("InfoModel")).uploadFileId);
 
             host.Click("TeamMangerPOP/m_btn_dissolve");
             Assert.True(host.RunUntil(() => host.Find("QuitCodePop") != null, 5), host.Show());
